@@ -1,0 +1,677 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+
+using Shop.Model;
+using Shop.IDAL;
+using Common.Utility;
+
+namespace Shop.BLL
+{
+	/// <summary>
+	///实体数据操作类
+	/// </summary>
+    public class AdminBLL
+    {
+		//数据库操作对象
+		private readonly IAdmin dal = Shop.DALFactory.DataAccess.CreateAdminDAL();
+				
+		/// <summary>
+		/// 新增一个实体数据
+		/// </summary>
+		/// <param name="entity">实体对象</param>
+		/// <returns>返回值大于0，新增成功，否则失败</returns>
+		public int Insert(Shop.Model.Admin entity)
+		{
+			// The data layer's count is returned as is. Above zero means the administrator row was
+			// added.
+			int rValue = 0;
+			rValue = dal.Insert(entity);
+			return rValue;
+		}
+		/// <summary>
+		/// 批量插入一批数据
+		/// </summary>
+		/// <param name="entityList">实体集合</param>
+		public int Insert(List<Shop.Model.Admin> entityList)
+		{
+			int rValue = 0;
+			// The whole list is handed to the data layer in a single call.
+			rValue = dal.Insert(entityList);
+			return rValue;
+		}
+		/// <summary>
+		/// 新增一个实体数据，需要开启事务
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entity">实体对象</param>
+		/// <returns>返回值大于0，新增成功，否则失败</returns>
+		public int Insert(TransactionManager trans ,Shop.Model.Admin entity)
+		{
+			int rValue = 0;
+			// The insert runs on the caller's transaction. The caller decides whether to commit or
+			// roll back.
+			rValue = dal.Insert(trans ,entity);
+			return rValue;
+		}
+		/// <summary>
+		/// 批量插入一批数据（此方法必须开启事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entityList">实体集合</param>
+		public int Insert(TransactionManager trans ,List<Shop.Model.Admin> entityList)
+		{
+			int rValue = 0;
+			// Per the summary, this batch insert must run inside a transaction supplied by the
+			// caller.
+			rValue = dal.Insert(trans ,entityList);
+			return rValue;
+		}
+		/// <summary>
+		/// 更新并保存数据库
+		/// </summary>
+		/// <param name="entity">实体对象</param>
+		/// <returns>返回值大于0，更新成功，否则失败</returns>
+		public int Update(Shop.Model.Admin entity)
+		{
+			int rValue = 0;
+			// Zero means no row was updated. Above zero is success.
+			rValue = dal.Update(entity);
+			return rValue;
+		}
+		/// <summary>
+		/// 批量更新一批数据
+		/// </summary>
+		/// <param name="entityList">实体集合</param>
+		public int Update(List<Shop.Model.Admin> entityList)
+		{
+			int rValue = 0;
+			rValue = dal.Update(entityList);
+			return rValue;
+		}
+		/// <summary>
+		/// 更新并保存数据库（需要开启事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entity">实体对象</param>
+		/// <returns>返回值大于0，更新成功，否则失败</returns>
+		public int Update(TransactionManager trans ,Shop.Model.Admin entity)
+		{
+			int rValue = 0;
+			// Changes stay provisional until the caller commits the transaction.
+			rValue = dal.Update(trans ,entity);
+			return rValue;
+		}
+		/// <summary>
+		/// 批量更新一批数据（必须开启保护事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entityList">实体集合</param>
+		public int Update(TransactionManager trans ,List<Shop.Model.Admin> entityList)
+		{
+			int rValue = 0;
+			// The summary requires a protecting transaction for this batch update.
+			rValue = dal.Update(trans ,entityList);
+			return rValue;
+		}
+		/// <summary>
+		/// 删除对象
+		/// </summary>
+		/// <param name="entity">实体对象</param>
+		/// <returns>返回值大于0，删除成功，否则失败</returns>
+		public int Delete(Shop.Model.Admin entity)
+		{
+			int rValue = 0;
+			rValue = dal.Delete(entity);
+			return rValue;
+		}
+		/// <summary>
+		/// 按条件删除
+		/// </summary>
+		/// <param name="p_strKey">关键字，默认以逗号分割, 如果是字符串,需要在前后加''</param>
+		/// <returns>返回值大于0，删除成功，否则失败</returns>
+		public int Delete(string p_strKey)
+		{
+			int rValue = 0;
+			// One string binds here rather than to the parameterised overload, so it is read as a
+			// comma-separated key list. String keys need quotes.
+			rValue = dal.Delete(p_strKey);
+			return rValue;
+		}
+		/// <summary>
+		/// 按条件删除
+		/// </summary>
+		/// <param name="p_strWhere">条件</param>
+		/// <returns>返回值大于0，删除成功，否则失败</returns>
+		public int Delete(string p_strWhere ,params SqlParameter[] paras)
+		{
+			int rValue = 0;
+			// Only calls that supply parameters reach this condition-based delete.
+			rValue = dal.Delete(p_strWhere,paras );
+			return rValue;
+		}
+		/// <summary>
+		/// 删除对象
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entity">实体对象</param>
+		/// <returns>返回值大于0，删除成功，否则失败</returns>
+		public int Delete(TransactionManager trans ,Shop.Model.Admin entity)
+		{
+			int rValue = 0;
+			rValue = dal.Delete(trans ,entity);
+			return rValue;
+		}
+		/// <summary>
+		/// 按条件删除
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="p_strKey">关键字，默认以逗号分割, 如果是字符串,需要在前后加''</param>
+		/// <returns>返回值大于0，删除成功，否则失败</returns>
+		public int Delete(TransactionManager trans, string p_strKey)
+		{
+			int rValue = 0;
+			// With a transaction and one string, this key-list form is chosen over the condition
+			// form.
+			rValue = dal.Delete(trans, p_strKey);
+			return rValue;
+		}
+		/// <summary>
+		/// 按条件删除
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="p_strWhere">条件</param>
+		/// <returns>返回值大于0，删除成功，否则失败</returns>
+		public int Delete(TransactionManager trans, string p_strWhere ,params SqlParameter[] paras)
+		{
+			int rValue = 0;
+			// Parameters must be passed to reach this condition form inside a transaction.
+			rValue = dal.Delete(trans, p_strWhere,paras );
+			return rValue;
+		}
+		/// <summary>
+		/// 删除对象集合
+		/// </summary>
+		/// <param name="entityList">实体对象</param>
+		/// <returns>删除成功条数</returns>
+		public int Delete(List<Shop.Model.Admin> entityList)
+		{
+			int rValue = 0;
+			// The count of deleted rows is returned.
+			rValue = dal.Delete(entityList);
+			return rValue;
+		}
+		/// <summary>
+		/// 删除对象集合
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entityList">实体对象</param>
+		/// <returns>删除成功条数</returns>
+		public int Delete(TransactionManager trans ,List<Shop.Model.Admin> entityList)
+		{
+			int rValue = 0;
+			rValue = dal.Delete(trans ,entityList);
+			return rValue;
+		}
+		/// <summary>
+		/// 清空表
+		/// </summary>
+		/// <returns>返回值大于0，清空成功，否则失败</returns>
+		public int Clear()
+		{
+		 	int rValue = 0;
+			// This removes every administrator row.
+			rValue = dal.Clear();
+			return rValue;
+		}
+		/// <summary>
+		/// 清空表（需要开启事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <returns>返回值大于0，清空成功，否则失败</returns>
+		public int Clear(TransactionManager trans)
+		{
+		 	int rValue = 0;
+			// Running inside the caller's transaction lets the clear be rolled back.
+			rValue = dal.Clear(trans);
+			return rValue;
+		}
+		/// <summary>
+		/// 根据主键查询全部对象集合
+		/// </summary>
+		/// <param name="entityList">对象集合</param>
+		public void GetAll(List<Shop.Model.Admin> entityList)
+	        {
+	            // An empty condition, an empty order and null parameters are passed, and the rows
+	            // are written into the caller's list.
+	            dal.Find(entityList, "", "", null);
+	        }
+		/// <summary>
+		/// 根据主键查询全部对象集合，并排序
+		/// </summary>
+		/// <param name="entityList">对象集合</param>
+		/// <param name="orderBy">排序，示例：ID asc</param>
+		public void GetAll(List<Shop.Model.Admin> entityList, string orderBy)
+		{
+			dal.Find(entityList, "", orderBy, null);
+		}
+		/// <summary>
+		/// 根据主键查询全部对象集合
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entityList">对象集合</param>
+		public void GetAll(TransactionManager trans, List<Shop.Model.Admin> entityList)
+		{
+			dal.Find(trans ,entityList, "", "", null);
+		}
+		/// <summary>
+		/// 根据主键查询全部对象集合，并排序
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entityList">对象集合</param>
+		/// <param name="orderBy">排序，示例：ID asc</param>
+		public void GetAll(TransactionManager trans, List<Shop.Model.Admin> entityList, string orderBy)
+		{
+			// The listing is read on the caller's transaction, ordered by the given text.
+			dal.Find(trans, entityList, "", orderBy, null);
+		}
+		/// <summary>
+		/// 根据主键查找对象
+		/// </summary>
+		/// <param name="entity">实体对象</param>
+		public void Find(Shop.Model.Admin entity ,string p_strWhere)
+		{
+			// The matching row fills the given entity, and null parameters are passed.
+			dal.Find(entity ,p_strWhere, null);
+		}
+		/// <summary>
+		/// 根据主键查找对象
+		/// </summary>
+		/// <param name="entity">实体对象</param>
+		public void Find(Shop.Model.Admin entity ,string p_strWhere ,params SqlParameter[] paras )
+		{
+			dal.Find(entity ,p_strWhere,paras);
+		}
+		/// <summary>
+		/// 根据主键查找对象集合
+		/// </summary>
+		/// <param name="entityList">实体对象集合</param>
+		public void Find(List<Shop.Model.Admin> entityList ,string p_strWhere)
+		{
+			dal.Find(entityList ,p_strWhere ,"", null);
+		}
+		/// <summary>
+		/// 根据主键查找对象集合
+		/// </summary>
+		/// <param name="entityList">实体对象集合</param>
+		/// <param name="orderBy">排序 示例：产品ID asc</param>
+		public void Find(List<Shop.Model.Admin> entityList ,string p_strWhere ,string orderBy)
+		{
+			// Two strings bind here, so the second one is the sort order.
+			dal.Find(entityList ,p_strWhere ,orderBy, null);
+		}
+		/// <summary>
+		/// 根据主键查找对象集合
+		/// </summary>
+		/// <param name="p_strWhere">语句</param>
+		/// <param name="entityList">集合</param>
+		public void Find(List<Shop.Model.Admin> entityList ,string p_strWhere ,params SqlParameter[] paras)
+		{
+			// An empty order is passed, so no sort is requested.
+			dal.Find(entityList ,p_strWhere ,"" ,paras );
+		}
+		/// <summary>
+		/// 根据主键查找对象集合，并排序
+		/// </summary>
+		/// <param name="p_strWhere">语句</param>
+		/// <param name="entityList">集合</param>
+		/// <param name="orderBy">排序，示例：做成时间 desc</param>
+		public void Find(List<Shop.Model.Admin> entityList ,string p_strWhere ,string orderBy ,params SqlParameter[] paras)
+		{
+			dal.Find(entityList , p_strWhere , orderBy ,paras);
+		}
+
+		/// <summary>
+		/// 根据主键查找对象（需要开启事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entity">实体对象</param>
+		public void Find(TransactionManager trans ,Shop.Model.Admin entity ,string p_strWhere)
+		{
+			dal.Find(trans ,entity ,p_strWhere, null);
+		}
+		/// <summary>
+		/// 根据主键查找对象（需要开启事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entity">实体对象</param>
+		public void Find(TransactionManager trans ,Shop.Model.Admin entity ,string p_strWhere ,params SqlParameter[] paras)
+		{
+			dal.Find(trans ,entity ,p_strWhere ,paras );
+		}
+		/// <summary>
+		/// 根据主键查找对象集合（需要开启事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entityList">实体对象集合</param>
+		public void Find(TransactionManager trans ,List<Shop.Model.Admin> entityList ,string p_strWhere)
+		{
+			dal.Find(trans ,entityList ,p_strWhere ,"", null);
+		}
+		/// <summary>
+		/// 根据主键查找对象集合（需要开启事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entityList">实体对象集合</param>
+		/// <param name="orderBy">排序 示例：产品ID asc</param>
+		public void Find(TransactionManager trans ,List<Shop.Model.Admin> entityList ,string p_strWhere ,string orderBy)
+		{
+			// Two strings after the list mean the second is the order, not a parameter.
+			dal.Find(trans ,entityList ,p_strWhere ,orderBy, null);
+		}
+		
+		/// <summary>
+		/// 根据主键查找对象集合（需要开启事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entityList">实体对象集合</param>
+		/// <param name="p_strWhere">语句</param>
+		public void Find(TransactionManager trans ,List<Shop.Model.Admin> entityList ,string p_strWhere ,params SqlParameter[] paras)
+		{
+			dal.Find(trans ,entityList ,p_strWhere ,"" ,paras );
+		}
+		/// <summary>
+		/// 根据主键查找对象集合，并排序（需要开启事务）
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="entityList">实体对象集合</param>
+		/// <param name="p_strWhere">语句</param>
+		/// <param name="orderBy">排序，示例：做成时间 desc</param>
+		public void Find(TransactionManager trans ,List<Shop.Model.Admin> entityList ,string p_strWhere ,string orderBy ,params SqlParameter[] paras)
+		{
+			dal.Find(trans ,entityList , p_strWhere , orderBy ,paras);
+		}
+
+
+		/// <summary>
+		/// 得到数据表对象集合,根据条件查询数据
+		/// </summary>
+		/// <param name="p_strWhere">条件</param>
+		/// <returns>数据表对象集合</returns>
+		public DataTable GetDataTable(string p_strWhere)
+        	{
+			// Every call returns a new table filled by the data layer.
+			DataTable rValue = new DataTable();
+			dal.GetDataTable(rValue ,p_strWhere ,"", null);	
+			return rValue;
+        	}
+		/// <summary>
+		/// 得到数据表对象集合,根据条件查询数据
+		/// </summary>
+		/// <param name="p_strWhere">查询条件</param>
+		/// <param name="p_strOrderBy">排序条件</param>
+		/// <returns>数据表对象集合</returns>
+		public DataTable GetDataTable(string p_strWhere ,string p_strOrderBy)
+		{	
+			DataTable rValue = new DataTable();
+			dal.GetDataTable(rValue ,p_strWhere ,p_strOrderBy, null);	
+			return rValue;
+		}
+		/// <summary>
+		/// 得到数据表对象集合,根据条件查询数据
+		/// </summary>
+		/// <param name="p_strWhere">条件</param>
+		/// <returns>数据表对象集合</returns>
+		public DataTable GetDataTable(string p_strWhere ,params SqlParameter[] paras)
+        	{
+			DataTable rValue = new DataTable();
+			dal.GetDataTable(rValue ,p_strWhere ,"" ,paras );	
+			return rValue;
+        	}
+		/// <summary>
+		/// 得到数据表对象集合,根据条件查询数据,并排序
+		/// </summary>
+		/// <param name="p_dt">数据表</param>
+		/// <param name="p_strWhere">条件</param>
+		/// <param name="p_strOrderBy">排序</param>
+		/// <returns>数据表对象集合</returns>
+		public DataTable GetDataTable(DataTable p_dt ,string p_strWhere ,string p_strOrderBy ,params SqlParameter[] paras)
+		{
+			DataTable rValue = new DataTable();
+			// The new table filled here is the one returned to the caller.
+			dal.GetDataTable(rValue ,p_strWhere ,p_strOrderBy ,paras );	
+			return rValue;
+		}
+		/// <summary>
+		/// 得到当前表全部数据
+		/// </summary>
+		/// <returns>数据表对象集合</returns>
+		public DataTable GetDataTable()
+		{
+			DataTable rValue = new DataTable();
+			dal.GetDataTable(rValue ,"" ,"", null);	
+			return rValue;
+		}
+
+
+		/// <summary>
+		/// 分页查询
+		/// </summary>
+		/// <param name="p_strTableName">表（仅表名）</param>
+		/// <param name="p_strFields">字段（以逗号分割）</param>
+		/// <param name="p_strKey">关键字（主键、自增ID）</param>
+		/// <param name="p_strWhere">条件</param>
+		/// <param name="p_iCurrentPage">当前页</param>
+		/// <param name="p_iPageSize">页容量</param>
+		/// <param name="p_dt">数据表</param>
+		/// <param name="p_iTotalRows">总行数,返回值</param>
+		public void GetPageDataTable(string p_strTableName, string p_strFields, string p_strKey, string p_strWhere, int p_iCurrentPage, int p_iPageSize, DataTable p_dt, out int p_iTotalRows)
+		{
+			// The total row count is returned through the out parameter, and the rows of the
+			// requested page go into the caller's table.
+			dal.GetPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt, out p_iTotalRows);
+		}
+
+		/// <summary>
+		/// 通用用法, 仅对信息表有效 ID
+		/// </summary>
+		public DataTable GetPageDataTable(string p_strWhere ,int p_iPageSize ,int p_iCurPage ,out int p_iTotalRows, string p_strOrder) 
+		{
+			DataTable rValue = new DataTable();
+			// The data layer's own table replaces the empty one created above.
+			rValue = dal.GetPageDataTable(p_strWhere ,p_iPageSize ,p_iCurPage ,out p_iTotalRows ,p_strOrder);	
+			return rValue;
+		}
+
+		/// <summary>
+		/// 通用用法, 按sql语句返回, 返回含有数据集的data table
+		/// </summary>
+		public DataTable FillDataTable(string p_strSql) 
+		{
+			DataTable rValue = new DataTable();
+			rValue = dal.FillDataTable(p_strSql, null);	
+			return rValue;
+		}
+
+		/// <summary>
+		/// 通用用法, 按sql语句返回, 返回含有数据集的data table
+		/// </summary>
+		public DataTable FillDataTable(TransactionManager trans, string p_strSql) 
+		{
+			DataTable rValue = new DataTable();
+			rValue = dal.FillDataTable(trans ,p_strSql, null);	
+			return rValue;
+		}
+
+		/// <summary>
+		/// 通用用法, 按sql语句返回, 返回含有数据集的data table
+		/// </summary>
+		public DataTable FillDataTable(string p_strSql, params SqlParameter[] paras) 
+		{
+			DataTable rValue = new DataTable();
+			rValue = dal.FillDataTable(p_strSql, paras);	
+			return rValue;
+		}
+
+		/// <summary>
+		/// 通用用法, 按sql语句返回, 返回含有数据集的data table
+		/// </summary>
+		public DataTable FillDataTable(TransactionManager trans, string p_strSql, params SqlParameter[] paras) 
+		{
+			DataTable rValue = new DataTable();
+			rValue = dal.FillDataTable(trans ,p_strSql, paras);	
+			return rValue;
+		}
+
+		/// <summary>
+		/// 执行 Insert/Update/Delete 
+		/// </summary>
+		/// <param name="cmdText">SQL语句</param>
+		/// <returns>影响记录数</returns>
+		public int ExecuteNonQuery(string cmdText)
+		{
+			int rValue = 0;
+			// A null literal reaches the data layer as a null parameter array.
+			rValue = dal.ExecuteNonQuery(cmdText ,null);
+			return rValue;
+		}
+		/// <summary>
+		/// 执行 Insert/Update/Delete 
+		/// </summary>
+		/// <param name="cmdText">SQL语句</param>
+		/// <param name="paras">参数值</param>
+		/// <returns>影响记录数</returns>
+		public int ExecuteNonQuery(string cmdText ,params SqlParameter[] paras)
+		{
+			int rValue = 0;
+			rValue = dal.ExecuteNonQuery(cmdText , paras);
+			return rValue;
+		}
+		/// <summary>
+		/// 执行sql   Insert/Update/Delete 
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="cmdText">存储过程或Sql语句</param>
+		/// <returns>影响记录数</returns>
+		public int ExecuteNonQuery(TransactionManager trans, string cmdText)
+		{
+			int rValue = 0;
+			rValue = dal.ExecuteNonQuery(trans ,cmdText ,null);
+			return rValue;
+		}
+		/// <summary>
+		/// 执行sql   Insert/Update/Delete 
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="cmdText">存储过程或Sql语句</param>
+		/// <param name="paras">参数值</param>
+		/// <returns>影响记录数</returns>
+		public int ExecuteNonQuery(TransactionManager trans, string cmdText, params SqlParameter[] paras)
+		{
+			int rValue = 0;
+			rValue = dal.ExecuteNonQuery(trans , cmdText, paras);
+			return rValue;
+		}
+		/// <summary>
+		/// 执行 Select 的第一行第一列的值，并返加
+		/// </summary>
+		/// <param name="cmdText">SQL语句或存储过程</param>
+		/// <returns>Select 的第一行第一列的值</returns>
+		public object ExecuteScalar(string cmdText)
+		{
+			object rValue = null;
+			// Only the first cell of the first row is returned.
+			rValue = dal.ExecuteScalar(cmdText ,null);
+			return rValue;
+		}
+		/// <summary>
+		/// 执行 Select 的第一行第一列的值，并返加
+		/// </summary>
+		/// <param name="cmdText">SQL语句或存储过程</param>
+		/// <param name="paras">参数值</param>
+		/// <returns>Select 的第一行第一列的值</returns>
+		public object ExecuteScalar(string cmdText, params SqlParameter[] paras)
+		{
+			object rValue = null;
+			rValue = dal.ExecuteScalar(cmdText ,paras);
+			return rValue;
+		}
+		/// <summary>
+		/// 执行 Select 的第一行第一列的值，并返加
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="cmdText">存储过程或Sql语句</param>
+		/// <returns>Select 的第一行第一列的值</returns>
+		public object ExecuteScalar(TransactionManager trans, string cmdText)
+		{
+			object rValue = null;
+			rValue = dal.ExecuteScalar(trans ,cmdText ,null);
+			return rValue;
+		}
+		/// <summary>
+		/// 执行 Select 的第一行第一列的值，并返加
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="cmdText">存储过程或Sql语句</param>
+		/// <param name="paras">参数值</param>
+		/// <returns>Select 的第一行第一列的值</returns>
+		public object ExecuteScalar(TransactionManager trans, string cmdText, params SqlParameter[] paras)
+		{
+			object rValue = null;
+			rValue = dal.ExecuteScalar(trans ,cmdText ,paras);
+			return rValue;
+		}
+
+		/// <summary>
+		/// 判断是否存在数据
+		/// </summary>
+		/// <param name="strWhere">条件</param>
+		/// <returns>true 存在 false 不存在</returns>
+		public bool IsExist(string strWhere)
+		{
+			bool rValue = false;
+			// Null parameters are passed. The result is true only if the condition matches a row.
+			rValue = dal.IsExist(strWhere , null );
+			return rValue;
+		}
+		/// <summary>
+		/// 判断是否存在数据
+		/// </summary>
+		/// <param name="strWhere">条件</param>
+		/// <param name="paras">参数</param>
+		/// <returns>true 存在 false 不存在</returns>
+		public bool IsExist(string strWhere , params SqlParameter[] paras)
+		{
+			bool rValue = false;
+			rValue = dal.IsExist(strWhere , paras);
+			return rValue;
+		}
+		/// <summary>
+		/// 判断是否存在数据
+		/// </summary>
+		/// <param name="trans">事务对象</param>
+		/// <param name="strWhere">条件</param>
+		/// <returns>true 存在 false 不存在</returns>
+		public bool IsExist(TransactionManager trans ,string strWhere)
+		{
+			bool rValue = false;
+			// This check reads through the caller's transaction.
+			rValue = dal.IsExist(trans ,strWhere ,null );
+			return rValue;
+		}
+		/// <summary>
+		/// 判断是否存在数据
+		/// </summary>
+		/// <param name="strWhere">条件</param>
+		/// <param name="paras">参数</param>
+		/// <returns>true 存在 false 不存在</returns>
+		public bool IsExist(TransactionManager trans ,string strWhere , params SqlParameter[] paras)
+		{
+			bool rValue = false;
+			rValue = dal.IsExist(trans ,strWhere , paras);
+			return rValue;
+		}
+
+
+	}
+}

@@ -1,0 +1,812 @@
+using System.Data;
+using System.Data.SqlClient;
+using System.Collections.Generic;
+using Shop.IDAL;
+using Shop.DALFactory;
+using Shop.Model;
+using Common.Utility;
+
+namespace Shop.BLL
+{
+    /// <summary>
+    /// 表DeliveryCompany的业务逻辑层
+    /// </summary>
+    public class DeliveryCompanyBLL
+    {
+        /// <summary>
+        /// One data-access object is created by the factory per BLL instance and reused by every
+        /// call on that instance, so all methods below share its behaviour.
+        /// </summary>
+        private readonly Shop.IDAL.IDeliveryCompany dal = Shop.DALFactory.DataAccess.CreateDeliveryCompanyDAL();
+
+        #region 基本方法
+        #region Insert
+        /// <summary>
+        /// 增加一条记录
+        /// </summary>
+        /// <param name="entity">DeliveryCompany实体类</param>
+        /// <returns>受影响的行数</returns>
+        public int Insert(DeliveryCompany entity)
+        {
+            int i = 0;
+            // The row count from the data layer is returned unchanged; this class adds no checks,
+            // so a zero or an exception reaches the caller as is.
+            i = dal.Insert(entity);
+            return i;
+        }
+
+        /// <summary>
+        /// 批量增加多条记录
+        /// </summary>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <returns>受影响的行数</returns>
+        public int Insert(List<DeliveryCompany> entityList)
+        {
+            int i = 0;
+            // The whole list goes to the data layer in one call, and the count returned is that
+            // layer's total for the list.
+            i = dal.Insert(entityList);
+            return i;
+        }
+
+        /// <summary>
+        /// 增加一条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entity">DeliveryCompany实体类</param>
+        /// <returns>受影响的行数</returns>
+        public int Insert(TransactionManager trans, DeliveryCompany entity)
+        {
+            int i = 0;
+            // This class never commits or rolls back trans; the caller owns it and decides the
+            // outcome.
+            i = dal.Insert(trans, entity);
+            return i;
+        }
+
+        /// <summary>
+        /// 批量增加多条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <returns>受影响的行数</returns>
+        public int Insert(TransactionManager trans, List<DeliveryCompany> entityList)
+        {
+            int i = 0;
+            // Every entity in the list shares the caller's transaction, so a rollback by the
+            // caller undoes the whole batch together.
+            i = dal.Insert(trans, entityList);
+            return i;
+        }
+        #endregion
+
+        #region Update
+        /// <summary>
+        /// 更新一条记录
+        /// </summary>
+        /// <param name="entity">DeliveryCompany实体类</param>
+        /// <returns>受影响的行数</returns>
+        public int Update(DeliveryCompany entity)
+        {
+            int i = 0;
+            // Only forwards the entity; the matching key and the columns written are decided in
+            // the data layer.
+            i = dal.Update(entity);
+            return i;
+        }
+		
+        /// <summary>
+        /// 批量更新多条记录
+        /// </summary>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <returns>受影响的行数</returns>
+        public int Update(List<DeliveryCompany> entityList)
+        {
+            int i = 0;
+            i = dal.Update(entityList);
+            return i;
+        }
+
+        /// <summary>
+        /// 更新一条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entity">DeliveryCompany实体类</param>
+        /// <returns>受影响的行数</returns>
+        public int Update(TransactionManager trans, DeliveryCompany entity)
+        {
+            int i = 0;
+            // Runs inside the caller's transaction; the count is the one reported before any
+            // commit.
+            i = dal.Update(trans, entity);
+            return i;
+        }
+		
+        /// <summary>
+        /// 批量更新多条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <returns>受影响的行数</returns>
+        public int Update(TransactionManager trans, List<DeliveryCompany> entityList)
+        {
+            int i = 0;
+            i = dal.Update(trans, entityList);
+            return i;
+        }
+        #endregion
+
+        #region Delete
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <param name="entity">DeliveryCompany实体类</param>
+        /// <returns>受影响的行数</returns>
+        public int Delete(DeliveryCompany entity)
+        {
+            int i = 0;
+            i = dal.Delete(entity);
+            return i;
+        }
+        
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <param name="p_strKey">删除字符串</param>
+        /// <returns>受影响的行数</returns>
+        public int Delete(string p_strKey)
+        {
+            int i = 0;
+            // The key string is forwarded without parsing or validation here.
+            i = dal.Delete(p_strKey);
+            return i;
+        }
+
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="paras">参数</param>
+        /// <returns>受影响的行数</returns>
+        public int Delete(string p_strWhere, params SqlParameter[] paras)
+        {
+            int i = 0;
+            // The condition text and its parameters travel together; values belong in paras rather
+            // than in the text.
+            i = dal.Delete(p_strWhere, paras);
+            return i;
+        }
+
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entity">DeliveryCompany实体类</param>
+        /// <returns>受影响的行数</returns>
+        public int Delete(TransactionManager trans, DeliveryCompany entity)
+        {
+            int i = 0;
+            i = dal.Delete(trans, entity);
+            return i;
+        }
+        
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="p_strKey">删除字符串</param>
+        /// <returns>受影响的行数</returns>
+        public int Delete(TransactionManager trans, string p_strKey)
+        {
+            int i = 0;
+            i = dal.Delete(trans, p_strKey);
+            return i;
+        }
+
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="paras">参数</param>
+        /// <returns>受影响的行数</returns>
+        public int Delete(TransactionManager trans, string p_strWhere, params SqlParameter[] paras)
+        {
+            int i = 0;
+            // Same as the parameterised Delete, inside the caller's transaction, which the caller
+            // must still commit.
+            i = dal.Delete(trans, p_strWhere, paras);
+            return i;
+        }
+
+        /// <summary>
+        /// 批量删除多条记录
+        /// </summary>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <returns>受影响的行数</returns>
+        public int Delete(List<DeliveryCompany> entityList)
+        {
+            int i = 0;
+            i = dal.Delete(entityList);
+            return i;
+        }
+
+        /// <summary>
+        /// 批量删除多条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <returns>受影响的行数</returns>
+        public int Delete(TransactionManager trans, List<DeliveryCompany> entityList)
+        {
+            int i = 0;
+            i = dal.Delete(trans, entityList);
+            return i;
+        }
+
+        /// <summary>
+        /// 删除所有记录
+        /// </summary>
+        /// <returns>受影响的行数</returns>
+        public int Clear()
+        {
+            int i = 0;
+            // Removes every delivery company record with no condition from this class; callers
+            // must confirm that intent first.
+            i = dal.Clear();
+            return i;
+        }
+
+        /// <summary>
+        /// 删除所有记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <returns>受影响的行数</returns>
+        public int Clear(TransactionManager trans)
+        {
+            int i = 0;
+            // Clearing inside a transaction lets the caller roll the removal back together with
+            // related steps.
+            i = dal.Clear(trans);
+            return i;
+        }
+        #endregion
+
+        #region Get
+        /// <summary>
+        /// 获取全部记录
+        /// </summary>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        public void GetAll(List<DeliveryCompany> entityList)
+        {
+            // Fills the caller's list in place, passing empty condition and order text and null
+            // parameters.
+            dal.Find(entityList, "", "", null);
+        }
+
+        /// <summary>
+        /// 获取全部记录
+        /// </summary>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="orderBy">顺序</param>
+        public void GetAll(List<DeliveryCompany> entityList, string orderBy)
+        {
+            // Only the order text differs from the plain GetAll.
+            dal.Find(entityList, "", orderBy, null);
+        }
+
+        /// <summary>
+        /// 获取全部记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        public void GetAll(TransactionManager trans, List<DeliveryCompany> entityList)
+        {
+            // Reads through the caller's transaction, so its uncommitted changes are part of what
+            // is read.
+            dal.Find(trans, entityList, "", "", null);
+        }
+
+        /// <summary>
+        /// 获取全部记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="orderBy">顺序</param>
+        public void GetAll(TransactionManager trans, List<DeliveryCompany> entityList, string orderBy)
+        {
+            dal.Find(trans, entityList, "", orderBy, null);
+        }
+        #endregion
+
+        #region Find
+        /// <summary>
+        /// 获取单条记录
+        /// </summary>
+        /// <param name="entity">DeliveryCompany实体</param>
+        /// <param name="p_strWhere">查询条件</param>
+        public void Find(DeliveryCompany entity, string p_strWhere)
+        {
+            // The two-argument call binds here rather than to the params overload and passes null
+            // parameters.
+            dal.Find(entity, p_strWhere, null);
+        }
+
+        /// <summary>
+        /// 获取单条记录
+        /// </summary>
+        /// <param name="entity">DeliveryCompany实体</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="paras">参数</param>
+        public void Find(DeliveryCompany entity, string p_strWhere, params SqlParameter[] paras)
+        {
+            // The entity passed in is filled in place; nothing is returned.
+            dal.Find(entity, p_strWhere, paras);
+        }
+
+        /// <summary>
+        /// 获取多条记录
+        /// </summary>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="p_strWhere">查询条件</param>
+        public void Find(List<DeliveryCompany> entityList, string p_strWhere)
+        {
+            // Order text is empty and parameters null; use the orderBy overload when sequence
+            // matters.
+            dal.Find(entityList, p_strWhere, "", null);
+        }
+
+        /// <summary>
+        /// 获取多条记录
+        /// </summary>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="orderBy">顺序</param>
+        public void Find(List<DeliveryCompany> entityList, string p_strWhere, string orderBy)
+        {
+            // A list plus two strings binds here, so the second string is always order text, never
+            // a parameter.
+            dal.Find(entityList, p_strWhere, orderBy, null);
+        }
+
+        /// <summary>
+        /// 获取多条记录
+        /// </summary>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="paras">参数</param>
+        public void Find(List<DeliveryCompany> entityList, string p_strWhere, params SqlParameter[] paras)
+        {
+            // Order text is empty; parameters pass straight through.
+            dal.Find(entityList, p_strWhere, "", paras);
+        }
+
+        /// <summary>
+        /// 获取多条记录
+        /// </summary>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="orderBy">顺序</param>
+        /// <param name="paras">参数</param>
+        public void Find(List<DeliveryCompany> entityList, string p_strWhere, string orderBy, params SqlParameter[] paras)
+        {
+            // The most general non-transaction list query; the shorter overloads forward the same
+            // way with defaults filled in.
+            dal.Find(entityList, p_strWhere, orderBy, paras);
+        }
+
+        /// <summary>
+        /// 获取单条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entity">DeliveryCompany实体</param>
+        /// <param name="p_strWhere">查询条件</param>
+        public void Find(TransactionManager trans, DeliveryCompany entity, string p_strWhere)
+        {
+            // Same single-record lookup as above, through the caller's transaction.
+            dal.Find(trans, entity, p_strWhere, null);
+        }
+
+        /// <summary>
+        /// 获取单条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entity">DeliveryCompany实体</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="paras">参数</param>
+        public void Find(TransactionManager trans, DeliveryCompany entity, string p_strWhere, params SqlParameter[] paras)
+        {
+            dal.Find(trans, entity, p_strWhere, paras);
+        }
+
+        /// <summary>
+        /// 获取多条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="p_strWhere">查询条件</param>
+        public void Find(TransactionManager trans, List<DeliveryCompany> entityList, string p_strWhere)
+        {
+            // Same list lookup as above, through the caller's transaction, with empty order text
+            // and null parameters.
+            dal.Find(trans, entityList, p_strWhere, "", null);
+        }
+
+        /// <summary>
+        /// 获取多条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="orderBy">顺序</param>
+        public void Find(TransactionManager trans, List<DeliveryCompany> entityList, string p_strWhere, string orderBy)
+        {
+            dal.Find(trans, entityList, p_strWhere, orderBy, null);
+        }
+
+        /// <summary>
+        /// 获取多条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="paras">参数</param>
+        public void Find(TransactionManager trans, List<DeliveryCompany> entityList, string p_strWhere, params SqlParameter[] paras)
+        {
+            dal.Find(trans, entityList, p_strWhere, "", paras);
+        }
+
+        /// <summary>
+        /// 获取多条记录
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="entityList">DeliveryCompany实体列表</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="orderBy">顺序</param>
+        /// <param name="paras">参数</param>
+        public void Find(TransactionManager trans, List<DeliveryCompany> entityList, string p_strWhere, string orderBy, params SqlParameter[] paras)
+        {
+            // The most general transactional list query; the other transactional overloads differ
+            // only in their defaults.
+            dal.Find(trans, entityList, p_strWhere, orderBy, paras);
+        }
+        #endregion
+
+        #region DataTable
+        /// <summary>
+        /// 获取DataTable，只包含架构
+        /// </summary>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <returns>DataTable</returns>
+        public DataTable GetDataTable(string p_strWhere)
+        {
+            // A new table is created on every call and handed to the data layer to fill, so no
+            // table is shared between calls.
+            DataTable dt = new DataTable();
+            dal.GetDataTable(dt, p_strWhere, "", null);
+            return dt;
+        }
+
+        /// <summary>
+        /// 获取DataTable，只包含架构
+        /// </summary>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="p_strOrderBy">顺序</param>
+        /// <returns>DataTable</returns>
+        public DataTable GetDataTable(string p_strWhere, string p_strOrderBy)
+        {
+            DataTable dt = new DataTable();
+            // A second string binds here as order text, not to the params overload.
+            dal.GetDataTable(dt, p_strWhere, p_strOrderBy, null);
+            return dt;
+        }
+
+        /// <summary>
+        /// 获取DataTable，只包含架构
+        /// </summary>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="paras">参数</param>
+        /// <returns>DataTable</returns>
+        public DataTable GetDataTable(string p_strWhere, params SqlParameter[] paras)
+        {
+            DataTable dt = new DataTable();
+            // Order text is empty; parameters pass straight through.
+            dal.GetDataTable(dt, p_strWhere, "", paras);
+            return dt;
+        }
+
+        /// <summary>
+        /// 获取DataTable，只包含架构
+        /// </summary>
+        /// <param name="p_dt">DataTable</param>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="p_strOrderBy">顺序</param>
+        /// <param name="paras">参数</param>
+        /// <returns>DataTable</returns>
+        public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
+        {
+            DataTable dt = new DataTable();
+            // The table returned is the one created here.
+            dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
+            return dt;
+        }
+
+        /// <summary>
+        /// 获取DataTable，只包含架构
+        /// </summary>
+        /// <returns>DataTable</returns>
+        public DataTable GetDataTable()
+        {
+            DataTable dt = new DataTable();
+            // Passes empty condition and order text and null parameters.
+            dal.GetDataTable(dt, "", "", null);
+            return dt;
+        }
+
+        /// <summary>
+        /// 分页
+        /// </summary>
+        /// <param name="p_strTableName">表名</param>
+        /// <param name="p_strFields">字段，逗号分隔</param>
+        /// <param name="p_strKey">主键</param>
+        /// <param name="p_strWhere">查询条件，不包含where</param>
+        /// <param name="p_iCurrentPage">页码，从1开始</param>
+        /// <param name="p_iPageSize">每页的记录数</param>
+        /// <param name="p_dt">DataTable</param>
+        /// <param name="p_iTotalRows">总记录数</param>
+        public void GetPageDataTable(string p_strTableName, string p_strFields, string p_strKey, string p_strWhere, int p_iCurrentPage, int p_iPageSize, DataTable p_dt, out int p_iTotalRows)
+        {
+            // The caller's table is filled in place, and the total count comes back through
+            // p_iTotalRows. Pages start at 1: with a page size of 20, page 3 covers rows 41 to 60,
+            // and 45 rows in all make 3 pages.
+            dal.GetPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt, out p_iTotalRows);
+        }
+
+        /// <summary>
+        /// 分页
+        /// </summary>
+        /// <param name="p_strWhere">查询条件</param>
+        /// <param name="p_iPageSize">每页的记录数</param>
+        /// <param name="p_iCurPage">页码，从1开始</param>
+        /// <param name="p_iTotalRows">总记录数</param>
+        /// <param name="p_strOrder">顺序</param>
+        /// <returns>DataTable</returns>
+        public DataTable GetPageDataTable(string p_strWhere, int p_iPageSize, int p_iCurPage, out int p_iTotalRows, string p_strOrder)
+        {
+            DataTable dt = new DataTable();
+            // The data layer's table replaces the empty one created above. A page size of 10 with
+            // 25 rows gives 3 pages, the last holding 5.
+            dt = dal.GetPageDataTable(p_strWhere, p_iPageSize, p_iCurPage, out p_iTotalRows, p_strOrder);
+            return dt;
+        }
+        #endregion
+
+        #region FillDataTable
+        /// <summary>
+        /// 获取DataTable，包含数据
+        /// </summary>
+        /// <param name="p_strSql">Sql语句</param>
+        /// <returns>DataTable</returns>
+        public DataTable FillDataTable(string p_strSql)
+        {
+            DataTable dt = new DataTable();
+            // Runs the caller's whole statement as given, with no parameters.
+            dt = dal.FillDataTable(p_strSql, null);
+            return dt;
+        }
+
+        /// <summary>
+        /// 获取DataTable，包含数据
+        /// </summary>
+        /// <param name="trans">SQL事务</param>
+        /// <param name="p_strSql">Sql语句</param>
+        /// <returns>DataTable</returns>
+        public DataTable FillDataTable(TransactionManager trans, string p_strSql)
+        {
+            DataTable dt = new DataTable();
+            // Runs through the caller's transaction, so it can read that transaction's uncommitted
+            // changes.
+            dt = dal.FillDataTable(trans, p_strSql, null);
+            return dt;
+        }
+
+        /// <summary>
+        /// 获取DataTable，包含数据
+        /// </summary>
+        /// <param name="p_strSql">Sql语句</param>
+        /// <param name="paras">参数</param>
+        /// <returns>DataTable</returns>
+        public DataTable FillDataTable(string p_strSql, params SqlParameter[] paras)
+        {
+            DataTable dt = new DataTable();
+            // Values should go in paras instead of being joined into the statement.
+            dt = dal.FillDataTable(p_strSql, paras);
+            return dt;
+        }
+
+        /// <summary>
+        /// 获取DataTable，包含数据
+        /// </summary>
+        /// <param name="trans">SQL事务</param>
+        /// <param name="p_strSql">Sql语句</param>
+        /// <param name="paras">参数</param>
+        /// <returns>DataTable</returns>
+        public DataTable FillDataTable(TransactionManager trans, string p_strSql, params SqlParameter[] paras)
+        {
+            DataTable dt = new DataTable();
+            // The table created above is replaced by the one the data layer returns.
+            dt = dal.FillDataTable(trans, p_strSql, paras);
+            return dt;
+        }
+        #endregion
+
+        #region 执行查询
+        /// <summary>
+        /// 执行查询，返回受影响的行数
+        /// </summary>
+        /// <param name="cmdText">执行语句或存储过程名称</param>
+        /// <returns>受影响的行数</returns>
+        public int ExecuteNonQuery(string cmdText)
+        {
+            int i = 0;
+            // The text may be a statement or a stored procedure name; how it is run is decided in
+            // the data layer.
+            i = dal.ExecuteNonQuery(cmdText, null);
+            return i;
+        }
+
+        /// <summary>
+        /// 执行查询，返回受影响的行数
+        /// </summary>
+        /// <param name="cmdText">执行语句或存储过程名称</param>
+        /// <param name="paras">参数</param>
+        /// <returns>受影响的行数</returns>
+        public int ExecuteNonQuery(string cmdText, params SqlParameter[] paras)
+        {
+            int i = 0;
+            i = dal.ExecuteNonQuery(cmdText, paras);
+            return i;
+        }
+
+        /// <summary>
+        /// 执行查询，返回受影响的行数
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="cmdText">执行语句或存储过程名称</param>
+        /// <returns>受影响的行数</returns>
+        public int ExecuteNonQuery(TransactionManager trans, string cmdText)
+        {
+            int i = 0;
+            // The transaction stays open afterwards; committing is left to the caller.
+            i = dal.ExecuteNonQuery(trans, cmdText, null);
+            return i;
+        }
+
+        /// <summary>
+        /// 执行查询，返回受影响的行数
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="cmdText">执行语句或存储过程名称</param>
+        /// <param name="paras">参数</param>
+        /// <returns>受影响的行数</returns>
+        public int ExecuteNonQuery(TransactionManager trans, string cmdText, params SqlParameter[] paras)
+        {
+            int i = 0;
+            i = dal.ExecuteNonQuery(trans, cmdText, paras);
+            return i;
+        }
+
+        /// <summary>
+        /// 执行查询，返回第一行第一列的值
+        /// </summary>
+        /// <param name="cmdText">执行语句或存储过程名称</param>
+        /// <returns>第一行第一列的值</returns>
+        public object ExecuteScalar(string cmdText)
+        {
+            object obj = null;
+            // The first column of the first row comes back as an object; callers must cast it and
+            // handle null themselves.
+            obj = dal.ExecuteScalar(cmdText, null);
+            return obj;
+        }
+
+        /// <summary>
+        /// 执行查询，返回第一行第一列的值
+        /// </summary>
+        /// <param name="cmdText">执行语句或存储过程名称</param>
+        /// <param name="paras">参数</param>
+        /// <returns>第一行第一列的值</returns>
+        public object ExecuteScalar(string cmdText, params SqlParameter[] paras)
+        {
+            object obj = null;
+            obj = dal.ExecuteScalar(cmdText, paras);
+            return obj;
+        }
+        
+        /// <summary>
+        /// 执行查询，返回第一行第一列的值
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="cmdText">执行语句或存储过程名称</param>
+        /// <returns>第一行第一列的值</returns>
+        public object ExecuteScalar(TransactionManager trans, string cmdText)
+        {
+            object obj = null;
+            // Same as above, read through the caller's transaction.
+            obj = dal.ExecuteScalar(trans, cmdText, null);
+            return obj;
+        }
+
+        /// <summary>
+        /// 执行查询，返回第一行第一列的值
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="cmdText">执行语句或存储过程名称</param>
+        /// <param name="paras">参数</param>
+        /// <returns>第一行第一列的值</returns>
+        public object ExecuteScalar(TransactionManager trans, string cmdText, params SqlParameter[] paras)
+        {
+            object obj = null;
+            obj = dal.ExecuteScalar(trans, cmdText, paras);
+            return obj;
+        }
+        #endregion
+
+        /// <summary>
+        /// 检查对象是否存在
+        /// </summary>
+        /// <param name="strWhere">查询条件</param>
+        /// <returns>是否存在</returns>
+        public bool IsExist(string strWhere)
+        {
+            bool bln = false;
+            // The condition is forwarded with null parameters; the answer is the data layer's.
+            bln = dal.IsExist(strWhere, null);
+            return bln;
+        }
+
+        /// <summary>
+        /// 检查对象是否存在
+        /// </summary>
+        /// <param name="strWhere">查询条件</param>
+        /// <param name="paras">参数</param>
+        /// <returns>是否存在</returns>
+        public bool IsExist(string strWhere, params SqlParameter[] paras)
+        {
+            bool bln = false;
+            // Put values in paras rather than in the condition text.
+            bln = dal.IsExist(strWhere, paras);
+            return bln;
+        }
+
+        /// <summary>
+        /// 检查对象是否存在
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="strWhere">查询条件</param>
+        /// <returns>是否存在</returns>
+        public bool IsExist(TransactionManager trans, string strWhere)
+        {
+            bool bln = false;
+            // Checking inside the caller's transaction sees rows it has added but not yet
+            // committed.
+            bln = dal.IsExist(trans, strWhere, null);
+            return bln;
+        }
+
+        /// <summary>
+        /// 检查对象是否存在
+        /// </summary>
+        /// <param name="trans">SQL事务对象</param>
+        /// <param name="strWhere">查询条件</param>
+        /// <param name="paras">参数</param>
+        /// <returns>是否存在</returns>
+        public bool IsExist(TransactionManager trans, string strWhere, params SqlParameter[] paras)
+        {
+            bool bln = false;
+            bln = dal.IsExist(trans, strWhere, paras);
+            return bln;
+        }
+        #endregion
+    }
+}

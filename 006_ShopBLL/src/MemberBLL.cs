@@ -1,0 +1,423 @@
+using System.Data;
+using System.Collections.Generic;
+using Common.Utility;
+using Shop.IDAL;
+using Shop.DALFactory;
+using Shop.Model;
+using SqlClient = System.Data.SqlClient;
+
+namespace Shop.BLL
+{
+	/// <summary>
+	/// Business wrapper over the member data-access object. Every method forwards to it and hands
+	/// back its result unchanged, so row counts, flags and exceptions come straight from that
+	/// layer.
+	/// </summary>
+	public class MemberBLL
+	{
+		/// <summary>
+		/// The factory is called once per MemberBLL instance, and the field is readonly, so each
+		/// instance keeps one data-access object for its whole life.
+		/// </summary>
+		private readonly Shop.IDAL.IMember dal = Shop.DALFactory.DataAccess.CreateMemberDAL();
+		public MemberBLL()
+		{
+		}
+        #region 数据存储BLL 层代码
+        #region 操作数据库中的 Member 数据表 的增、删、改相关操作
+
+        /// <summary>
+        /// The local starts at 0 but is always overwritten by the call below. If the data layer
+        /// throws, nothing is returned and the exception reaches the caller.
+        /// </summary>
+        public int Insert(Shop.Model.Member entity)
+        {
+            int flag = 0;
+            flag = this.dal.Insert(entity);
+            return flag;
+        }
+        public int Insert(List<Shop.Model.Member> entityList)
+        {
+            int flag = 0;
+            flag = this.dal.Insert(entityList);
+            return flag;
+        }
+        /// <summary>
+        /// Overloads taking a TransactionManager run the work under the caller's transaction. No
+        /// method here commits or rolls back, so the caller owns the outcome.
+        /// </summary>
+        public int Insert(TransactionManager trans, Shop.Model.Member entity)
+        {
+            int flag = 0;
+            flag = this.dal.Insert(trans, entity);
+            return flag;
+        }
+        /// <summary>
+        /// The list is handed over as one call, so how many rows count as done on a partial failure
+        /// is decided by the data layer.
+        /// </summary>
+        public int Insert(TransactionManager trans, List<Shop.Model.Member> entityList)
+        {
+            int flag = 0;
+            flag = this.dal.Insert(trans, entityList);
+            return flag;
+        }
+        public int Update(Shop.Model.Member entity)
+        {
+            int flag = 0;
+            flag = this.dal.Update(entity);
+            return flag;
+        }
+        public int Update(List<Shop.Model.Member> entityList)
+        {
+            int flag = 0;
+            flag = this.dal.Update(entityList);
+            return flag;
+        }
+        public int Update(TransactionManager trans, Shop.Model.Member entity)
+        {
+            int flag = 0;
+            flag = this.dal.Update(trans, entity);
+            return flag;
+        }
+        public int Update(TransactionManager trans, List<Shop.Model.Member> entityList)
+        {
+            int flag = 0;
+            flag = this.dal.Update(trans, entityList);
+            return flag;
+        }
+        public int Delete(Shop.Model.Member entity)
+        {
+            int flag = 0;
+            flag = this.dal.Delete(entity);
+            return flag;
+        }
+        public int Delete(string p_strKey)
+        {
+            int flag = 0;
+            flag = this.dal.Delete(p_strKey);
+            return flag;
+        }
+        /// <summary>
+        /// The where text and its parameters reach the data layer together. Parameter names used in
+        /// the text must match those in the array.
+        /// </summary>
+        public int Delete(string p_strWhere, params SqlClient.SqlParameter[] paras)
+        {
+            int flag = 0;
+            flag = this.dal.Delete(p_strWhere, paras);
+            return flag;
+        }
+        public int Delete(TransactionManager trans, Shop.Model.Member entity)
+        {
+            int flag = 0;
+            flag = this.dal.Delete(trans, entity);
+            return flag;
+        }
+        public int Delete(TransactionManager trans, string p_strKey)
+        {
+            int flag = 0;
+            flag = this.dal.Delete(trans, p_strKey);
+            return flag;
+        }
+        public int Delete(TransactionManager trans, string p_strWhere, params SqlClient.SqlParameter[] paras)
+        {
+            int flag = 0;
+            flag = this.dal.Delete(trans, p_strWhere, paras);
+            return flag;
+        }
+        public int Delete(List<Shop.Model.Member> entityList)
+        {
+            int flag = 0;
+            flag = this.dal.Delete(entityList);
+            return flag;
+        }
+        public int Delete(TransactionManager trans, List<Shop.Model.Member> entityList)
+        {
+            int flag = 0;
+            flag = this.dal.Delete(trans, entityList);
+            return flag;
+        }
+        /// <summary>
+        /// Forwards a clear of the whole Member data set. Nothing here asks for confirmation or
+        /// restricts the call.
+        /// </summary>
+        public int Clear()
+        {
+            int flag = 0;
+            flag = this.dal.Clear();
+            return flag;
+        }
+        public int Clear(TransactionManager trans)
+        {
+            int flag = 0;
+            flag = this.dal.Clear(trans);
+            return flag;
+        }
+        #endregion
+
+        #region 实体类持久层查询方法
+
+        /// <summary>
+        /// Fills the caller's list instead of returning a new one. This is the same call as Find,
+        /// with the filter and order fixed to empty strings.
+        /// </summary>
+        public void GetAll(List<Shop.Model.Member> entityList)
+        {
+            this.dal.Find(entityList, "", "");
+        }
+        public void GetAll(List<Shop.Model.Member> entityList, string orderBy)
+        {
+            this.dal.Find(entityList, "", orderBy);
+        }
+        public void GetAll(TransactionManager trans, List<Shop.Model.Member> entityList)
+        {
+            this.dal.Find(trans, entityList, "", "");
+        }
+        public void GetAll(TransactionManager trans, List<Shop.Model.Member> entityList, string orderBy)
+        {
+            this.dal.Find(trans, entityList, "", orderBy);
+        }
+        /// <summary>
+        /// Loads a single entity in place. The caller keeps the reference it passed in.
+        /// </summary>
+        public void Find(Shop.Model.Member entity, string p_strWhere)
+        {
+            this.dal.Find(entity, p_strWhere);
+        }
+        public void Find(Shop.Model.Member entity, string p_strWhere, params SqlClient.SqlParameter[] paras)
+        {
+            this.dal.Find(entity, p_strWhere, paras);
+        }
+        public void Find(List<Shop.Model.Member> entityList, string p_strWhere)
+        {
+            this.dal.Find(entityList, p_strWhere, "");
+        }
+        public void Find(List<Shop.Model.Member> entityList, string p_strWhere, string orderBy)
+        {
+            this.dal.Find(entityList, p_strWhere, orderBy);
+        }
+        /// <summary>
+        /// Without an order argument, an empty order string is passed so the five-argument
+        /// data-layer overload is used.
+        /// </summary>
+        public void Find(List<Shop.Model.Member> entityList, string p_strWhere, params SqlClient.SqlParameter[] paras)
+        {
+            this.dal.Find(entityList, p_strWhere, "", paras);
+        }
+        public void Find(List<Shop.Model.Member> entityList, string p_strWhere, string orderBy, params SqlClient.SqlParameter[] paras)
+        {
+            this.dal.Find(entityList, p_strWhere, orderBy, paras);
+        }
+
+        public void Find(TransactionManager trans, Shop.Model.Member entity, string p_strWhere)
+        {
+            this.dal.Find(trans, entity, p_strWhere);
+        }
+        public void Find(TransactionManager trans, Shop.Model.Member entity, string p_strWhere, params SqlClient.SqlParameter[] paras)
+        {
+            this.dal.Find(trans, entity, p_strWhere, paras);
+        }
+        public void Find(TransactionManager trans, List<Shop.Model.Member> entityList, string p_strWhere)
+        {
+            this.dal.Find(trans, entityList, p_strWhere, "");
+        }
+        public void Find(TransactionManager trans, List<Shop.Model.Member> entityList, string p_strWhere, string orderBy)
+        {
+            this.dal.Find(trans, entityList, p_strWhere, orderBy);
+        }
+        public void Find(TransactionManager trans, List<Shop.Model.Member> entityList, string p_strWhere, params SqlClient.SqlParameter[] paras)
+        {
+            this.dal.Find(trans, entityList, p_strWhere, "", paras);
+        }
+        public void Find(TransactionManager trans, List<Shop.Model.Member> entityList, string p_strWhere, string orderBy, params SqlClient.SqlParameter[] paras)
+        {
+            this.dal.Find(trans, entityList, p_strWhere, orderBy, paras);
+        }
+
+        #endregion
+
+        #region 数据表持久层查询方法
+
+        /// <summary>
+        /// A fresh table is created on each call and filled by the data layer, so callers never
+        /// share a table.
+        /// </summary>
+        public DataTable GetDataTable(string p_strWhere)
+        {
+            DataTable p_dt = new DataTable();
+            this.dal.GetDataTable(p_dt, p_strWhere, "");
+            return p_dt;
+        }
+        public DataTable GetDataTable(string p_strWhere, string p_strOrderBy)
+        {
+            DataTable p_dt = new DataTable();
+            this.dal.GetDataTable(p_dt, p_strWhere, p_strOrderBy);
+            return p_dt;
+        }
+        public DataTable GetDataTable(string p_strWhere, params SqlClient.SqlParameter[] paras)
+        {
+            DataTable p_dt = new DataTable();
+            this.dal.GetDataTable(p_dt, p_strWhere, "", paras);
+            return p_dt;
+        }
+        /// <summary>
+        /// The table filled and returned is the one made here, so the caller's p_dt comes back as
+        /// it was passed.
+        /// </summary>
+        public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlClient.SqlParameter[] paras)
+        {
+            DataTable p_dt2 = new DataTable();
+            this.dal.GetDataTable(p_dt2, p_strWhere, p_strOrderBy, paras);
+            return p_dt2;
+        }
+        public DataTable GetDataTable()
+        {
+            DataTable p_dt = new DataTable();
+            this.dal.GetDataTable(p_dt, "", "");
+            return p_dt;
+        }
+        #endregion
+
+        #region 分页查询
+        /// <summary>
+        /// Fills the caller's table. The out total-rows value is assigned by the data layer, as C#
+        /// requires before a normal return.
+        /// </summary>
+        public void GetPageDataTable(string p_strTableName, string p_strFields, string p_strKey, string p_strWhere, int p_iCurrentPage, int p_iPageSize, DataTable p_dt, out int p_iTotalRows)
+        {
+            this.dal.GetPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt, out p_iTotalRows);
+        }
+        /// <summary>
+        /// The table created on the next line is replaced by the one the data layer returns, and
+        /// that one is what the caller gets.
+        /// </summary>
+        public DataTable GetPageDataTable(string p_strWhere, int p_iPageSize, int p_iCurPage, out int p_iTotalRows, string p_strOrder)
+        {
+            DataTable pagingdt = new DataTable();
+            pagingdt = this.dal.GetPageDataTable(p_strWhere, p_iPageSize, p_iCurPage, out p_iTotalRows, p_strOrder);
+            return pagingdt;
+        }
+        #endregion
+
+        #region DataReader查询方式
+        /// <summary>
+        /// The caller gets the data layer's table, not the one created here.
+        /// </summary>
+        public DataTable FillDataTable(string p_strSql)
+        {
+            DataTable p_dt = new DataTable();
+            p_dt = this.dal.FillDataTable(p_strSql);
+            return p_dt;
+        }
+        public DataTable FillDataTable(TransactionManager trans, string p_strSql)
+        {
+            DataTable p_dt = new DataTable();
+            p_dt = this.dal.FillDataTable(trans, p_strSql);
+            return p_dt;
+        }
+        public DataTable FillDataTable(string p_strSql, params SqlClient.SqlParameter[] paras)
+        {
+            DataTable p_dt = new DataTable();
+            p_dt = this.dal.FillDataTable(p_strSql, paras);
+            return p_dt;
+        }
+        public DataTable FillDataTable(TransactionManager trans, string p_strSql, params SqlClient.SqlParameter[] paras)
+        {
+            DataTable p_dt = new DataTable();
+            p_dt = this.dal.FillDataTable(trans, p_strSql, paras);
+            return p_dt;
+        }
+        #endregion
+
+        #region 执行sql 语句
+        /// <summary>
+        /// The command text goes through as given. Its result is the data layer's affected-row
+        /// count.
+        /// </summary>
+        public int ExecuteNonQuery(string cmdText)
+        {
+            int flag = 0;
+            flag = this.dal.ExecuteNonQuery(cmdText);
+            return flag;
+        }
+        public int ExecuteNonQuery(string cmdText, params SqlClient.SqlParameter[] paras)
+        {
+            int flag = 0;
+            flag = this.dal.ExecuteNonQuery(cmdText, paras);
+            return flag;
+        }
+        public int ExecuteNonQuery(TransactionManager trans, string cmdText)
+        {
+            int flag = 0;
+            flag = this.dal.ExecuteNonQuery(trans, cmdText);
+            return flag;
+        }
+        public int ExecuteNonQuery(TransactionManager trans, string cmdText, params SqlClient.SqlParameter[] paras)
+        {
+            int flag = 0;
+            flag = this.dal.ExecuteNonQuery(trans, cmdText, paras);
+            return flag;
+        }
+        /// <summary>
+        /// Returns whatever object the data layer produces. The caller must cast it and handle null
+        /// or DBNull itself.
+        /// </summary>
+        public object ExecuteScalar (string cmdText)
+        {
+            object flag = null;
+            flag = this.dal.ExecuteScalar(cmdText);
+            return flag;
+        }
+        public object ExecuteScalar(string cmdText, params SqlClient.SqlParameter[] paras)
+        {
+            object flag = null;
+            flag = this.dal.ExecuteScalar(cmdText,paras);
+            return flag;
+        }
+        public object ExecuteScalar(TransactionManager trans, string cmdText)
+        {
+            object flag = null;
+            flag = this.dal.ExecuteScalar(trans, cmdText);
+            return flag;
+        }
+        public object ExecuteScalar(TransactionManager trans, string cmdText, params SqlClient.SqlParameter[] paras)
+        {
+            object flag = null;
+            flag = this.dal.ExecuteScalar(trans, cmdText, paras);
+            return flag;
+        }
+        #endregion
+        #region 判断信息是否存在
+        /// <summary>
+        /// The where text alone decides the check. True or false comes straight from the data
+        /// layer.
+        /// </summary>
+        public bool IsExist(string strWhere)
+        {
+            bool flag = false;
+            flag = this.dal.IsExist(strWhere);
+            return flag;
+        }
+        public bool IsExist(string strWhere, params SqlClient.SqlParameter[] paras)
+        {
+            bool flag = false;
+            flag = this.dal.IsExist(strWhere,paras);
+            return flag;
+        }
+        public bool IsExist(TransactionManager trans, string strWhere)
+        {
+            bool flag = false;
+            flag = this.dal.IsExist(trans, strWhere);
+            return flag;
+        }
+        public bool IsExist(TransactionManager trans, string strWhere, params SqlClient.SqlParameter[] paras)
+        {
+            bool flag = false;
+            flag = this.dal.IsExist(trans, strWhere, paras);
+            return flag;
+        }
+        #endregion
+	    #endregion
+}
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Web;
+using System.Web.Services;
+
+using Common.Utility;
+
+
+namespace Shop.UI.shopAdmin.Handler
+{
+    [WebService(Namespace = "http://tempuri.org/")]
+    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
+    public class updateExpressBillTag : IHttpHandler
+    {
+        public void ProcessRequest(HttpContext context)
+        {
+            if (context.Request["tagid"] != null)
+            {
+                string strSql = "update shop_expressBillPosition set isShow=0 where GUIDCode=" + Extensions.ToInt(context.Request["tagid"].Trim());
+
+ 
+
+     
+
+                new Shop.BLL.ExpressBillPositionBLL().ExecuteNonQuery(strSql);
+                context.Response.Write("1");
+            }
+        }
+    
+ 
+        public bool IsReusable
+        {
+            get {
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Shop.UI.shopAdmin
+{
+    public partial class expressBillTemplateAdd
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.TextBox tbName;
+        protected global::System.Web.UI.WebControls.Label lblName;
+        protected global::System.Web.UI.WebControls.FileUpload fileUp;
+        protected global::System.Web.UI.WebControls.Label lblFileUp;
+        protected global::System.Web.UI.WebControls.LinkButton linBtnSave;
+    }
+}

@@ -299,7 +299,7 @@ namespace Shop.BLL
 		public void GetAll( List<EmailTemplate> entityList )
 		{
 		    // This fills the caller's list in place; this method creates no list.
-		    dal.Find( entityList );
+		    dal.Find( entityList, "", "" );
 		}
 		
 		/// <summary>
@@ -320,7 +320,7 @@ namespace Shop.BLL
 		/// <param name="entityList">传入的IList</param>
 		public void GetAll( TransactionManager trans, List<EmailTemplate> entityList )
 		{
-		    dal.Find( trans, entityList );
+		    dal.Find( trans, entityList, "", "" );
 		}
 		
 		/// <summary>
@@ -365,7 +365,7 @@ namespace Shop.BLL
 		/// <param name="p_strWhere">查询条件</param>
 		public void Find( List<EmailTemplate> entityList, string p_strWhere )
 		{
-		    dal.Find( entityList, p_strWhere );
+		    dal.Find( entityList, p_strWhere, "" );
 		}
 
 		/// <summary>
@@ -387,7 +387,7 @@ namespace Shop.BLL
 		/// <param name="paras">SQL参数</param>
 		public void Find( List<EmailTemplate> entityList, string p_strWhere, params SqlParameter[] paras )
 		{
-		    dal.Find( entityList, p_strWhere, paras );
+		    dal.Find( entityList, p_strWhere, "", paras );
 		}
 		
 		/// <summary>
@@ -432,7 +432,7 @@ namespace Shop.BLL
 		/// <param name="p_strWhere">查询条件</param>
 		public void Find( TransactionManager trans, List<EmailTemplate> entityList, string p_strWhere )
 		{
-		    dal.Find( trans, entityList, p_strWhere );
+		    dal.Find( trans, entityList, p_strWhere, "" );
 		}
 		
 		/// <summary>
@@ -456,7 +456,7 @@ namespace Shop.BLL
 		/// <param name="paras">SQL参数</param>
 		public void Find( TransactionManager trans, List<EmailTemplate> entityList, string p_strWhere, params SqlParameter[] paras )
 		{
-		    dal.Find( trans, entityList, p_strWhere, paras );
+		    dal.Find( trans, entityList, p_strWhere, "", paras );
 		}
 
 		/// <summary>
@@ -484,7 +484,7 @@ namespace Shop.BLL
 		    // A fresh table is made for each call, so results never pile up across calls.
 		    DataTable dt = new DataTable();
 		    
-		    dal.GetDataTable( dt, p_strWhere );
+		    dal.GetDataTable( dt, p_strWhere, "" );
 		    
 		    return dt;
 		}
@@ -547,7 +547,7 @@ namespace Shop.BLL
 		    DataTable dt = new DataTable();
 		    
 		    // No filter and no order are given, so every template row is read into memory.
-		    dal.GetDataTable( dt );
+		    dal.GetDataTable( dt, "", "" );
 		    
 		    return dt;
 		}

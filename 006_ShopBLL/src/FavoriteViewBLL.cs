@@ -28,7 +28,7 @@ namespace Shop.BLL
         /// </summary>
         public void GetAll(System.Collections.Generic.List<FavoriteView> entityList)
         {
-            dal.Find(entityList, "");
+            dal.Find(entityList, "", "");
         }
         /// <summary>
         /// Only the filter is fixed to empty. The ordering text is the caller's.
@@ -42,7 +42,7 @@ namespace Shop.BLL
         /// </summary>
         public void GetAll(TransactionManager trans, System.Collections.Generic.List<FavoriteView> entityList)
         {
-            dal.Find(trans, entityList, "");
+            dal.Find(trans, entityList, "", "");
         }
         public void GetAll(TransactionManager trans, System.Collections.Generic.List<FavoriteView> entityList, string orderBy)
         {
@@ -65,7 +65,7 @@ namespace Shop.BLL
         }
         public void Find(System.Collections.Generic.List<FavoriteView> entityList, string p_strWhere)
         {
-            dal.Find(entityList, p_strWhere);
+            dal.Find(entityList, p_strWhere, "");
         }
         public void Find(System.Collections.Generic.List<FavoriteView> entityList, string p_strWhere, string orderBy)
         {
@@ -97,7 +97,7 @@ namespace Shop.BLL
         }
         public void Find(TransactionManager trans, System.Collections.Generic.List<FavoriteView> entityList, string p_strWhere)
         {
-            dal.Find(trans, entityList, p_strWhere);
+            dal.Find(trans, entityList, p_strWhere, "");
         }
         public void Find(TransactionManager trans, System.Collections.Generic.List<FavoriteView> entityList, string p_strWhere, string orderBy)
         {
@@ -121,7 +121,7 @@ namespace Shop.BLL
         public DataTable GetDataTable(string p_strWhere)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
-            dal.GetDataTable(dt, p_strWhere);
+            dal.GetDataTable(dt, p_strWhere, "");
             return dt;
         }
         public DataTable GetDataTable(string p_strWhere, string p_strOrderBy)
@@ -152,7 +152,7 @@ namespace Shop.BLL
         public DataTable GetDataTable()
         {
             System.Data.DataTable dt = new System.Data.DataTable();
-            dal.GetDataTable(dt, "");
+            dal.GetDataTable(dt, "", "");
             return dt;
         }
 

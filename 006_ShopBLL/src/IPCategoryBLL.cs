@@ -306,7 +306,7 @@ namespace Shop.BLL
 		{
 		    // This fills the caller's list in place; the list is supplied by the caller and not
 		    // created here.
-		    dal.Find( entityList );
+		    dal.Find( entityList, "", "" );
 		}
 		
 		/// <summary>
@@ -327,7 +327,7 @@ namespace Shop.BLL
 		/// <param name="entityList">传入的IList</param>
 		public void GetAll( TransactionManager trans, List<IPCategory> entityList )
 		{
-		    dal.Find( trans, entityList );
+		    dal.Find( trans, entityList, "", "" );
 		}
 		
 		/// <summary>
@@ -372,7 +372,7 @@ namespace Shop.BLL
 		/// <param name="p_strWhere">查询条件</param>
 		public void Find( List<IPCategory> entityList, string p_strWhere )
 		{
-		    dal.Find( entityList, p_strWhere );
+		    dal.Find( entityList, p_strWhere, "" );
 		}
 
 		/// <summary>
@@ -394,7 +394,7 @@ namespace Shop.BLL
 		/// <param name="paras">SQL参数</param>
 		public void Find( List<IPCategory> entityList, string p_strWhere, params SqlParameter[] paras )
 		{
-		    dal.Find( entityList, p_strWhere, paras );
+		    dal.Find( entityList, p_strWhere, "", paras );
 		}
 		
 		/// <summary>
@@ -440,7 +440,7 @@ namespace Shop.BLL
 		/// <param name="p_strWhere">查询条件</param>
 		public void Find( TransactionManager trans, List<IPCategory> entityList, string p_strWhere )
 		{
-		    dal.Find( trans, entityList, p_strWhere );
+		    dal.Find( trans, entityList, p_strWhere, "" );
 		}
 		
 		/// <summary>
@@ -464,7 +464,7 @@ namespace Shop.BLL
 		/// <param name="paras">SQL参数</param>
 		public void Find( TransactionManager trans, List<IPCategory> entityList, string p_strWhere, params SqlParameter[] paras )
 		{
-		    dal.Find( trans, entityList, p_strWhere, paras );
+		    dal.Find( trans, entityList, p_strWhere, "", paras );
 		}
 
 		/// <summary>
@@ -493,7 +493,7 @@ namespace Shop.BLL
 		    // A fresh table is made for each call, so results never pile up across calls.
 		    DataTable dt = new DataTable();
 		    
-		    dal.GetDataTable( dt, p_strWhere );
+		    dal.GetDataTable( dt, p_strWhere, "" );
 		    
 		    return dt;
 		}
@@ -556,7 +556,7 @@ namespace Shop.BLL
 		    DataTable dt = new DataTable();
 		    
 		    // No filter and no order are given, so the whole table is read into memory.
-		    dal.GetDataTable( dt );
+		    dal.GetDataTable( dt, "", "" );
 		    
 		    return dt;
 		}

@@ -29,7 +29,7 @@ namespace Shop.BLL
         /// </summary>
         public void GetAll(System.Collections.Generic.List<MembLeveInfo_view> entityList)
         {
-            dal.Find(entityList, "");
+            dal.Find(entityList, "", "");
         }
         /// <summary>
         /// The caller supplies the ordering text as is. Only the filter is fixed to empty.
@@ -44,7 +44,7 @@ namespace Shop.BLL
         /// </summary>
         public void GetAll(TransactionManager trans, System.Collections.Generic.List<MembLeveInfo_view> entityList)
         {
-            dal.Find(trans, entityList, "");
+            dal.Find(trans, entityList, "", "");
         }
         public void GetAll(TransactionManager trans, System.Collections.Generic.List<MembLeveInfo_view> entityList, string orderBy)
         {
@@ -69,7 +69,7 @@ namespace Shop.BLL
         }
         public void Find(System.Collections.Generic.List<MembLeveInfo_view> entityList, string p_strWhere)
         {
-            dal.Find(entityList, p_strWhere);
+            dal.Find(entityList, p_strWhere, "");
         }
         public void Find(System.Collections.Generic.List<MembLeveInfo_view> entityList, string p_strWhere, string orderBy)
         {
@@ -103,7 +103,7 @@ namespace Shop.BLL
         }
         public void Find(TransactionManager trans, System.Collections.Generic.List<MembLeveInfo_view> entityList, string p_strWhere)
         {
-            dal.Find(trans, entityList, p_strWhere);
+            dal.Find(trans, entityList, p_strWhere, "");
         }
         public void Find(TransactionManager trans, System.Collections.Generic.List<MembLeveInfo_view> entityList, string p_strWhere, string orderBy)
         {
@@ -127,7 +127,7 @@ namespace Shop.BLL
         public DataTable GetDataTable(string p_strWhere)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
-            dal.GetDataTable(dt, p_strWhere);
+            dal.GetDataTable(dt, p_strWhere, "");
             return dt;
         }
         public DataTable GetDataTable(string p_strWhere, string p_strOrderBy)
@@ -158,7 +158,7 @@ namespace Shop.BLL
         public DataTable GetDataTable()
         {
             System.Data.DataTable dt = new System.Data.DataTable();
-            dal.GetDataTable(dt, "");
+            dal.GetDataTable(dt, "", "");
             return dt;
         }
 

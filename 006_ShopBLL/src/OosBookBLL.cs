@@ -354,7 +354,7 @@ namespace Shop.BLL
         public void GetAll(List<OosBook> entityList)
         {
             // Find的代码
-            dal.Find(entityList, "");
+            dal.Find(entityList, "", "");
 
         }
 
@@ -378,7 +378,7 @@ namespace Shop.BLL
         public void GetAll(TransactionManager trans, List<OosBook> entityList)
         {
             // Find的代码
-            dal.Find(trans, entityList, "");
+            dal.Find(trans, entityList, "", "");
 
         }
 

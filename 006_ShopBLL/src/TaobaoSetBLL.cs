@@ -372,7 +372,7 @@ namespace Shop.BLL
         public void GetAll(List<TaobaoSet> entityList)
         {
             // Find的代码
-            dal.Find(entityList, "");
+            dal.Find(entityList, "", "");
 
         }
 
@@ -396,7 +396,7 @@ namespace Shop.BLL
         public void GetAll(TransactionManager trans, List<TaobaoSet> entityList)
         {
             // Find的代码
-            dal.Find(trans, entityList, "");
+            dal.Find(trans, entityList, "", "");
 
         }
 

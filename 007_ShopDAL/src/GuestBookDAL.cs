@@ -1172,7 +1172,7 @@ namespace Shop.DAL
 			try
 			{
                 SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, 
-                                                p_iCurrentPage, p_iPageSize, p_dt, ref p_iTotalRows);
+                                                p_iCurrentPage, p_iPageSize, p_dt, out p_iTotalRows);
 			}
 			catch (Exception e)
 			{

@@ -1099,7 +1099,7 @@ namespace Shop.DAL
                     p_iCurrentPage,
                     p_iPageSize,
                     p_dt,
-                    ref p_iTotalRows
+                    out p_iTotalRows
                     );
 			}
 			catch(Exception ex)

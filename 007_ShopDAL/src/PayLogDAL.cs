@@ -1205,7 +1205,7 @@ namespace Shop.DAL
             {
                 int total = 0;
 
-                SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt, ref total);
+                SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt, out total);
 
                 p_iTotalRows = total;
             }

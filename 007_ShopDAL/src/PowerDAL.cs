@@ -1014,7 +1014,7 @@ namespace Shop.DAL
             try
             {
                 // Table, fields, key and filter are all passed through to the helper as text.
-                SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt, ref p_iTotalRows);
+                SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt, out p_iTotalRows);
             }
             catch (Exception ex)
             {

@@ -304,7 +304,7 @@ namespace Shop.DAL
             {
                 SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey,
                                                 p_strWhere, p_iCurrentPage, p_iPageSize, p_dt,
-                                                ref p_iTotalRows);
+                                                out p_iTotalRows);
             }
             catch (Exception ex)
             {

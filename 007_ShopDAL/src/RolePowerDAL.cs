@@ -1024,7 +1024,7 @@ namespace Shop.DAL
         p_iTotalRows = 0;
         try
         {
-            SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt, ref p_iTotalRows);
+            SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt, out p_iTotalRows);
         }
         catch (System.Exception ex)
         {

@@ -966,7 +966,7 @@ strSql.Append("update  shop_smtpSet set ");			strSql.Append("yourEmail=@yourEmai
             p_iTotalRows = 0;
             try
             {
-                SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt,ref p_iTotalRows);
+                SqlHelper.FillPageDataTable(p_strTableName, p_strFields, p_strKey, p_strWhere, p_iCurrentPage, p_iPageSize, p_dt,out p_iTotalRows);
             }
             catch (Exception e)
             {

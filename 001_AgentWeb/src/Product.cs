@@ -37,7 +37,7 @@ namespace AgentWeb
             try
             {
                 string queryStr;
-                OleDbConnection queryConn = AgentWeb.db_Base.setConnect();
+                OleDbConnection queryConn = db_Base.setConnect();
                 // "delete *" is Access/Jet syntax.
                 queryStr = "delete * from product where ProductID=?";
                 OleDbCommand queryCmd = new OleDbCommand(queryStr, queryConn);
@@ -64,7 +64,7 @@ namespace AgentWeb
             // row returns nothing.
             string queryStr = "Select ProductID,RemoteID,Discount,intDBQuota,Status,intNums,chrScript,EmailTXT,chrProduct,Category.chrCategory,chrPic,chrDesc,Price,RemotePrice,chrSpace,Product.dtCreate,Category.CategoryID from Product,Category where Category.CategoryID=Product.intCategory and ProductID=?";
 
-            OleDbConnection queryConn = AgentWeb.db_Base.setConnect();
+            OleDbConnection queryConn = db_Base.setConnect();
             OleDbCommand queryCmd = new OleDbCommand(queryStr, queryConn);
             queryCmd.Parameters.AddWithValue("?", IDstr);
             try
@@ -90,7 +90,7 @@ namespace AgentWeb
             {
                 string queryStr;
                 OleDbDataReader rds;
-                OleDbConnection queryConn = AgentWeb.db_Base.setConnect();
+                OleDbConnection queryConn = db_Base.setConnect();
                 queryStr = "select * from product where intCategory=20";
                 OleDbCommand queryCmd = new OleDbCommand(queryStr, queryConn);
                 queryConn.Open();
@@ -112,7 +112,7 @@ namespace AgentWeb
 			// Reads the first three Category columns by ordinal as int, text and date, so the
 			// table's column order must stay that way. A NULL in any of them throws.
 			string strsql = "Select * from Category order by CategoryID";
-			OleDbConnection queryConn = AgentWeb.db_Base.setConnect();
+			OleDbConnection queryConn = db_Base.setConnect();
 			queryConn.Open();
 			OleDbDataReader rds;
 			OleDbCommand queryCmd = new OleDbCommand(strsql, queryConn);
@@ -158,7 +158,7 @@ namespace AgentWeb
         /// <returns></returns>
 		public DataSet getCategoryInfo() 
 		{
-			OleDbConnection queryConn = AgentWeb.db_Base.setConnect();
+			OleDbConnection queryConn = db_Base.setConnect();
 			DataSet ddset=new DataSet();
 			// Fill opens the closed connection itself and closes it again when done.
 			OleDbDataAdapter queryAA = new OleDbDataAdapter("select * from Category  order by CategoryID" , queryConn);
@@ -192,7 +192,7 @@ namespace AgentWeb
 			string strsql = "Select ProductID,chrProduct,Category.chrCategory,chrPic,chrDesc,Price,RemotePrice,Product.dtCreate,RemoteID from Product,Category where Category.CategoryID=Product.intCategory order by ProductID";
             if (cate != null)
                 strsql = "Select ProductID,chrProduct,Category.chrCategory,chrPic,chrDesc,Price,RemotePrice,Product.dtCreate,RemoteID from Product,Category where Category.CategoryID=Product.intCategory and Category.chrCategory=? order by ProductID";
-			OleDbConnection queryConn = AgentWeb.db_Base.setConnect();
+			OleDbConnection queryConn = db_Base.setConnect();
 			queryConn.Open();
 			OleDbDataReader rds;
 			OleDbCommand queryCmd = new OleDbCommand(strsql, queryConn);

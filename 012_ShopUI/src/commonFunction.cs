@@ -29,7 +29,7 @@ namespace Shop.UI
         }
 
         //检查文件格式是否正确
-        public static bool checkExtension(System.Web.UI.WebControls.FileUpload hifile, string strType, int? fileSize)
+        public static bool checkExtension(System.Web.UI.WebControls.FileUpload hifile, string strType, int? fileSize = null)
         {
             bool functionReturnValue = true;
 

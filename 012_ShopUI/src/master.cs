@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Shop.BLL;
 using Shop.Model;
-using StringHelp;
 using templateFactory;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;

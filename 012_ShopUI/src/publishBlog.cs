@@ -4,7 +4,6 @@ using System.IO;
 using System.Web.UI.WebControls;
 using Shop.BLL;
 using Shop.Model;
-using StringHelp;
 
 namespace Shop.UI
 {

@@ -773,7 +773,7 @@ namespace Shop.UI
                 // 3 is passed as the delivery type for this forwarded order.
                 int dlyType = 3; //到付
                 bool isMessage = (bool)Application["isMessage"];
-                commonFunction.addOrder(orderID, memberID, orderSource, paymentID, country, state, city, district, addr, zip, consignee, phone, eMail, couponCode, operationID, deliveryID, deliveryFee, discount, remark, consignFee, orderType, siteName, totalFee, dlyType, isMessage, orderProdcutList);
+                commonFunction.addOrder(orderID, memberID, orderSource, paymentID, country, state, city, district, addr, zip, consignee, phone, eMail, couponCode, operationID, "", deliveryID, deliveryFee, discount, remark, consignFee, orderType, siteName, totalFee, dlyType, isMessage, orderProdcutList);
             }
             catch (Exception)
             {

@@ -11,7 +11,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Shop.BLL;
 using Shop.Model;
-using Shop.Common;
 using System.Data.SqlClient;
 using Common.Utility;
 

@@ -9,7 +9,6 @@ using System.IO;   //加入这个用于StreamReader
 using Shop.BLL;
 using Shop.Model;
 using Common.Utility;
-using paypal_base;
 
 namespace Shop.UI.payment
 {

@@ -178,7 +178,7 @@ namespace Shop.UI.server
                         {
                             strWhere += " and refundDate < '" + (endDate ?? "").Replace("'", "''") + " 23:59:59'";
                         }
-                        dt = refundBLL.GetPageDataTable(strWhere, iPageSize, iCurPage, ref totalCount, strOrderBy);
+                        dt = refundBLL.GetPageDataTable(strWhere, iPageSize, iCurPage, out totalCount, strOrderBy);
 
 
                         strXML.AppendLine("<bills>");

@@ -73,22 +73,22 @@ namespace Shop.UI.server
                 switch (strStatus)
                 {
                     case "1":  //已付款
-                        strWhere += " and ( payStatus = " + (int)payStatus.hasPayed + " or  payStatus = " + (int)payStatus.payPortionFee + ") and OrderStatus <>" + (int)orderStatus.canceled ;
+                        strWhere += " and ( payStatus = " + (int)payStatus.paid + " or  payStatus = " + (int)payStatus.partialPaid + ") and OrderStatus <>" + (int)orderStatus.cancel ;
                         break;
                     case "2":  //未付款
-                        strWhere += " and  payStatus = " + (int)payStatus.notPay + " and OrderStatus <>" + (int)orderStatus.canceled;
+                        strWhere += " and  payStatus = " + (int)payStatus.unpaid + " and OrderStatus <>" + (int)orderStatus.cancel;
                         break;
                     case "3":  //已发货
-                        strWhere += " and ( shippingStatus  =" + (int)shippingStatus.all + " or shippingStatus  =" + (int)shippingStatus.portion + ") and OrderStatus <>" + (int)orderStatus.canceled;
+                        strWhere += " and ( shippingStatus  =" + (int)shippingStatus.Delivered + " or shippingStatus  =" + (int)shippingStatus.partialDelivered + ") and OrderStatus <>" + (int)orderStatus.cancel;
                         break;
                     case "4":  //未发货
-                        strWhere += " and shippingStatus  =" + (int)shippingStatus.notYet + " and OrderStatus <>" + (int)orderStatus.canceled;
+                        strWhere += " and shippingStatus  =" + (int)shippingStatus.Undelivered + " and OrderStatus <>" + (int)orderStatus.cancel;
                         break;
                     case "5":  //已取消
-                        strWhere += " and OrderStatus = " + (int)orderStatus.canceled;
+                        strWhere += " and OrderStatus = " + (int)orderStatus.cancel;
                         break;
                     case "6":  //已完结
-                        strWhere += " and OrderStatus =" + (int)orderStatus.confirmed;
+                        strWhere += " and OrderStatus =" + (int)orderStatus.finished;
                         break;
 
                 }

@@ -65,7 +65,7 @@ namespace Shop.UI.shopAdmin
                 strWhere = "memberID like '%" + strKey.Replace("'", "''") + "%'";
             }
             tbKey.Text = strKey;
-            dtAccount = accountBLL.GetPageDataTable(strWhere, rowCount, curPage, ref totalCount, "memberID asc");
+            dtAccount = accountBLL.GetPageDataTable(strWhere, rowCount, curPage, out totalCount, "memberID asc");
             
             repAccount.DataSource = dtAccount;
             repAccount.DataBind();

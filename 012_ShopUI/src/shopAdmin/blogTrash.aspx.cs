@@ -59,7 +59,7 @@ namespace Shop.UI.shopAdmin
 			}
 			try
 			{
-				dt =_blogBLL.GetPageDataTable(strWhere,20,pageCount,out recordCount);
+				dt =_blogBLL.GetPageDataTable(strWhere,20,pageCount,out recordCount,"orderIndex desc");
 			}
 			catch
 			{

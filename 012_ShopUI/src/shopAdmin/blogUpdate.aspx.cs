@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Shop.BLL;
 using Shop.Model;
-using Shop.Tool;
 using System.Data;
 using System.Data.SqlClient;
 using Common.Utility;

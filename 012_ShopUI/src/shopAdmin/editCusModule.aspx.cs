@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Shop.BLL;
 using Shop.Model;
-using Shop.Tool;
 
 
 namespace Shop.UI.shopAdmin

@@ -154,24 +154,24 @@ namespace Shop.UI.shopAdmin
             switch (status)
             {
                 case "1":
-                    sqlWhere += " and ( PayStatus = " + (int)payStatus.\u652F\u4ED8\u90E8\u5206 + " or  PayStatus = " + (int)payStatus.\u652F\u4ED8\u5B8C\u6210
-                         + ") and OrderStatus <>" + (int)orderStatus.\u5DF2\u53D6\u6D88;
+                    sqlWhere += " and ( PayStatus = " + (int)payStatus.partialPaid + " or  PayStatus = " + (int)payStatus.paid
+                         + ") and OrderStatus <>" + (int)orderStatus.cancel;
                     break;
                 case "2":
-                    sqlWhere += " and  PayStatus = " + (int)payStatus.\u672A\u652F\u4ED8 + " and OrderStatus <>" + (int)orderStatus.\u5DF2\u53D6\u6D88;
+                    sqlWhere += " and  PayStatus = " + (int)payStatus.unpaid + " and OrderStatus <>" + (int)orderStatus.cancel;
                     break;
                 case "3":
-                    sqlWhere += " and ( ShippingStatus =" + (int)shippingStatus.\u53D1\u8D27\u90E8\u5206 + " or ShippingStatus =" + (int)shippingStatus.\u53D1\u8D27\u5B8C\u6210
-                        + ") and OrderStatus <>" + (int)orderStatus.\u5DF2\u53D6\u6D88;
+                    sqlWhere += " and ( ShippingStatus =" + (int)shippingStatus.partialDelivered + " or ShippingStatus =" + (int)shippingStatus.Delivered
+                        + ") and OrderStatus <>" + (int)orderStatus.cancel;
                     break;
                 case "4":
-                    sqlWhere += " and ShippingStatus =" + (int)shippingStatus.\u672A\u53D1\u8D27 + " and OrderStatus <>" + (int)orderStatus.\u5DF2\u53D6\u6D88;
+                    sqlWhere += " and ShippingStatus =" + (int)shippingStatus.Undelivered + " and OrderStatus <>" + (int)orderStatus.cancel;
                     break;
                 case "5":
-                    sqlWhere += " and OrderStatus = " + (int)orderStatus.\u5DF2\u53D6\u6D88;
+                    sqlWhere += " and OrderStatus = " + (int)orderStatus.cancel;
                     break;
                 case "6":
-                    sqlWhere += " and OrderStatus =" + (int)orderStatus.\u5DF2\u5B8C\u6210;
+                    sqlWhere += " and OrderStatus =" + (int)orderStatus.finished;
                     break;
             }
 
@@ -405,22 +405,22 @@ namespace Shop.UI.shopAdmin
                 switch (status)
                 {
                     case "1":
-                        sqlWhere += " and ( PayStatus = " + (int)payStatus.\u652F\u4ED8\u90E8\u5206 + " or  PayStatus = " + (int)payStatus.\u652F\u4ED8\u5B8C\u6210 + ")";
+                        sqlWhere += " and ( PayStatus = " + (int)payStatus.partialPaid + " or  PayStatus = " + (int)payStatus.paid + ")";
                         break;
                     case "2":
-                        sqlWhere += " and  PayStatus = " + (int)payStatus.\u672A\u652F\u4ED8;
+                        sqlWhere += " and  PayStatus = " + (int)payStatus.unpaid;
                         break;
                     case "3":
-                        sqlWhere += " and ( ShippingStatus =" + (int)shippingStatus.\u53D1\u8D27\u90E8\u5206 + " or ShippingStatus =" + (int)shippingStatus.\u53D1\u8D27\u5B8C\u6210 + ")";
+                        sqlWhere += " and ( ShippingStatus =" + (int)shippingStatus.partialDelivered + " or ShippingStatus =" + (int)shippingStatus.Delivered + ")";
                         break;
                     case "4":
-                        sqlWhere += " and ShippingStatus =" + (int)shippingStatus.\u672A\u53D1\u8D27;
+                        sqlWhere += " and ShippingStatus =" + (int)shippingStatus.Undelivered;
                         break;
                     case "5":
-                        sqlWhere += " and OrderStatus = " + (int)orderStatus.\u5DF2\u53D6\u6D88;
+                        sqlWhere += " and OrderStatus = " + (int)orderStatus.cancel;
                         break;
                     case "6":
-                        sqlWhere += " and OrderStatus =" + (int)orderStatus.\u5DF2\u5B8C\u6210;
+                        sqlWhere += " and OrderStatus =" + (int)orderStatus.finished;
                         break;
                 }
             }

@@ -52,7 +52,7 @@ namespace Shop.UI.shopAdmin
            
             ReceiptBillBLL bllReceiptBill = new ReceiptBillBLL();
             DataTable dt = new DataTable();
-            dt = bllReceiptBill.GetPageDataTable(strWhere, pageSize, pageIndex, ref recordCount, orderby);
+            dt = bllReceiptBill.GetPageDataTable(strWhere, pageSize, pageIndex, out recordCount, orderby);
 
             repReceiptBill.DataSource = dt;
             repReceiptBill.DataBind();

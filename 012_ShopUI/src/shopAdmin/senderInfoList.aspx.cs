@@ -56,7 +56,7 @@ namespace Shop.UI.shopAdmin
             string orderby = string.Empty;
             SenderInfoBLL bllSenderInfo = new SenderInfoBLL();
             DataTable dt = new DataTable();
-            dt = bllSenderInfo.GetPageDataTable(strWhere, pageSize, pageIndex, ref recordCount, orderby);
+            dt = bllSenderInfo.GetPageDataTable(strWhere, pageSize, pageIndex, out recordCount, orderby);
 
             repSenderInfo.DataSource = dt;
             repSenderInfo.DataBind();

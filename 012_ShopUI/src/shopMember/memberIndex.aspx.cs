@@ -36,10 +36,10 @@ namespace Shop.UI.shopMember
             strSQL = "SELECT ISNULL(SUM(recharge) - SUM(consume), 0) AS balance FROM shop_account WHERE (memberID = '" + strMemberID + "')";
             decimal decBalance = (decimal)dbHelper.ExecuteScalar(strSQL);
 
-            strSQL = "SELECT COUNT(1) AS orderCount FROM shop_order WHERE (memberID = '" + strMemberID + "' and payStatus=" + ((int)Model.ModelPayStatus.Nonpayment) + ")";
+            strSQL = "SELECT COUNT(1) AS orderCount FROM shop_order WHERE (memberID = '" + strMemberID + "' and payStatus=" + ((int)payStatus.unpaid) + ")";
             int iNonPayCount = (int)dbHelper.ExecuteScalar(strSQL);
             lblNonPayCount.Text = iNonPayCount.ToString();
-            litView.Text = "[<a href=\"memberOrderList.aspx?st=" + ((int)Model.ModelPayStatus.Nonpayment).ToString() + "\">" + GetLocalResourceObject("view").ToString() + "</a>]";
+            litView.Text = "[<a href=\"memberOrderList.aspx?st=" + ((int)payStatus.unpaid).ToString() + "\">" + GetLocalResourceObject("view").ToString() + "</a>]";
             if (iNonPayCount == 0)
             {
                 phInfoNote.Visible = false;

@@ -1,0 +1,18 @@
+namespace Shop.UI.shopAdmin.payments
+{
+    public partial class bill99
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.TextBox tbPaymentID;
+        protected global::System.Web.UI.WebControls.TextBox tbPaymentName;
+        protected global::System.Web.UI.WebControls.Label lblpayCurrency;
+        protected global::System.Web.UI.WebControls.TextBox tbParterId;
+        protected global::System.Web.UI.WebControls.TextBox tbPayAccount;
+        protected global::System.Web.UI.WebControls.TextBox tbPrivateKey;
+        protected global::System.Web.UI.WebControls.TextBox tbPayFee;
+        protected global::System.Web.UI.WebControls.CheckBox chkDefault;
+        protected global::CKEditor.NET.CKEditorControl fckBrief;
+        protected global::System.Web.UI.WebControls.LinkButton lbtnSave;
+    }
+}

@@ -83,7 +83,7 @@ namespace Shop.UI.server
 
                     if (data.Length > 0)
                     {
-                        string picDir = Server.MapPath("~\\upload\\"); ;
+                        string picDir = Server.MapPath("~/upload/"); ;
                         string strToday = DateTime.Now.ToString("yyyyMMdd");
                         if (!Directory.Exists(picDir + "raw\\" + strToday))
                         {
@@ -238,7 +238,7 @@ namespace Shop.UI.server
                     //处理图片图库
                     if (data.Length > 0)
                     {
-                        string picDir = Server.MapPath("~\\upload\\"); ;
+                        string picDir = Server.MapPath("~/upload/"); ;
                         string strToday = DateTime.Now.ToString("yyyyMMdd");
                         if (!Directory.Exists(picDir + "raw\\" + strToday))
                         {
@@ -390,7 +390,7 @@ namespace Shop.UI.server
                     strRet = "您没有权限访问";
                 }
                 else {
-                    string picDir = Server.MapPath("~\\upload\\"); ;
+                    string picDir = Server.MapPath("~/upload/"); ;
                     string strToday = DateTime.Now.ToString("yyyyMMdd");
                     if (!Directory.Exists(picDir + "raw\\" + strToday))
                     {
@@ -570,7 +570,7 @@ namespace Shop.UI.server
                 else
                 {
                     strFilename = DateTime.Now.Ticks  + Path.GetExtension(strFilename);
-                    string picDir = Server.MapPath("~\\upload\\FCKEditor\\image\\");
+                    string picDir = Server.MapPath("~/upload/FCKEditor/image/");
                     string strToday = DateTime.Now.ToString("yyyyMMdd");
                     if (!Directory.Exists(picDir + strToday))
                     {

@@ -125,7 +125,7 @@ namespace Shop.UI.server
                     if (data.Length > 0)
                     {
                         //保存文件
-                        string path = Server.MapPath("~\\upload\\");
+                        string path = Server.MapPath("~/upload/");
 
                         //每天创建新文件夹
                         DateTime now = DateTime.Now;
@@ -368,7 +368,7 @@ namespace Shop.UI.server
                     if (data.Length > 0)
                     {
                         //保存文件
-                        string path = Server.MapPath("~\\upload\\");
+                        string path = Server.MapPath("~/upload/");
 
                         //每天创建新文件夹
                         DateTime now = DateTime.Now;
@@ -541,7 +541,7 @@ namespace Shop.UI.server
                 }
                 else
                 {
-                    string path = Server.MapPath("~\\upload\\");
+                    string path = Server.MapPath("~/upload/");
 
                     //每天创建新文件夹
                     DateTime now = DateTime.Now;
@@ -615,7 +615,7 @@ namespace Shop.UI.server
                 }
                 else
                 {
-                    string path = Server.MapPath("~\\upload\\");
+                    string path = Server.MapPath("~/upload/");
 
                     //每天创建新文件夹
                     DateTime now = DateTime.Now;

@@ -30,7 +30,7 @@ namespace Shop.UI.shopAdmin
         private void PostUrlSiteMap(string siteMapName)
         {
             string strSiteAddress = "http://" + Request.Url.Authority + "/" ;
-            string strMapPath = Server.MapPath("~\\");
+            string strMapPath = Server.MapPath("~/");
             strMapPath += siteMapName;
             writeSiteMap.writeMap(strSiteAddress , strMapPath);
             writeMessage ("生成成功");

@@ -39,7 +39,7 @@ namespace Shop.UI.shopAdmin
             try
             {
                 string strTemplateName = ddlFile.SelectedValue.Trim();
-                string root= Server.MapPath("~\\");
+                string root= Server.MapPath("~/");
                 string downloadFilePath = root + "download\\" + strTemplateName + "\\" + strTemplateName;
                 string templetPath = root + "App_Themes\\" + strTemplateName;
                 CopyFolder(templetPath, downloadFilePath);

@@ -91,7 +91,7 @@ namespace Shop.SQLDataAccess
             public int GetMaxID(Shop.Model.SQLPara para)
             {
                 System.Text.StringBuilder strSql = new System.Text.StringBuilder();
-                strSql.Append("select count(1) from [Norritec_Supplier_Delivery]");
+                strSql.Append("select max(id) from [Norritec_Supplier_Delivery]");
                 if (para.Where != "") strSql.Append(" where " + para.Where);
                 return System.Convert.ToInt32(Shop.DataAccess.SqlUtils.SqlUtilsInstance.TextExecuteScalar(strSql.ToString(), para.Para));
             }
@@ -109,7 +109,7 @@ namespace Shop.SQLDataAccess
 							    new System.Data.SqlClient.SqlParameter("@Sort", model.Sort),
 							    new System.Data.SqlClient.SqlParameter("@Supplier_id", model.Supplier_id)};
 
-                object obj = Shop.DataAccess.SqlUtils.SqlUtilsInstance.TextExecuteNonQuery(strSql.ToString(), parameters);
+                object obj = Shop.DataAccess.SqlUtils.SqlUtilsInstance.TextExecuteScalar(strSql.ToString(), parameters);
 				    if (obj == null)
 				    {
 					    return 1;
@@ -495,7 +495,7 @@ namespace Shop.SQLDataAccess
             public int GetMaxID(Shop.Model.SQLPara para)
             {
                 System.Text.StringBuilder strSql = new System.Text.StringBuilder();
-                strSql.Append("select count(1) from [Norritec_Supplier_Delivery]");
+                strSql.Append("select max(id) from [Norritec_Supplier_Delivery]");
                 if (para.Where != "") strSql.Append(" where " + para.Where);
                 return System.Convert.ToInt32(Shop.DataAccess.AccessUtils.Instance.TextExecuteScalar(strSql.ToString(), para.Para_Oledb));
             }	

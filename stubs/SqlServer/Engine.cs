@@ -536,7 +536,7 @@ namespace SqlServer
                 {
                     var it = items[i];
                     if (it.Key != null) name = it.Key;
-                    else if (decl == null) name = "";
+                    else if (decl == null && !it.Value.All(x => x.IsName || x.K == T.Dot)) name = "";
                     if (type == null) type = translator.TypeOf(it.Value, tr);
                 }
                 else

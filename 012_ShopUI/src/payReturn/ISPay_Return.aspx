@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Shop.UI.payReturn.ISPay_Return" %>

@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Shop.UI.payment.chinabank" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title>Payment</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+    <div>Connecting to the payment gateway, please wait...</div>
+    </form>
+</body>
+</html>

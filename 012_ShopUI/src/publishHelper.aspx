@@ -1,0 +1,13 @@
+<%@ Page Language="C#" MasterPageFile="~/master.master" AutoEventWireup="true" Inherits="Shop.UI.publishHelper" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+    <script type="text/javascript" src="js/shop.js"></script>
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <div class="sideColumn">
+        <asp:PlaceHolder ID="phlLeft" runat="server"></asp:PlaceHolder>
+    </div>
+    <div class="mainColumn">
+        <div class="crumb"><a href="index.htm">Home</a> &gt;&gt; <a href="help.aspx">Help Center</a></div>
+        <div class="helperContent"><asp:Literal ID="litContent" runat="server"></asp:Literal></div>
+    </div>
+</asp:Content>

@@ -94,11 +94,11 @@ namespace Shop.UI.shopAdmin
 
             try
             {
-                currentIndex = Request.QueryString["page"].ToInt();
+                // A missing or non-numeric page number falls back to the first page.
+                currentIndex = Request.QueryString["page"].ToInt(1);
             }
             catch
             {
-                // A missing or non-numeric page number falls back to the first page.
                 currentIndex = 1;
             }
 

@@ -137,31 +137,31 @@ namespace Shop.UI.install
 
                 #region 移动文件 对体验版本
                 //移动upload文件夹
-                string strSrcUpload = Server.MapPath(@"~\install\Experience\upload");
-                string strDestUpload = Server.MapPath(@"~\upload");
+                string strSrcUpload = Server.MapPath("~/install/Experience/upload");
+                string strDestUpload = Server.MapPath("~/upload");
 
                 CopyFolder(strSrcUpload, strDestUpload);
                 //移动flash文件夹
 
-                string strSrcFlash = Server.MapPath(@"~\install\Experience\flash");
-                string strDestFlash = Server.MapPath(@"~\flash");
+                string strSrcFlash = Server.MapPath("~/install/Experience/flash");
+                string strDestFlash = Server.MapPath("~/flash");
 
                 CopyFolder(strSrcFlash, strDestFlash);
                 //移动Images文件夹
 
-                string strSrcImages = Server.MapPath(@"~\install\Experience\images");
-                string strDestImages = Server.MapPath(@"~\images");
+                string strSrcImages = Server.MapPath("~/install/Experience/images");
+                string strDestImages = Server.MapPath("~/images");
 
                 CopyFolder(strSrcImages, strDestImages);
                 //移动App_Themes文件夹
 
-                string strSrcAPP_Themes = Server.MapPath(@"~\install\Experience\App_Themes");
-                string strDestAPP_Themes = Server.MapPath(@"~\App_Themes");
+                string strSrcAPP_Themes = Server.MapPath("~/install/Experience/App_Themes");
+                string strDestAPP_Themes = Server.MapPath("~/App_Themes");
 
                 CopyFolder(strSrcAPP_Themes, strDestAPP_Themes);
 
-                string strSrcCss = Server.MapPath(@"~\install\Experience\css");
-                string strDestCss = Server.MapPath(@"~\css");
+                string strSrcCss = Server.MapPath("~/install/Experience/css");
+                string strDestCss = Server.MapPath("~/css");
 
                 CopyFolder(strSrcCss, strDestCss);
                 #endregion
@@ -174,10 +174,10 @@ namespace Shop.UI.install
             }
 
             //在主目录下创建目录：制作静态页目录products，notices，blogs，helpers
-            System.IO.Directory.CreateDirectory(Server.MapPath(@"~\products"));
-            System.IO.Directory.CreateDirectory(Server.MapPath(@"~\notices"));
-            System.IO.Directory.CreateDirectory(Server.MapPath(@"~\blogs"));
-            System.IO.Directory.CreateDirectory(Server.MapPath(@"~\helpers"));
+            System.IO.Directory.CreateDirectory(Server.MapPath("~/products"));
+            System.IO.Directory.CreateDirectory(Server.MapPath("~/notices"));
+            System.IO.Directory.CreateDirectory(Server.MapPath("~/blogs"));
+            System.IO.Directory.CreateDirectory(Server.MapPath("~/helpers"));
 
             Response.Redirect("step7.aspx?dbtype=" + Server.UrlEncode(strDbType) + "&con=" + Server.UrlEncode(strConn));
 

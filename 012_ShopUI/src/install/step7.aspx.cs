@@ -97,7 +97,7 @@ namespace Shop.UI.install
 
         protected void btnNext_Click(object sender, EventArgs e)
         {
-            Response.Redirect("~/shopadmin/index.aspx");
+            Response.Redirect("~/shopAdmin/index.aspx");
         }
     }
 }

@@ -61,40 +61,12 @@ namespace com.todayisp.NowClient
     }
 
     /// <summary>
-    /// A mail provider response.
+    /// A mail provider response: read as a registrar response is.
     /// </summary>
-    public class ReceiveXML
+    public class ReceiveXML : com.sytario.NowClient.ReceiveXML
     {
-        private readonly Hashtable resData = new Hashtable();
-        private readonly bool success;
-
-        public ReceiveXML(string xml)
+        public ReceiveXML(string xml) : base(xml)
         {
-            success = RequestXml.Read(xml, resData);
-        }
-
-        /// <summary>
-        /// True when the result code is 1000.
-        /// </summary>
-        public bool isSuccess()
-        {
-            return success;
-        }
-
-        /// <summary>
-        /// The response XML as text.
-        /// </summary>
-        public string getXML(string xml)
-        {
-            return xml;
-        }
-
-        /// <summary>
-        /// The values of resData by element name; empty when there are none.
-        /// </summary>
-        public Hashtable getResData()
-        {
-            return resData;
         }
     }
 }

@@ -86,7 +86,7 @@ namespace Shop.UI.server
                     transactionManager.BeginTransaction();
                     refundBLL.Insert(transactionManager, refundModel);
                     operateBLL.Insert(transactionManager, operateModel);
-                    string strSql = "update shop_order set payStatus='退款' " +
+                    string strSql = "update shop_order set payStatus=" + (int)payStatus.refund + " " +
                         "where OrderID='" + (strOrderID ?? "").Replace("'", "''") + "'";
                     orderBLL.ExecuteNonQuery(transactionManager, strSql);
                     paylogBLL.Insert(transactionManager, paylogModel);

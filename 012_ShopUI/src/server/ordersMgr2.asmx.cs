@@ -99,7 +99,7 @@ namespace Shop.UI.server
                     throw new ArgumentException("strOrderBy");
                 }
 
-                dt = bllOrder.GetPageDataTable("1=1", iPageSize, iCurPage, out prtotalCount, strOrderBy);
+                dt = bllOrder.GetPageDataTable("1=1" + strWhere, iPageSize, iCurPage, out prtotalCount, strOrderBy);
 
                 if (dt.Rows.Count == 0)
                 {

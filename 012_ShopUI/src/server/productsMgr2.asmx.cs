@@ -359,7 +359,7 @@ namespace Shop.UI.server
             {
                 if (!strDelPath.IsNullOrEmpty())
                 {
-                    strDelPath = Server.MapPath(strDelPath);
+                    strDelPath = Server.MapPath("~/" + strDelPath);
                     if (File.Exists(strDelPath))
                     {
                         File.Delete(strDelPath);

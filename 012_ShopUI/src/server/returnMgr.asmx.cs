@@ -134,6 +134,7 @@ namespace Shop.UI.server
                 {
 
                     ReturnProductBLL returnProductBiz = new ReturnProductBLL();
+                    myTransactionManager.BeginTransaction();
                             ReturnProduct returnProduct = new ReturnProduct ();
                             returnProduct.ProductID = strProductID;
                             returnProduct.ReshippingID = strRtnBillID;
@@ -150,6 +151,7 @@ namespace Shop.UI.server
                     {
                         pro.StockQty = pro.StockQty + dReturnCount;
                         productBiz.Update(myTransactionManager, pro);
+                        myTransactionManager.Commit();
                         strResult = "ok";
                     }
                     else
@@ -161,6 +163,7 @@ namespace Shop.UI.server
             }
             catch (Exception ex)
             {
+                myTransactionManager.Rollback();
                 strResult = "error:" + ex.Message;
             }
             return strResult;
@@ -331,7 +334,7 @@ namespace Shop.UI.server
         public string deleteReturnBill(string UserName, string PassWord, string strReturnBillID)
         {
             string strResult = string.Empty;
-            ShippingBillBLL shippingBillBiz = new ShippingBillBLL();
+            ReturnBillBLL shippingBillBiz = new ReturnBillBLL();
             string strCondition = string.Empty;
             strCondition = "reshippingID=@reshippingID";
 

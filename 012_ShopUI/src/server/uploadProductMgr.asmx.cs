@@ -502,9 +502,8 @@ namespace Shop.UI.server
             {
                 if (!strDelPath.IsNullOrEmpty())
                 {
-                    // The path is relative, for example "upload/small/<day>/a.jpg", and
-                    // Server.MapPath resolves it from the current request's folder.
-                    strDelPath = Server.MapPath(strDelPath);
+                    // The path is site-relative, for example "upload/small/<day>/a.jpg".
+                    strDelPath = Server.MapPath("~/" + strDelPath);
                     if (File.Exists(strDelPath))
                     {
                         File.Delete(strDelPath);
@@ -565,7 +564,7 @@ namespace Shop.UI.server
                     }
 
                     //上传原始文件
-                    using (FileStream fs = File.Create(Server.MapPath(@"upload\raw\" + foldername + "\\") + strFilename))
+                    using (FileStream fs = File.Create(Server.MapPath("~/upload/raw/" + foldername + "/") + strFilename))
                     {
                         fs.Write(data, 0, data.Length);
                         fs.Flush();
@@ -639,7 +638,7 @@ namespace Shop.UI.server
                     }
 
                     //上传原始文件
-                    using (FileStream fs = File.Create(Server.MapPath("upload\\raw\\" + foldername + "\\") + strFilename))
+                    using (FileStream fs = File.Create(Server.MapPath("~/upload/raw/" + foldername + "/") + strFilename))
                     {
                         fs.Write(data, 0, data.Length);
                         fs.Flush();

@@ -1,0 +1,266 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Shop.Tests
+{
+    // Administration II: blog, custom pages and lists, home layout and templates, admins and roles,
+    // run by a signed-in admin through the site's own pages.
+    [Collection("Site")]
+    public class AdminContentTests
+    {
+        private readonly SiteFixture site;
+        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        public AdminContentTests(SiteFixture site)
+        {
+            this.site = site;
+            site.Install();
+        }
+
+        [Fact]
+        public void BlogPostWithTagAndCategoryIsWrittenEditedTrashedAndRestored()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            // a sub-category of the demo category "News" (0001)
+            foreach (string cate in new[] { "c", "d" })
+            {
+                b.Open("/shopAdmin/blogCateAdd.aspx");
+                b.Submit(null, "__EVENTTARGET", "lbtnAdd", "ddlParentID", "0001", "tbCateName", cate + tag);
+                Assert.Contains("添加博文类别成功", b.Html);
+            }
+            b.Open("/shopAdmin/blogAdd.aspx");
+            string cateID = OptionValue(b.Html, "∟c" + tag);
+
+            // tag 000001 ("shop") of the demo data
+            b.Submit(null, "__EVENTTARGET", "lbtnAdd", "ddlCateID", cateID, CheckboxName(b.Html, "000001"), "on",
+                "tbBlogTitle", "Post " + tag, "tbViewTimes", "0", "fckBlogContent", "<p>text " + tag + "</p>");
+            Assert.Contains("添加博文成功", b.Html);
+            b.Open("/shopAdmin/blogList.aspx?kind=1&key=" + tag);
+            string blogID = Regex.Match(b.Html, "blogUpdate.aspx\\?id=(\\d+)").Groups[1].Value;
+            Assert.Contains("Post " + tag, b.Html);
+            b.Open("/shopAdmin/blogTagInfo.aspx?id=000001");
+            Assert.Contains("Post " + tag, b.Html);
+
+            b.Open("/shopAdmin/blogUpdate.aspx?id=" + blogID);
+            b.Submit(null, "__EVENTTARGET", "lbtnAdd", "tbBlogTitle", "Edited " + tag);
+            b.Open("/shopAdmin/blogList.aspx?kind=1&key=" + tag);
+            Assert.Contains("Edited " + tag, b.Html);
+
+            // soft delete: the post leaves the list for the trash, and comes back on restore
+            b.Submit(null, "__EVENTTARGET", "lbtnDel", CheckboxName(b.Html, blogID), "on");
+            Assert.DoesNotContain("Edited " + tag, b.Html);
+            b.Open("/shopAdmin/blogTrash.aspx");
+            Assert.Contains("Edited " + tag, b.Html);
+            b.Submit(null, "__EVENTTARGET", "lbtnRefresh", CheckboxName(b.Html, blogID), "on");
+            Assert.Contains("还原成功", b.Html);
+            b.Open("/shopAdmin/blogList.aspx?kind=1&key=" + tag);
+            Assert.Contains("Edited " + tag, b.Html);
+
+            // batch edit: one category for the ticked posts
+            Assert.Contains(">c" + tag + "<", b.Html);
+            b.Submit(null, "__EVENTTARGET", "lbtnSaveBlogTitle2", CheckboxName(b.Html, blogID), "on",
+                "ddlCateID", OptionValue(b.Html, "∟d" + tag));
+            Assert.Contains(">d" + tag + "<", b.Html);
+        }
+
+        [Fact]
+        public void TagStillInUseIsNotDeleted()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            // the demo post carries tag 000001
+            b.Open("/shopAdmin/blogTagList.aspx");
+            b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, ">shop<", "lbtnDel"));
+            Assert.Contains("删除失败，标签使用中", b.Html);
+            b.Open("/shopAdmin/blogTagList.aspx");
+            Assert.Contains(">shop<", b.Html);
+        }
+
+        [Fact]
+        public void CustomPageWritesRewritesAndRemovesItsHtm()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            string pageID = "p" + tag;
+            string file = Path.Combine(site.SiteDir, pageID + ".htm");
+            b.Open("/shopAdmin/customPageadd.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "tbPageID", pageID, "tbPageName", "Page " + tag,
+                "tbWebTitle", "Page " + tag, "fckPageContent", "<p>first " + tag + "</p>");
+            Assert.Contains("保存成功", b.Html);
+            Assert.Contains("first " + tag, File.ReadAllText(file));
+
+            b.Open("/shopAdmin/customPageUpdate.aspx?id=" + pageID);
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "fckPageContent", "<p>second " + tag + "</p>");
+            Assert.Contains("second " + tag, File.ReadAllText(file));
+            Assert.Equal(HttpStatusCode.OK, new Browser(site.BaseUrl).Open("/" + pageID + ".htm"));
+
+            b.Open("/shopAdmin/customPageList.aspx");
+            b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, pageID + ".htm", "lbtnDel"));
+            Assert.False(File.Exists(file));
+        }
+
+        [Fact]
+        public void AdminWithNewRoleSeesOnlyThePagesTheRoleAllows()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            // role r02 of the base data gets the content power only
+            b.Open("/shopAdmin/roleUpdate.aspx?id=r02");
+            string[] powers = { "p1", "p2", "p3", "p4", "p5", "p6", "p7", "p8", "p9" };
+            string[] fields = new string[powers.Length * 2 + 2];
+            fields[0] = "__EVENTTARGET";
+            fields[1] = "lbtnAdd";
+            for (int i = 0; i < powers.Length; i++)
+            {
+                fields[2 + i * 2] = CheckboxName(b.Html, powers[i]);
+                fields[3 + i * 2] = powers[i] == "p5" ? "on" : "";
+            }
+            b.Submit(null, fields);
+            Assert.Contains("保存成功", b.Html);
+
+            string adminID = "a" + tag;
+            b.Open("/shopAdmin/adminAdd.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnAdd", "tbAdminID", adminID, "ddlRole", "r02",
+                "tbAdminPwd", "pw" + tag, "tbAdminPwd2", "pw" + tag, "chbAdminStatus", "on");
+            Assert.Contains("保存成功", b.Html);
+            // the name box checks a typed name as it loses focus, and empties it when taken
+            b.Submit(null, "__EVENTTARGET", "tbAdminID", "tbAdminID", adminID);
+            Assert.Contains("*用户名已存在", b.Html);
+
+            b.Open("/shopAdmin/adminUpdate.aspx?id=" + adminID);
+            b.Submit(null, "__EVENTTARGET", "lbtnAdd", "tbAdminName", "Editor " + tag);
+            Assert.Contains("保存成功", b.Html);
+            Assert.Contains("Editor " + tag, b.Html);
+
+            Browser editor = SignIn(adminID, "pw" + tag);
+            editor.Open("/shopAdmin/blogList.aspx");
+            Assert.Contains("blogAdd.aspx", editor.Html);
+            editor.Open("/shopAdmin/adminList.aspx");
+            Assert.Contains("NoAccess.htm", editor.Url);
+
+            // the system admin stays; the new one can be deleted
+            b.Open("/shopAdmin/adminList.aspx");
+            b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, ">" + SiteFixture.AdminID + "<", "lbtnDel"));
+            Assert.Contains("系统管理人员不能删除", b.Html);
+            b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, ">" + adminID + "<", "lbtnDel"));
+            Assert.Contains("删除成功", b.Html);
+        }
+
+        [Fact]
+        public void HomeLayoutIsRearrangedAndRepublished()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
+            string left = ModuleOrder(b.Html, "indexLeft", "indexRight");
+            string right = ModuleOrder(b.Html, "indexRight", "siteFooter");
+            string footer = ModuleOrder(b.Html, "siteFooter", "</form>");
+            string[] l = left.Split(',');
+            Array.Reverse(l);
+            string reversed = string.Join(",", l);
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "hiddModuleOrder", reversed + ";" + right + ";" + footer);
+            Assert.Equal(reversed, ModuleOrder(b.Html, "indexLeft", "indexRight"));
+
+            b.Submit(null, "__EVENTTARGET", "ltnPublish");
+            Assert.Contains("发布成功", b.Html);
+            File.Delete(Path.Combine(site.SiteDir, "index.htm"));
+            // the message asks to regenerate the static page, which publishIndex does
+            b.Open("/publish/publishIndex.aspx");
+            Assert.Equal(HttpStatusCode.OK, new Browser(site.BaseUrl).Open("/index.htm"));
+        }
+
+        [Fact]
+        public void BannerIsUploadedFromTheLayoutEditor()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
+            string editor = Regex.Match(b.Html, "editModule2\\('(editflash.aspx\\?id=\\d+)'\\)").Groups[1].Value;
+            Assert.NotEqual("", editor);
+            b.Open("/shopAdmin/" + editor);
+            Upload(b, "lbtnSave", "fileImg", "banner.gif", Gif, "tbLinkURL", "example.com/" + tag);
+            Assert.Contains("example.com/" + tag, b.Html);
+            string img = Regex.Match(b.Html, "flash/([\\w\\-]+\\.gif)").Groups[1].Value;
+            Assert.True(File.Exists(Path.Combine(site.SiteDir, "flash", img)));
+        }
+
+        private Browser SignIn(string id, string pwd)
+        {
+            Browser b = new Browser(site.BaseUrl);
+            b.Open("/shopAdmin/index.aspx");
+            b.Submit("btnSignIn", "tbAdminID", id, "tbAdminPwd", pwd);
+            return b;
+        }
+
+        // the name of the checkbox a repeater wraps in <span class="value">
+        private static string CheckboxName(string html, string cssClass)
+        {
+            Match m = Regex.Match(html, "<span class=\"" + Regex.Escape(cssClass) + "\"><input [^>]*name=\"([^\"]+)\"");
+            Assert.True(m.Success, "no checkbox " + cssClass);
+            return m.Groups[1].Value;
+        }
+
+        // the postback target of the first control named id after the marker
+        private static string PostBackAfter(string html, string marker, string id)
+        {
+            int at = html.IndexOf(marker, StringComparison.Ordinal);
+            Assert.True(at >= 0, "no " + marker);
+            Match m = new Regex("__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Match(html, at);
+            Assert.True(m.Success, "no " + id + " after " + marker);
+            return m.Groups[1].Value;
+        }
+
+        private static string OptionValue(string html, string text)
+        {
+            Match m = Regex.Match(html, "<option[^>]*value=\"([^\"]*)\"[^>]*>" + Regex.Escape(text) + "</option>");
+            Assert.True(m.Success, "no option " + text);
+            return m.Groups[1].Value;
+        }
+
+        // the module ids between two markers, in page order, as the editor's saveModuleOrder joins them
+        private static string ModuleOrder(string html, string from, string to)
+        {
+            int start = html.IndexOf(from, StringComparison.Ordinal);
+            int end = html.IndexOf(to, start, StringComparison.Ordinal);
+            StringBuilder ids = new StringBuilder();
+            foreach (Match m in Regex.Matches(html.Substring(start, end - start), "id=\"moduleItem(\\d+)\""))
+            {
+                if (ids.Length > 0) ids.Append(',');
+                ids.Append(m.Groups[1].Value);
+            }
+            return ids.ToString();
+        }
+
+        private static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7");
+
+        // posts the page's form as multipart/form-data with one file, in the browser's session
+        private void Upload(Browser b, string button, string fileField, string fileName, byte[] content, params string[] fields)
+        {
+            CookieContainer cookies = (CookieContainer)typeof(Browser)
+                .GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
+            string boundary = "----" + Guid.NewGuid().ToString("N");
+            MemoryStream body = new MemoryStream();
+            Action<string> write = s => { byte[] x = Encoding.UTF8.GetBytes(s); body.Write(x, 0, x.Length); };
+            foreach (Match m in Regex.Matches(b.Html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+            {
+                string value = m.Groups[1].Value == "__EVENTTARGET" ? button : WebUtility.HtmlDecode(m.Groups[2].Value);
+                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + m.Groups[1].Value + "\"\r\n\r\n" + value + "\r\n");
+            }
+            for (int i = 0; i + 1 < fields.Length; i += 2)
+                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fields[i] + "\"\r\n\r\n" + fields[i + 1] + "\r\n");
+            write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: image/gif\r\n\r\n");
+            body.Write(content, 0, content.Length);
+            write("\r\n--" + boundary + "--\r\n");
+
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(b.Url);
+            req.Method = "POST";
+            req.CookieContainer = cookies;
+            req.ContentType = "multipart/form-data; boundary=" + boundary;
+            byte[] bytes = body.ToArray();
+            req.ContentLength = bytes.Length;
+            using (Stream s = req.GetRequestStream()) s.Write(bytes, 0, bytes.Length);
+            using (HttpWebResponse res = (HttpWebResponse)req.GetResponse()) Assert.Equal(HttpStatusCode.OK, res.StatusCode);
+            b.Open(new Uri(b.Url).PathAndQuery);
+        }
+    }
+}

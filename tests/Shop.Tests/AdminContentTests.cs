@@ -66,6 +66,16 @@ namespace Shop.Tests
             b.Submit(null, "__EVENTTARGET", "lbtnSaveBlogTitle2", CheckboxName(b.Html, blogID), "on",
                 "ddlCateID", OptionValue(b.Html, "∟d" + tag));
             Assert.Contains(">d" + tag + "<", b.Html);
+
+            // a category is deleted only when no post and no sub-category uses it
+            b.Open("/shopAdmin/blogCateList.aspx");
+            b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, "∟d" + tag + "<", "lbtnDel"));
+            Assert.Contains("类别使用中，不能删除！", b.Html);
+            b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, ">News<", "lbtnDel"));
+            Assert.Contains("有子类别存在，不能删除！", b.Html);
+            b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, "∟c" + tag + "<", "lbtnDel"));
+            b.Open("/shopAdmin/blogCateList.aspx");
+            Assert.DoesNotContain("∟c" + tag + "<", b.Html);
         }
 
         [Fact]
@@ -153,21 +163,25 @@ namespace Shop.Tests
         {
             Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
             b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
-            string left = ModuleOrder(b.Html, "indexLeft", "indexRight");
-            string right = ModuleOrder(b.Html, "indexRight", "siteFooter");
-            string footer = ModuleOrder(b.Html, "siteFooter", "</form>");
+            string left = ModuleOrder(b.Html, "id=\"indexLeft\"", "id=\"indexRight\"");
+            string right = ModuleOrder(b.Html, "id=\"indexRight\"", "id=\"siteFooter\"");
+            string footer = ModuleOrder(b.Html, "id=\"siteFooter\"", "</form>");
             string[] l = left.Split(',');
+            Assert.True(l.Length > 1);
             Array.Reverse(l);
             string reversed = string.Join(",", l);
             b.Submit(null, "__EVENTTARGET", "lbtnSave", "hiddModuleOrder", reversed + ";" + right + ";" + footer);
-            Assert.Equal(reversed, ModuleOrder(b.Html, "indexLeft", "indexRight"));
+            Assert.Equal(reversed, ModuleOrder(b.Html, "id=\"indexLeft\"", "id=\"indexRight\""));
 
             b.Submit(null, "__EVENTTARGET", "ltnPublish");
             Assert.Contains("发布成功", b.Html);
             File.Delete(Path.Combine(site.SiteDir, "index.htm"));
             // the message asks to regenerate the static page, which publishIndex does
             b.Open("/publish/publishIndex.aspx");
-            Assert.Equal(HttpStatusCode.OK, new Browser(site.BaseUrl).Open("/index.htm"));
+            Browser visitor = new Browser(site.BaseUrl);
+            Assert.Equal(HttpStatusCode.OK, visitor.Open("/index.htm"));
+            // the left column of the base layout is search, categories, news, history: now reversed
+            Assert.True(visitor.Html.IndexOf("Recent History", StringComparison.Ordinal) < visitor.Html.IndexOf("Categories", StringComparison.Ordinal));
         }
 
         [Fact]
@@ -182,6 +196,89 @@ namespace Shop.Tests
             Assert.Contains("example.com/" + tag, b.Html);
             string img = Regex.Match(b.Html, "flash/([\\w\\-]+\\.gif)").Groups[1].Value;
             Assert.True(File.Exists(Path.Combine(site.SiteDir, "flash", img)));
+        }
+
+        [Fact]
+        public void CustomModuleIsAddedEditedAndRemoved()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
+            string left = ModuleOrder(b.Html, "id=\"indexLeft\"", "id=\"indexRight\"");
+            string right = ModuleOrder(b.Html, "id=\"indexRight\"", "id=\"siteFooter\"");
+            string footer = ModuleOrder(b.Html, "id=\"siteFooter\"", "</form>");
+
+            // a new module at the end of the right column, as addNewModule names it
+            b.Open("/shopAdmin/addModule.aspx?tpl=glass");
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "hiddModuleOrder", left + ";" + right + ",moduleItemnew1;" + footer);
+            b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
+            string added = ModuleOrder(b.Html, "id=\"indexRight\"", "id=\"siteFooter\"").Substring(right.Length + 1);
+            Assert.Contains("editModule2('editCusModule.aspx?id=" + added + "')", b.Html);
+
+            b.Open("/shopAdmin/editCusModule.aspx?id=" + added);
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "tbTitle", "Module " + tag, "fckContent", "<p>module " + tag + "</p>");
+            b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
+            Assert.Contains("module " + tag, b.Html);
+
+            b.Open("/shopAdmin/addModule.aspx?tpl=glass");
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "hiddDeleModule", added, "hiddModuleOrder", left + ";" + right + ";" + footer);
+            b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
+            Assert.DoesNotContain("module " + tag, b.Html);
+            Assert.Equal(right, ModuleOrder(b.Html, "id=\"indexRight\"", "id=\"siteFooter\""));
+        }
+
+        [Fact]
+        public void TemplateFilesAreListedAndPacked()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            b.Open("/shopAdmin/editcss.aspx?tpl=glass");
+            Assert.Contains("App_Themes/glass/css/common.css", b.Html);
+            Assert.Equal(HttpStatusCode.OK, b.Open("/shopAdmin/imgList.aspx?tpl=glass"));
+            Assert.Contains("App_Themes/glass/images/", b.Html);
+
+            b.Open("/shopAdmin/templateGet.aspx");
+            b.Submit(null, "__EVENTTARGET", "linbFile", "ddlFile", "glass");
+            string pack = Path.Combine(site.SiteDir, "download", "glass");
+            Assert.Contains("shop_webLayout", File.ReadAllText(Path.Combine(pack, "glass.sql")));
+            Assert.True(File.Exists(Path.Combine(pack, "glass.dll")));
+            Assert.True(File.Exists(Path.Combine(pack, "glass", "glass.css")));
+        }
+
+        [Fact]
+        public void OnlineServiceTemplateWritesItsFilesAndRegistrationHidesMiddleName()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            b.Open("/shopAdmin/onlineServerTmp.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnSave");
+            Assert.Contains("保存成功", b.Html);
+            Assert.Contains("floatQQ", File.ReadAllText(Path.Combine(site.SiteDir, "kf", "floatqqnew", "qq.css")));
+            Assert.Contains("help.aspx", File.ReadAllText(Path.Combine(site.SiteDir, "kf", "floatqqnew", "qq.js")));
+
+            b.Open("/shopAdmin/Handler/closeMiddleName.ashx?template=faucet");
+            Assert.Equal("ok", b.Html);
+        }
+
+        [Fact]
+        public void HotWordsSiteColumnsAndFriendLinksAreKept()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            b.Open("/shopAdmin/editHotword.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnAdd", "tbWord", "w" + tag);
+            Assert.Contains(">w" + tag + "<", b.Html);
+            b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, ">w" + tag + "<", "lbtnDel"));
+            Assert.DoesNotContain(">w" + tag + "<", b.Html);
+
+            b.Open("/shopAdmin/siteSubjectAdd.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "tbSiteSubjName", "s" + tag);
+            Assert.Contains("添加成功", b.Html);
+
+            // the demo link, saved as it is
+            b.Open("/shopAdmin/friendsList.aspx");
+            string link = Regex.Match(b.Html, "friendsUpdate.aspx\\?id=\\d+").Value;
+            b.Open("/shopAdmin/" + link);
+            b.Submit(null, "__EVENTTARGET", "lbtnSave");
+            Assert.Contains("修改成功！", b.Html);
+            b.Open("/shopAdmin/friendsList.aspx");
+            Assert.Contains("http://www.example.com", b.Html);
         }
 
         private Browser SignIn(string id, string pwd)
@@ -223,7 +320,7 @@ namespace Shop.Tests
             int start = html.IndexOf(from, StringComparison.Ordinal);
             int end = html.IndexOf(to, start, StringComparison.Ordinal);
             StringBuilder ids = new StringBuilder();
-            foreach (Match m in Regex.Matches(html.Substring(start, end - start), "id=\"moduleItem(\\d+)\""))
+            foreach (Match m in Regex.Matches(html.Substring(start, end - start), "id=['\"]moduleItem(\\d+)['\"]"))
             {
                 if (ids.Length > 0) ids.Append(',');
                 ids.Append(m.Groups[1].Value);

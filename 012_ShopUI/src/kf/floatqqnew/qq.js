@@ -1,0 +1,1 @@
+document.write("<div id='floatQQ'><p><a href=\"help.aspx\">在线客服</a></p></div>");

@@ -76,6 +76,12 @@ namespace Shop.Tests
             b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, "∟c" + tag + "<", "lbtnDel"));
             b.Open("/shopAdmin/blogCateList.aspx");
             Assert.DoesNotContain("∟c" + tag + "<", b.Html);
+
+            // the post leaves the tag
+            b.Open("/shopAdmin/blogTagInfo.aspx?id=000001");
+            b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, "Edited " + tag, "lbtnRemove"));
+            b.Open("/shopAdmin/blogTagInfo.aspx?id=000001");
+            Assert.DoesNotContain("Edited " + tag, b.Html);
         }
 
         [Fact]
@@ -86,8 +92,15 @@ namespace Shop.Tests
             b.Open("/shopAdmin/blogTagList.aspx");
             b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, ">shop<", "lbtnDel"));
             Assert.Contains("删除失败，标签使用中", b.Html);
-            b.Open("/shopAdmin/blogTagList.aspx");
-            Assert.Contains(">shop<", b.Html);
+            // renamed, and back again for the other tests
+            foreach (string name in new[] { "t" + tag, "shop" })
+            {
+                b.Open("/shopAdmin/blogTagUpdate.aspx?id=000001");
+                b.Submit(null, "__EVENTTARGET", "lbtnAdd", "tbTagName", name);
+                Assert.Contains("更新博文标签成功", b.Html);
+                b.Open("/shopAdmin/blogTagList.aspx");
+                Assert.Contains(">" + name + "<", b.Html);
+            }
         }
 
         [Fact]
@@ -258,7 +271,7 @@ namespace Shop.Tests
         }
 
         [Fact]
-        public void HotWordsSiteColumnsAndFriendLinksAreKept()
+        public void HotWordsSiteColumnsNoticesHelpTrashAndFriendLinksAreKept()
         {
             Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
             b.Open("/shopAdmin/editHotword.aspx");
@@ -270,6 +283,21 @@ namespace Shop.Tests
             b.Open("/shopAdmin/siteSubjectAdd.aspx");
             b.Submit(null, "__EVENTTARGET", "lbtnSave", "tbSiteSubjName", "s" + tag);
             Assert.Contains("添加成功", b.Html);
+
+            // the two demo notices change places, and back
+            b.Open("/shopAdmin/noticeList.aspx");
+            bool grandFirst = b.Html.IndexOf("Grand opening", StringComparison.Ordinal) < b.Html.IndexOf("Free delivery", StringComparison.Ordinal);
+            string first = grandFirst ? "Grand opening" : "Free delivery", second = grandFirst ? "Free delivery" : "Grand opening";
+            string down = ImageButtonAfter(b.Html, first, "ibtnDown");
+            b.Submit(null, down + ".x", "1", down + ".y", "1");
+            Assert.True(b.Html.IndexOf(second, StringComparison.Ordinal) < b.Html.IndexOf(first, StringComparison.Ordinal));
+            string up = ImageButtonAfter(b.Html, first, "ibtnUP");
+            b.Submit(null, up + ".x", "1", up + ".y", "1");
+            Assert.True(b.Html.IndexOf(first, StringComparison.Ordinal) < b.Html.IndexOf(second, StringComparison.Ordinal));
+
+            b.Open("/shopAdmin/helperArticleTrash.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnClear");
+            Assert.Contains("清空成功", b.Html);
 
             // the demo link, saved as it is
             b.Open("/shopAdmin/friendsList.aspx");
@@ -303,6 +331,14 @@ namespace Shop.Tests
             int at = html.IndexOf(marker, StringComparison.Ordinal);
             Assert.True(at >= 0, "no " + marker);
             Match m = new Regex("__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Match(html, at);
+            Assert.True(m.Success, "no " + id + " after " + marker);
+            return m.Groups[1].Value;
+        }
+
+        private static string ImageButtonAfter(string html, string marker, string id)
+        {
+            int at = html.IndexOf(marker, StringComparison.Ordinal);
+            Match m = new Regex("<input type=\"image\" name=\"([^\"]*\\$" + id + ")\"").Match(html, at);
             Assert.True(m.Success, "no " + id + " after " + marker);
             return m.Groups[1].Value;
         }

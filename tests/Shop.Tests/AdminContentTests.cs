@@ -162,6 +162,7 @@ namespace Shop.Tests
             Assert.Contains("blogAdd.aspx", editor.Html);
             editor.Open("/shopAdmin/adminList.aspx");
             Assert.Contains("NoAccess.htm", editor.Url);
+            Assert.Equal(HttpStatusCode.OK, editor.Status);
 
             // the system admin stays; the new one can be deleted
             b.Open("/shopAdmin/adminList.aspx");

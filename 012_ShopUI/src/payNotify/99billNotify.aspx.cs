@@ -29,7 +29,7 @@ namespace Shop.UI.payNotify
             bool isSuccess = payNotifyObj.IsSuccess;
             #region 获取Md5加密需要的通用参数
             payObj = commonFunction.getPayment(payNotifyObj.PaymentID, "");
-            string merchantAcctId = payObj.PaymentID;
+            string merchantAcctId = payObj.ParterID;
             string key = payObj.PrivateKey;
 
             string version = Request["version"].ToString().Trim();

@@ -100,12 +100,12 @@ namespace Shop.UI.payment
 
             //收件人姓名（v_rcvname）
             //中文全角时, 开头与结尾不能有空格
-            string strRcvname = orderObj.FirstName.Trim() + "." + orderObj.LastName.Trim();
-            string strRcvaddr = orderObj.Address.Trim();
-            string strRcvtel = orderObj.Phone.Trim();
-            string strRcvpost = orderObj.Zip.Trim();
+            string strRcvname = ("" + orderObj.FirstName).Trim() + "." + ("" + orderObj.LastName).Trim();
+            string strRcvaddr = ("" + orderObj.Address).Trim();
+            string strRcvtel = ("" + orderObj.Phone).Trim();
+            string strRcvpost = ("" + orderObj.Zip).Trim();
             string strRcvemail = "";
-            string strRcvmobile = orderObj.Phone.Trim();
+            string strRcvmobile = ("" + orderObj.Phone).Trim();
             string strOrdername = "";
             string strOrderaddr = "";
             string strOrdertel = "";

@@ -62,6 +62,7 @@ namespace Shop.UI.payment
             strNotifyURL = Application["siteURL"] + "/payNotify/payPalCNYNotify.aspx";
             strCancelURL = Application["siteURL"] + "/goPayment.aspx";
             strCustom = Session["MemberID"].ToString();
+            string strTransID = DateTime.Now.ToString("yyMMddHHmmssfffff");
 
             StringBuilder sbPayment = new StringBuilder();
 
@@ -84,7 +85,7 @@ namespace Shop.UI.payment
            
 
             sbPayment.Append("<input type=\"hidden\" name=\"custom\" value=\"" + strCustom + "\" />");
-            sbPayment.Append("<input type=\"hidden\" name=\"invoice\" value=\"" + strOrderID + "\" />");
+            sbPayment.Append("<input type=\"hidden\" name=\"invoice\" value=\"" + strTransID + "\" />");
 
             sbPayment.Append("<input type=\"hidden\" name=\"cancel_return\" value=\"" + strCancelURL + "\">");
             sbPayment.Append("<input type=\"hidden\" name=\"no_note\" value=\"0\">");
@@ -98,9 +99,9 @@ namespace Shop.UI.payment
             PayNotify payNotifyObj = new PayNotify();
             payNotifyObj.MemberID = strCustom;
             payNotifyObj.OrderID = strOrderID;
-            payNotifyObj.IsOrder = !isOrder;
+            payNotifyObj.IsOrder = isOrder;
             payNotifyObj.TransDate = DateTime.Now;
-            payNotifyObj.TransID = DateTime.Now.ToString("yyMMddHHmmssfffff");
+            payNotifyObj.TransID = strTransID;
             payNotifyObj.PaymentID = strPaymentID;
             payNotifyObj.DealFunction = "";
 

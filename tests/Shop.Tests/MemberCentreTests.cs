@@ -1,0 +1,112 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Shop.Tests
+{
+    // The member centre: each page shows the member's data and saves its change. A link button
+    // posts back with __EVENTTARGET, as its script does.
+    [Collection("Site")]
+    public class MemberCentreTests
+    {
+        private readonly SiteFixture site;
+
+        public MemberCentreTests(SiteFixture site)
+        {
+            this.site = site;
+            site.Install();
+        }
+
+        [Fact]
+        public void CentrePagesShowTheMembersData()
+        {
+            string memberID;
+            Browser b = CheckoutTests.NewMember(site, out memberID);
+            CheckoutTests.Exec("insert into shop_account(memberID,occurTime,recharge,consume,balance,orderID,handler,remark) values(@p0,getdate(),12.5,0,12.5,'T1','sys','top up')", memberID);
+
+            b.Open("/memberCenter.aspx");
+            Assert.Contains("Welcome, Ann.Lee", b.Html);
+            Assert.Contains("Unread: 0", Regex.Replace(b.Html, "<[^>]+>", ""));
+            b.Open("/shopMember/memberIndex.aspx");
+            Assert.Contains("12.50", b.Html);
+            b.Open("/shopMember/myAccount.aspx");
+            Assert.Contains("top up", b.Html);
+            foreach (string page in new[] { "memberOos", "memberTrafficBill" })
+            {
+                b.Open("/shopMember/" + page + ".aspx");
+                b.Expect(page, b.Status);
+            }
+        }
+
+        [Fact]
+        public void AddressBookAddsAndDeletesAnAddress()
+        {
+            string memberID;
+            Browser b = CheckoutTests.NewMember(site, out memberID);
+            b.Open("/memberAddressBook.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnAdd", "ddlShipping", "newaddress", "tbFirstName", "Bo", "tbLastName", "Wu", "tbAddress", "2 Lane",
+                "tbCity", "Xian", "tbState", "Shaanxi", "ddlCountry", "cn", "tbZip", "710000", "tbPhone", "8888", "chkDefault", "on");
+            object guid = CheckoutTests.Scalar("select GUIDCode from shop_addressBook where memberID=@p0 and address='2 Lane' and isDefault=1", memberID);
+            Assert.NotNull(guid);
+
+            b.Open("/memberAddressBook.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnDelete", "ddlShipping", guid.ToString());
+            Assert.Equal(0, CheckoutTests.Count("shop_addressBook where memberID=@p0", memberID));
+        }
+
+        [Fact]
+        public void ProfileAndPasswordAreSaved()
+        {
+            string memberID;
+            Browser b = CheckoutTests.NewMember(site, out memberID);
+            b.Open("/memberMemberInfo.aspx");
+            b.Submit(null, "__EVENTTARGET", "LkBtPutin", "tbRealName", "Ann Lee", "tbBirthday", "1990-01-02", "tbRealTel", "5551234", "tbAnswer", "pet", "tbAnswerKey", "cat");
+            Assert.Equal("Ann Lee", CheckoutTests.Scalar("select realName from shop_memberInfo where memberID=@p0", memberID));
+            b.Open("/memberMemberInfo.aspx");
+            Assert.Contains("5551234", b.Html);
+
+            b.Open("/shopMember/memberSetpwd.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "tbMemberPwd", "wrong1", "tbMemberNewPwd", "newpw99", "tbMemberNewPwd2", "newpw99");
+            Assert.Contains("Original Password is incorrect.", b.Html);
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "tbMemberPwd", "pw1234", "tbMemberNewPwd", "newpw99", "tbMemberNewPwd2", "newpw99");
+            Assert.Contains("Success", b.Html);
+            Assert.Equal("newpw99", CheckoutTests.Scalar("select memberPwd from shop_member where memberID=@p0", memberID));
+        }
+
+        [Fact]
+        public void MessagesAreSentDraftedReadAndDeleted()
+        {
+            string memberID;
+            Browser b = CheckoutTests.NewMember(site, out memberID);
+            b.Open("/shopMember/memberSendToMagager.aspx");
+            b.Submit(null, "__EVENTTARGET", "lbtnDraft", "tbTitle", "Draft one", "tbContent", "later");
+            b.Submit(null, "__EVENTTARGET", "lbtnSend", "tbReceiver", "manager", "tbTitle", "Where is my parcel", "tbContent", "Order 1 is late");
+            Assert.Contains("success!", b.Html);
+            Assert.Equal(0, CheckoutTests.Scalar("select messageStatus from shop_siteMessage where sender=@p0 and messageSubject='Draft one'", memberID));
+            object id = CheckoutTests.Scalar("select GUIDCode from shop_siteMessage where sender=@p0 and messageStatus=1", memberID);
+
+            // the sent list holds the sent message only; the handler shows its text and marks it read
+            b.Open("/shopMember/memberSentMessage.aspx");
+            Assert.Contains("Where is my parcel", b.Html);
+            Assert.DoesNotContain("Draft one", b.Html);
+            b.Open("/Handler/memberInbox.ashx?status=1&id=" + id);
+            Assert.Equal("Order 1 is late", b.Html);
+            Assert.Equal(2, CheckoutTests.Scalar("select messageStatus from shop_siteMessage where GUIDCode=@p0", id));
+
+            b.Open("/shopMember/memberSentMessage.aspx");
+            string box = Regex.Match(b.Html, "<span class=\"" + id + "\"><input [^>]*name=\"([^\"]*)\"").Groups[1].Value;
+            b.Submit("btnDelete", box, "on");
+            Assert.Contains("[1] delete success", b.Html);
+            Assert.Equal(0, CheckoutTests.Count("shop_siteMessage where GUIDCode=@p0", id));
+        }
+
+        [Fact]
+        public void MemberAddsANoteToAnOrder()
+        {
+            string memberID;
+            Browser b = CheckoutTests.NewMember(site, out memberID);
+            b.Open("/shopMember/orderNoteAdd.aspx?id=NOTE-" + memberID);
+            b.Submit(null, "__EVENTTARGET", "lbtnSendNote", "tbNoteTitle", "Gift", "tbNoteContent", "Please wrap it");
+            Assert.Equal("Please wrap it", CheckoutTests.Scalar("select noteContent from shop_orderNote where orderID=@p0 and adminID=@p1", "NOTE-" + memberID, memberID));
+        }
+    }
+}

@@ -119,6 +119,12 @@ namespace Shop.Tests
                 Assert.Equal(1, Count("shop_orderLog where orderID=@p0 and logContent like N'收款%'", orderID));
                 Assert.NotEqual(0, Scalar("select payStatus from shop_order where orderID=@p0", orderID));
                 Assert.Equal(true, Scalar("select isSuccess from shop_payNotify where transID=@p0", trans));
+                if (mode == "tenpayAS")
+                {
+                    // the payer's return page only tells the outcome
+                    Assert.Contains("认证签名失败", Post("/payReturn/tenpayReturnAS.aspx", forged));
+                    Assert.Contains("/payMessage.aspx?msg=", Post("/payReturn/tenpayReturnAS.aspx", call));
+                }
             }
         }
 
@@ -138,6 +144,27 @@ namespace Shop.Tests
             Assert.Equal(25m, Scalar("select sum(recharge) from shop_account where memberID=@p0", memberID));
             b.Open("/shopMember/myAccount.aspx");
             Assert.Contains("25.00", b.Html);
+        }
+
+        [Fact]
+        public void PayPalExpressCheckoutNotCompletedSavesTheOrderUnpaid()
+        {
+            string memberID;
+            Browser b = NewMember(site, out memberID);
+            AddTwoProducts(b);
+            b.Open("/cart.aspx");
+            // the cart's PayPal button: reviewOrder starts the checkout and sends the browser to PayPal
+            string paypal = Post("/cart.aspx", Form(b.Html, P + "ibtn_paypal.x", "1", P + "ibtn_paypal.y", "1"), b);
+            string token = Regex.Match(paypal, "^https://www.paypal.com/cgi-bin/webscr\\?cmd=_express-checkout&token=(.+)$").Groups[1].Value;
+            Assert.NotEqual("", token);
+
+            // back from PayPal: the payer's details, a delivery method, then the payment (left pending)
+            b.Open("/reviewOrder.aspx?token=" + token + "&PayerID=PAYER1");
+            b.Expect("payMessage.aspx", b.Submit(null, P + "ibtnNext.x", "1", P + "ibtnNext.y", "1"));
+            string orderID = Scalar("select orderID from shop_order where memberID=@p0", memberID).ToString();
+            Assert.Equal(0, Scalar("select payStatus from shop_order where orderID=@p0", orderID));
+            Assert.Equal(false, Scalar("select isSuccess from shop_payNotify where orderID=@p0", orderID));
+            Assert.Equal(2, Count("shop_orderProducts where orderID=@p0", orderID));
         }
 
         // --- the gateway's side ---
@@ -231,10 +258,7 @@ namespace Shop.Tests
         /// </summary>
         private string Order(Browser b, string mode)
         {
-            foreach (string pid in new[] { "P0001", "P0002" })
-            {
-                Post("/Handler/cartHandler.ashx", new Dictionary<string, string> { { "PId", pid }, { "PName", pid }, { "PPrice", Price(pid).ToString() }, { "Qty", "1" } }, b);
-            }
+            AddTwoProducts(b);
             b.Open("/shipping.aspx");
             b.Expect("orderConfirmation.aspx", b.Submit(null, Choose(b.Html, mode, P + "tbFirstName", "Ann", P + "tbLastName", "Lee",
                 P + "tbAddress", "1 Road", P + "tbCity", "Town", P + "tbState", "Beijing", P + "ddlCountry", "cn", P + "tbZip", "100000",
@@ -246,6 +270,14 @@ namespace Shop.Tests
             }
             b.Submit(null, P + "ibtnNext.x", "1", P + "ibtnNext.y", "1");
             return mode == "offlinePay" ? b.Url : b.Html;
+        }
+
+        private void AddTwoProducts(Browser b)
+        {
+            foreach (string pid in new[] { "P0001", "P0002" })
+            {
+                Post("/Handler/cartHandler.ashx", new Dictionary<string, string> { { "PId", pid }, { "PName", pid }, { "PPrice", Price(pid).ToString() }, { "Qty", "1" } }, b);
+            }
         }
 
         /// <summary>The form's values with the given payment radio button alone ticked.</summary>
@@ -300,17 +332,21 @@ namespace Shop.Tests
         }
 
         /// <summary>
-        /// Posts the fields as a gateway (or the page's script) does, with the browser's cookies if
+        /// Posts the fields (none: gets the page) as a gateway (or the page's script) does, with the browser's cookies if
         /// one is given; follows redirects only within the site and returns the last body, or the
         /// address of a redirect that leaves it.
         /// </summary>
         private string Post(string path, Dictionary<string, string> fields, Browser b = null)
         {
-            if (fields == null) return null;
+            return Post(site, path, fields, b);
+        }
+
+        public static string Post(SiteFixture site, string path, Dictionary<string, string> fields, Browser b = null)
+        {
             CookieContainer cookies = b == null ? new CookieContainer()
                 : (CookieContainer)typeof(Browser).GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
             string url = site.BaseUrl + path;
-            string body = string.Join("&", fields.Select(p => WebUtility.UrlEncode(p.Key) + "=" + WebUtility.UrlEncode(p.Value)));
+            string body = fields == null ? null : string.Join("&", fields.Select(p => WebUtility.UrlEncode(p.Key) + "=" + WebUtility.UrlEncode(p.Value)));
             for (int hop = 0; hop < 10; hop++)
             {
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -107,6 +108,16 @@ namespace Shop.Tests
             b.Open("/shopMember/orderNoteAdd.aspx?id=NOTE-" + memberID);
             b.Submit(null, "__EVENTTARGET", "lbtnSendNote", "tbNoteTitle", "Gift", "tbNoteContent", "Please wrap it");
             Assert.Equal("Please wrap it", CheckoutTests.Scalar("select noteContent from shop_orderNote where orderID=@p0 and adminID=@p1", "NOTE-" + memberID, memberID));
+        }
+
+        [Fact]
+        public void MemberCommentsOnAProduct()
+        {
+            string memberID;
+            Browser b = CheckoutTests.NewMember(site, out memberID);
+            Assert.Equal("1", CheckoutTests.Post(site, "/Handler/commentHandler.ashx",
+                new Dictionary<string, string> { { "PID", "P0003" }, { "ComSub", "Nice" }, { "Contact", "ann" }, { "Content", "Works well" } }, b));
+            Assert.Equal("Works well", CheckoutTests.Scalar("select content from shop_comment where memberID=@p0 and productID='P0003'", memberID));
         }
     }
 }

@@ -167,6 +167,27 @@ namespace Shop.Tests
             Assert.Equal(2, Count("shop_orderProducts where orderID=@p0", orderID));
         }
 
+        [Fact]
+        public void DepositPaysAnOrderFromTheBalanceOnlyWhenItSuffices()
+        {
+            // the mode shopAdmin/payments/deposit.aspx adds
+            Exec("if not exists(select 1 from shop_payment where paymentID='deposit') insert into shop_payment(paymentID,paymentName,payAccount,parterID,privateKey,privateKey2,payFee,payMode,payCurrency,interfaceMode,bankAccount,privateKeyFile,publicKeyiFile,bankPublicKeyFile,keyProtectPassword,payBrief,processInterface,isDefault,isCusAddress,orderIndex,isTrash) values('deposit',N'预存款','','','','',0,'','CNY','deposit','','','','','','','',0,0,12,0)");
+            string memberID;
+            Browser b = NewMember(site, out memberID);
+            Order(b, "deposit");
+            Assert.Contains("余额不足", b.Html);
+            Assert.Equal(0, Count("shop_receiptBill where receipter=@p0", memberID));
+
+            Exec("insert into shop_account(memberID,occurTime,recharge,consume,balance,orderID,handler,remark) values(@p0,getdate(),500,0,500,'T1','sys','top up')", memberID);
+            Order(b, "deposit");
+            Assert.Equal("支付成功", Regex.Match(b.Html, "<p>(.*?)</p>", RegexOptions.Singleline).Groups[1].Value);
+            string orderID = Scalar("select orderID from shop_receiptBill where receipter=@p0", memberID).ToString();
+            decimal amount = Convert.ToDecimal(Scalar("select receiptAmount from shop_receiptBill where orderID=@p0", orderID));
+            Assert.Equal(Price("P0001") + Price("P0002") + 10m, amount);
+            Assert.Equal(500m - amount, Scalar("select balance from account_view where memberID=@p0", memberID));
+            Assert.Equal(6, Scalar("select payStatus from shop_order where orderID=@p0", orderID));
+        }
+
         // --- the gateway's side ---
 
         private static Dictionary<string, string> Callback(string mode, Dictionary<string, string> f, string key, out string trans, out string page)

@@ -56,6 +56,7 @@ namespace Shop.Tests
                     case "bill99":
                     case "bill99SZX":
                         Assert.Equal(fen, f["orderAmount"]);
+                        Assert.StartsWith(Scalar("select top 1 siteURL from shop_siteBaseInfo") + "/payNotify/", f["bgUrl"]);
                         string[] order = mode == "bill99"
                             ? new[] { "inputCharset", "bgUrl", "version", "language", "signType", "merchantAcctId", "payerName", "payerContactType", "payerContact", "orderId", "orderAmount", "orderTime", "productName", "productNum", "productId", "productDesc", "ext1", "ext2", "payType", "redoFlag", "pid" }
                             : new[] { "inputCharset", "bgUrl", "pageUrl", "version", "language", "signType", "merchantAcctId", "payerName", "payerContactType", "payerContact", "orderId", "orderAmount", "payType", "fullAmountFlag", "orderTime", "productName", "productNum", "productId", "productDesc", "ext1", "ext2" };

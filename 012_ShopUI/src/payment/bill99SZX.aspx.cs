@@ -67,7 +67,7 @@ namespace Shop.UI.payment
 
             //下面参数是固定不变
             string inputCharset = "1"; // 	 编码类型 1代表UTF-8; 2代表GBK; 3代表gb2312
-            string bgUrl = "http://www.baidu.com/payNotify/bill99SZXNotify.aspx";//	接受支付结果的后台地址
+            string bgUrl = Application["siteURL"] + "/payNotify/bill99SZXNotify.aspx";//	接受支付结果的后台地址
             string pageUrl = "";//接受支付结果的页面地址
             string version = "v2.0";//	 网关版本 固定值：v2.0
             string language = "1";// 网关页面显示语言种类 1代表中文显示

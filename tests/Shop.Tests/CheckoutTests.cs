@@ -111,7 +111,7 @@ namespace Shop.Tests
                 string signName = forged.Keys.First(k => Regex.IsMatch(k, "sign|md5|Hash", RegexOptions.IgnoreCase) && k != "signType");
                 forged[signName] = (forged[signName][0] == '1' ? "2" : "1") + forged[signName].Substring(1);
                 Post(page, forged);
-                Assert.Equal(mode + " 0 " + signName, mode + " " + Count("shop_receiptBill where orderID=@p0", orderID) + " " + signName);
+                Assert.Equal(mode + " 0", mode + " " + Count("shop_receiptBill where orderID=@p0", orderID));
 
                 Post(page, call);
                 Post(page, call);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -370,8 +369,6 @@ namespace Shop.Tests
         // posts the page's form as multipart/form-data with one file, in the browser's session
         private void Upload(Browser b, string button, string fileField, string fileName, byte[] content, params string[] fields)
         {
-            CookieContainer cookies = (CookieContainer)typeof(Browser)
-                .GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
             string boundary = "----" + Guid.NewGuid().ToString("N");
             MemoryStream body = new MemoryStream();
             Action<string> write = s => { byte[] x = Encoding.UTF8.GetBytes(s); body.Write(x, 0, x.Length); };
@@ -388,7 +385,7 @@ namespace Shop.Tests
 
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(b.Url);
             req.Method = "POST";
-            req.CookieContainer = cookies;
+            req.CookieContainer = b.Cookies;
             req.ContentType = "multipart/form-data; boundary=" + boundary;
             byte[] bytes = body.ToArray();
             req.ContentLength = bytes.Length;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -366,7 +365,7 @@ namespace Shop.Tests
         public static string Post(SiteFixture site, string path, Dictionary<string, string> fields, Browser b = null)
         {
             CookieContainer cookies = b == null ? new CookieContainer()
-                : (CookieContainer)typeof(Browser).GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
+                : b.Cookies;
             string url = site.BaseUrl + path;
             string body = fields == null ? null : string.Join("&", fields.Select(p => WebUtility.UrlEncode(p.Key) + "=" + WebUtility.UrlEncode(p.Value)));
             for (int hop = 0; hop < 10; hop++)

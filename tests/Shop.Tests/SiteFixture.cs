@@ -183,6 +183,8 @@ namespace Shop.Tests
 
         public string Url { get; private set; }
         public string Html { get; private set; }
+        /// <summary>The session's cookies, for a request this browser does not make itself.</summary>
+        public CookieContainer Cookies { get { return cookies; } }
         public HttpStatusCode Status { get; private set; }
 
         public Browser(string baseUrl)

@@ -25,7 +25,7 @@ namespace Shop.Tests
         public void OrderListFindsTagsAndExportsAnOrder()
         {
             string name = Unique("Find");
-            string orderID = PlaceOrder(name);
+            string orderID = PlaceOrder(site, name);
             Browser admin = Admin(site);
 
             // search by receiptor (kind 2) on the unpaid tab
@@ -44,6 +44,100 @@ namespace Shop.Tests
             admin.Submit(null, "__EVENTTARGET", "lbtnExport");
             Assert.Contains(orderID, admin.Html);
             Assert.Contains("订单编号", admin.Html);
+        }
+
+        [Fact]
+        public void OrderInfoReceiptsShipsAndCompletesAnOrderAndPrintsItsSlip()
+        {
+            string name = Unique("Ship");
+            string orderID = PlaceOrder(site, name);
+            Browser admin = Admin(site);
+            string info = "/shopAdmin/orderInfo.aspx?id=" + orderID;
+
+            // a receipt of the whole amount: the order is paid
+            admin.Open(info);
+            string sum = Regex.Match(admin.Html, "id=\"lblOrderSum\">([\\d.]+)<").Groups[1].Value;
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveReceipt", "tbReceipt", sum, "ddlPayType", "线下支付");
+            Assert.Contains("保存收款成功", admin.Html);
+            Assert.Contains("id=\"lblPaidSum\">" + sum + "<", admin.Html);
+            admin.Open("/shopAdmin/receiptList.aspx?kind=0&key=" + orderID);
+            Assert.Contains(orderID, admin.Html);
+
+            // ship both pieces
+            admin.Open(info);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveShipp", "repOrderShipping$ctl00$tbShipCount", "2",
+                "tbDeliveryBillID", "SF" + name, "tbShippingDate", DateTime.Today.ToString("yyyy-MM-dd"));
+            Assert.Contains("保存发货成功", admin.Html);
+            admin.Open("/shopAdmin/shippingList.aspx?kind=0&key=" + orderID);
+            Assert.Contains(orderID, admin.Html);
+            Match sid = Regex.Match(admin.Html, "shippingInfo\\.aspx\\?id=[^&\"]*&(?:amp;)?sid=(\\w+)");
+            Assert.True(sid.Success, admin.Html);
+            admin.Open("/shopAdmin/shippingInfo.aspx?id=" + orderID + "&sid=" + sid.Groups[1].Value);
+            Assert.Contains("1 Main Street", admin.Html);
+            Assert.Contains("Classic T-Shirt", admin.Html);
+
+            // a note, then complete: the complete stamp, no more actions
+            admin.Open(info);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSendNote", "tbNoteTitle", "Gift wrap", "tbNoteContent", "Wrap it " + name);
+            Assert.Contains("Wrap it " + name, admin.Html);
+            admin.Submit(null, "__EVENTTARGET", "LinkButton2");
+            Assert.Contains("完成订单成功", admin.Html);
+            Assert.Contains("stamp_complete.gif", admin.Html);
+            admin.Open("/shopAdmin/orderList.aspx?status=6&kind=0&key=" + orderID);
+            Assert.Contains(orderID, admin.Html);
+
+            // the packing slip
+            admin.Open("/shopAdmin/printOrder.aspx?id=" + orderID);
+            Assert.Contains(orderID, admin.Html);
+            Assert.Contains("Classic T-Shirt", admin.Html);
+            Assert.Contains("1 Main Street", admin.Html);
+        }
+
+        [Fact]
+        public void OrderInfoRefundsReturnsAndVoidsAnOrder()
+        {
+            string name = Unique("Void");
+            string orderID = PlaceOrder(site, name);
+            Browser admin = Admin(site);
+            string info = "/shopAdmin/orderInfo.aspx?id=" + orderID;
+
+            admin.Open(info);
+            // a refund needs money received first; a refund of more than received is refused
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveRefund", "tbRefund", "5", "ddlPayTypeRef", "线下支付");
+            Assert.Contains("*金额必须大于0", admin.Html);
+            admin.Open(info);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveReceipt", "tbReceipt", "20", "ddlPayType", "电汇支付");
+            Assert.Contains("保存收款成功", admin.Html);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveRefund", "tbRefund", "5", "ddlPayTypeRef", "线下支付");
+            Assert.Contains("保存退款成功", admin.Html);
+            Assert.Contains("已退金额</td><td>5.00<", admin.Html);
+            Match rid = Regex.Match(admin.Html, "refundInfo\\.aspx\\?id=(\\w+)");
+            Assert.True(rid.Success, admin.Html);
+            admin.Open("/shopAdmin/refundInfo.aspx?id=" + rid.Groups[1].Value);
+            Assert.Contains("id=\"lblRefundSum\">5.00<", admin.Html);
+
+            // ship one piece, it comes back
+            admin.Open(info);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveShipp", "repOrderShipping$ctl00$tbShipCount", "1",
+                "tbShippingDate", DateTime.Today.ToString("yyyy-MM-dd"));
+            Assert.Contains("保存发货成功", admin.Html);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveReturn", "RepShipping$ctl00$tbShipCount", "1",
+                "ddlDeliveryIDRtn", DeliveryValue(admin, "ddlDeliveryIDRtn"), "tbReturner", name, "tbReturnTel", "5550000", "tbReturnAddress", "9 Shop Road",
+                "tbReturnReason", "too small", "tbReturnDate", DateTime.Today.ToString("yyyy-MM-dd"));
+            Assert.Contains("保存退货成功", admin.Html);
+
+            // void: listed with the cancelled orders, no more actions
+            admin.Submit(null, "__EVENTTARGET", "LinkButton1");
+            Assert.Contains("作废订单成功", admin.Html);
+            Assert.Contains("disabled", Regex.Match(admin.Html, "<a[^>]*id=\"lbtnSaveReceipt\"[^>]*>").Value);
+            admin.Open("/shopAdmin/orderList.aspx?status=5&kind=0&key=" + orderID);
+            Assert.Contains(orderID, admin.Html);
+        }
+
+        private static string DeliveryValue(Browser b, string select)
+        {
+            Match m = Regex.Match(b.Html, "<select[^>]*name=\"" + select + "\"[^>]*>.*?<option[^>]*>.*?</option>\\s*<option[^>]*value=\"([^\"]*)\"", RegexOptions.Singleline);
+            return m.Groups[1].Value;
         }
 
         // ---- helpers ----
@@ -74,7 +168,7 @@ namespace Shop.Tests
         /// enters a shipping address with the default payment and delivery, and places the order;
         /// the receiptor's first name is the given name. Returns the order ID the admin finds for it.
         /// </summary>
-        private string PlaceOrder(string firstName)
+        internal static string PlaceOrder(SiteFixture site, string firstName)
         {
             Browser m = new Browser(site.BaseUrl);
             m.Open("/register.aspx");

@@ -60,7 +60,7 @@ namespace Shop.Tests
             admin.Submit(null, "__EVENTTARGET", "lbtnSaveReceipt", "tbReceipt", sum, "ddlPayType", "线下支付");
             Assert.Contains("保存收款成功", admin.Html);
             Assert.Contains("id=\"lblPaidSum\">" + sum + "<", admin.Html);
-            admin.Open("/shopAdmin/receiptList.aspx?kind=0&key=" + orderID);
+            admin.Open("/shopAdmin/receiptList.aspx?kind=orderID&key=" + orderID);
             Assert.Contains(orderID, admin.Html);
 
             // ship both pieces
@@ -132,6 +132,85 @@ namespace Shop.Tests
             Assert.Contains("disabled", Regex.Match(admin.Html, "<a[^>]*id=\"lbtnSaveReceipt\"[^>]*>").Value);
             admin.Open("/shopAdmin/orderList.aspx?status=5&kind=0&key=" + orderID);
             Assert.Contains(orderID, admin.Html);
+        }
+
+        [Fact]
+        public void OrderAndReceiptGoToTheTrashAndTheReceiptComesBack()
+        {
+            string name = Unique("Trash");
+            string orderID = PlaceOrder(site, name);
+            Browser admin = Admin(site);
+            admin.Open("/shopAdmin/orderInfo.aspx?id=" + orderID);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveReceipt", "tbReceipt", "10", "ddlPayType", "线下支付");
+            Assert.Contains("保存收款成功", admin.Html);
+
+            // the receipt to the recycle bin and back
+            admin.Open("/shopAdmin/receiptList.aspx?kind=orderID&key=" + orderID);
+            string receiptID = Regex.Match(admin.Html, "<span class=\"(sk\\d+)\">").Groups[1].Value;
+            admin.Submit(null, "__EVENTTARGET", "lbtnDelete", CheckBoxName(admin, receiptID), "on");
+            Assert.Contains("删除成功", admin.Html);
+            Assert.DoesNotContain(receiptID, admin.Html);
+            admin.Open("/shopAdmin/receiptTrash.aspx");
+            admin.Submit(null, "__EVENTTARGET", "lbtnRefresh", CheckBoxName(admin, receiptID), "on");
+            admin.Open("/shopAdmin/receiptList.aspx?kind=orderID&key=" + orderID);
+            Assert.Contains(receiptID, admin.Html);
+
+            // the order: soft deleted, gone from the list
+            admin.Open("/shopAdmin/orderList.aspx?kind=0&key=" + orderID);
+            admin.Submit(null, "__EVENTTARGET", "lbtnDel", CheckBoxName(admin, orderID), "on");
+            Assert.Contains("删除成功", admin.Html);
+            Assert.DoesNotContain("orderInfo.aspx?id=" + orderID, admin.Html);
+        }
+
+        [Fact]
+        public void OrderListColumnsCanBeHiddenAndShownAgain()
+        {
+            Browser admin = Admin(site);
+            admin.Open("/shopAdmin/orderList.aspx");
+            Match col = Regex.Match(admin.Html, "<input id=\"(repCol_ctl\\d+_chkItem)\" type=\"checkbox\" name=\"([^\"]+)\" checked=\"checked\" /><label for=\"\\1\">([^<]+)</label>");
+            Assert.True(col.Success, admin.Html);
+            string box = col.Groups[2].Value, title = col.Groups[3].Value;
+            try
+            {
+                admin.Submit(null, "__EVENTTARGET", "linkAddItem", box, "");
+                Assert.DoesNotContain("<th>" + title + "</th>", admin.Html);
+            }
+            finally
+            {
+                admin.Open("/shopAdmin/orderList.aspx");
+                admin.Submit(null, "__EVENTTARGET", "linkAddItem", box, "on");
+            }
+            Assert.Contains("<th>" + title + "</th>", admin.Html);
+        }
+
+        [Fact]
+        public void AnAdminWhoseRoleLacksThePowerIsSentToNoAccess()
+        {
+            Browser admin = Admin(site);
+            admin.Open("/shopAdmin/roleUpdate.aspx?id=r01");
+            string p1 = CheckBoxName(admin, "p1");
+            try
+            {
+                admin.Submit(null, "__EVENTTARGET", "lbtnAdd", p1, "");
+                admin.Open("/shopAdmin/orderList.aspx");
+                Assert.Contains("NoAccess", admin.Url);
+                admin.Open("/shopAdmin/receiptList.aspx");
+                Assert.Contains("NoAccess", admin.Url);
+            }
+            finally
+            {
+                admin.Open("/shopAdmin/roleUpdate.aspx?id=r01");
+                admin.Submit(null, "__EVENTTARGET", "lbtnAdd", p1, "on");
+            }
+            admin.Open("/shopAdmin/orderList.aspx");
+            Assert.Contains("orderList.aspx", admin.Url);
+        }
+
+        private static string CheckBoxName(Browser b, string cssClass)
+        {
+            Match m = Regex.Match(b.Html, "<span class=\"" + Regex.Escape(cssClass) + "\"><input [^>]*name=\"([^\"]+)\"");
+            if (!m.Success) throw new InvalidOperationException("no check box " + cssClass + " on " + b.Url + "\n" + b.Html);
+            return m.Groups[1].Value;
         }
 
         private static string DeliveryValue(Browser b, string select)

@@ -103,7 +103,7 @@ namespace Shop.UI.shopAdmin
                 {
                     transaction.BeginTransaction();
                     adminRoleBLL.Update(transaction, adminRole);
-                    rolePowerBLL.Delete(transaction, "roleID='" + strRoleID.Replace("'", "''") + "'");
+                    rolePowerBLL.Delete(transaction, "roleID='" + strRoleID.Replace("'", "''") + "'", new System.Data.SqlClient.SqlParameter[0]);
                     rolePowerBLL.Insert(transaction, rolePowerList);
                     transaction.Commit();
 

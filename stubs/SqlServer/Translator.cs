@@ -313,6 +313,16 @@ namespace SqlServer
                     t.RemoveRange(i, 3); i--; continue;
                 }
             }
+            // year/month/day(x) compared with a quoted whole number: SQL Server turns the text into int
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!(t[i].Is("year") || t[i].Is("month") || t[i].Is("day")) || i + 1 >= t.Count || t[i + 1].K != T.LP) continue;
+                int j = i + 1, depth = 0;
+                do { if (t[j].K == T.LP) depth++; if (t[j].K == T.RP) depth--; j++; } while (j < t.Count && depth > 0);
+                long n;
+                if (j + 1 < t.Count && t[j].K == T.Op && t[j + 1].K == T.Str && long.TryParse(t[j + 1].S.Trim('\''), out n))
+                    t[j + 1] = new Tok(T.Num, n.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            }
             // functions and globals
             for (int i = 0; i < t.Count; i++)
             {

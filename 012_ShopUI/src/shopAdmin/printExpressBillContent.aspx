@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Shop.UI.shopAdmin.adminPageBase" %>
+<%@ Assembly Name="Shop.DAL" %>
 <%@ Import Namespace="System.Collections.Generic" %>
 <%@ Import Namespace="System.Data.SqlClient" %>
 <%@ Import Namespace="Shop.BLL" %>

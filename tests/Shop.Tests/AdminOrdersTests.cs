@@ -40,6 +40,11 @@ namespace Shop.Tests
             admin.Open("/shopAdmin/orderList.aspx?kind=0&key=" + orderID);
             Assert.Contains("<span class='tagSpan'>" + name + "</span>", admin.Html);
 
+            // push it to the stock system: with no stock system address (Jxcurl) set, nothing is sent
+            // and the order counts as pushed
+            admin.Submit(null, "__EVENTTARGET", "linkAdd", CheckBoxName(admin, orderID), "on");
+            Assert.Contains("成功导入进销存1条记录", admin.Html);
+
             // export what the list shows
             admin.Submit(null, "__EVENTTARGET", "lbtnExport");
             Assert.Contains(orderID, admin.Html);
@@ -154,6 +159,13 @@ namespace Shop.Tests
             admin.Submit(null, "__EVENTTARGET", "lbtnRefresh", CheckBoxName(admin, receiptID), "on");
             admin.Open("/shopAdmin/receiptList.aspx?kind=orderID&key=" + orderID);
             Assert.Contains(receiptID, admin.Html);
+            // and to the bin again, deleted for good
+            admin.Submit(null, "__EVENTTARGET", "lbtnDelete", CheckBoxName(admin, receiptID), "on");
+            admin.Open("/shopAdmin/receiptTrash.aspx");
+            admin.Submit(null, "__EVENTTARGET", "lbtnDelete", CheckBoxName(admin, receiptID), "on");
+            Assert.DoesNotContain(receiptID, admin.Html);
+            admin.Open("/shopAdmin/receiptList.aspx?kind=orderID&key=" + orderID);
+            Assert.DoesNotContain(receiptID, admin.Html);
 
             // the order: soft deleted, gone from the list
             admin.Open("/shopAdmin/orderList.aspx?kind=0&key=" + orderID);
@@ -167,9 +179,11 @@ namespace Shop.Tests
         {
             Browser admin = Admin(site);
             admin.Open("/shopAdmin/orderList.aspx");
-            Match col = Regex.Match(admin.Html, "<input id=\"(repCol_ctl\\d+_chkItem)\" type=\"checkbox\" name=\"([^\"]+)\" checked=\"checked\" /><label for=\"\\1\">([^<]+)</label>");
+            // the freight column (the list reads the order number column, so that one stays)
+            string title = "运费";
+            Match col = Regex.Match(admin.Html, "<input id=\"(repCol_ctl\\d+_chkItem)\" type=\"checkbox\" name=\"([^\"]+)\" checked=\"checked\" /><label for=\"\\1\">" + title + "</label>");
             Assert.True(col.Success, admin.Html);
-            string box = col.Groups[2].Value, title = col.Groups[3].Value;
+            string box = col.Groups[2].Value;
             try
             {
                 admin.Submit(null, "__EVENTTARGET", "linkAddItem", box, "");

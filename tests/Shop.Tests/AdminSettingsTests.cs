@@ -34,7 +34,7 @@ namespace Shop.Tests
             admin.Open("/shopAdmin/senderInfoAdd.aspx");
             admin.Submit(null, SenderFields("linBtnSave", name, "江苏省", "南京市"));
             Assert.Contains("保存成功", admin.Html);
-            string guid = SenderGuid(site, admin, name);
+            string guid = SenderGuid(admin, name);
             Assert.Contains("南京市", admin.Html);
 
             admin.Open("/shopAdmin/senderInfoUpdate.aspx?GUIDCode=" + guid);
@@ -57,7 +57,7 @@ namespace Shop.Tests
             Browser admin = AdminOrdersTests.Admin(site);
             admin.Open("/shopAdmin/senderInfoAdd.aspx");
             admin.Submit(null, SenderFields("linBtnSave", name, "江苏省", "南京市"));
-            string sender = SenderGuid(site, admin, name);
+            string sender = SenderGuid(admin, name);
 
             // a new template with its background image
             admin.Open("/shopAdmin/expressBillTemplateAdd.aspx");
@@ -70,7 +70,7 @@ namespace Shop.Tests
             Assert.True(link.Success, admin.Html);
             admin.Submit(null, "__EVENTTARGET", link.Groups[1].Value);
             Assert.Contains("printExpressBillContent.aspx", admin.Url);
-            Assert.Contains(name, admin.Html);
+            Assert.Contains("南京市Depot " + name, admin.Html);
             Assert.Contains("1 Main Street", admin.Html);
             string billID = Regex.Match(admin.Url, "kdtype=(\\d+)").Groups[1].Value;
 
@@ -190,6 +190,25 @@ namespace Shop.Tests
             admin.Open("/shopAdmin/payments/bill99.aspx?pid=bill99");
             Assert.Contains("value=\"P" + name + "\"", admin.Html);
 
+            // PayPal and prepaid-account payments: added, edited, deleted from the list
+            foreach (string page in new[] { "payPal", "deposit" })
+            {
+                string pid = page + name.Substring(3);
+                admin.Open("/shopAdmin/payments/" + page + ".aspx");
+                admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbPaymentID", pid, "tbPaymentName", pid + " pay", "tbPrivateKey", "k1", "tbPrivateKey2", "k2");
+                Assert.Contains("添加成功", admin.Html);
+                admin.Open("/shopAdmin/payments/" + page + ".aspx?pid=" + pid);
+                admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbPayFee", "3.5");
+                admin.Open("/shopAdmin/payments/" + page + ".aspx?pid=" + pid);
+                Assert.Contains("value=\"3.5\"", admin.Html);
+                admin.Open("/shopAdmin/paymentList.aspx");
+                Assert.Contains(pid + " pay", admin.Html);
+                Match delPay = Regex.Match(admin.Html, "pid=" + pid + "'>[^<]*</a>.*?__doPostBack\\(&#39;([^&]+)&#39;", RegexOptions.Singleline);
+                admin.Submit(null, "__EVENTTARGET", delPay.Groups[1].Value);
+                Assert.Contains("删除成功", admin.Html);
+                Assert.DoesNotContain(pid, admin.Html);
+            }
+
             // a delivery method for the express company (003) the base data leaves free; the company is required
             admin.Open("/shopAdmin/deliveryAdd.aspx");
             admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbDeliveryName", name, "tbDecBaseFee", "10", "tbDecRelFee", "5");
@@ -235,10 +254,10 @@ namespace Shop.Tests
         private static string[] SenderFields(string button, string name, string province, string city)
         {
             return new[] { "__EVENTTARGET", button, "tbFromCity", "From" + name, "tbName", name, "tbCompanyName", "Shop Co",
-                "proCity$Province", province, "proCity$City", city, "tbZip", "210000", "tbMobi", "13912345678", "tbAddress", "1 Depot Road" };
+                "proCity$Province", province, "proCity$City", city, "tbZip", "210000", "tbMobi", "13912345678", "tbAddress", "Depot " + name };
         }
 
-        private static string SenderGuid(SiteFixture site, Browser admin, string name)
+        private static string SenderGuid(Browser admin, string name)
         {
             admin.Open("/shopAdmin/senderInfoList.aspx");
             Match m = Regex.Match(admin.Html, "<span class=\"(\\d+)\"><input[^>]*></span></td>\\s*<td>\\d+</td>\\s*<td>[^<]*</td>\\s*<td>" + name + "</td>");

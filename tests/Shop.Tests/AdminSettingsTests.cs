@@ -171,9 +171,12 @@ namespace Shop.Tests
             Assert.Contains("value=\"" + name + "\"", admin.Html);
 
             admin.Open("/shopAdmin/errAndNull.aspx");
-            admin.Submit(null, "__EVENTTARGET", "lbtnAdd", "fckNullMessage", "<p>Nothing here " + name + "</p>");
+            admin.Submit(null, "__EVENTTARGET", "lbtnAdd", "fckNullMessage", "<p>Nothing here " + name + "</p>",
+                "fckNoAccessMsg", "<p>No entry " + name + "</p>");
             Assert.Contains("保存成功", admin.Html);
             Assert.Contains("Nothing here " + name, admin.Html);
+            // the error pages are published again with the new texts
+            Assert.Contains("No entry " + name, File.ReadAllText(Path.Combine(site.SiteDir, "NoAccess.htm")));
         }
 
         [Fact]

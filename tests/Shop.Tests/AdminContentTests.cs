@@ -205,7 +205,7 @@ namespace Shop.Tests
             string editor = Regex.Match(b.Html, "editModule2\\('(editflash.aspx\\?id=\\d+)'\\)").Groups[1].Value;
             Assert.NotEqual("", editor);
             b.Open("/shopAdmin/" + editor);
-            Upload(b, "lbtnSave", "fileImg", "banner.gif", Gif, "tbLinkURL", "example.com/" + tag);
+            Assert.Equal(HttpStatusCode.Found, b.PostWithFile("fileImg", "banner.gif", Gif, "__EVENTTARGET", "lbtnSave", "tbLinkURL", "example.com/" + tag));
             Assert.Contains("example.com/" + tag, b.Html);
             string img = Regex.Match(b.Html, "flash/([\\w\\-]+\\.gif)").Groups[1].Value;
             Assert.True(File.Exists(Path.Combine(site.SiteDir, "flash", img)));
@@ -365,33 +365,5 @@ namespace Shop.Tests
         }
 
         private static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7");
-
-        // posts the page's form as multipart/form-data with one file, in the browser's session
-        private void Upload(Browser b, string button, string fileField, string fileName, byte[] content, params string[] fields)
-        {
-            string boundary = "----" + Guid.NewGuid().ToString("N");
-            MemoryStream body = new MemoryStream();
-            Action<string> write = s => { byte[] x = Encoding.UTF8.GetBytes(s); body.Write(x, 0, x.Length); };
-            foreach (Match m in Regex.Matches(b.Html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-            {
-                string value = m.Groups[1].Value == "__EVENTTARGET" ? button : WebUtility.HtmlDecode(m.Groups[2].Value);
-                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + m.Groups[1].Value + "\"\r\n\r\n" + value + "\r\n");
-            }
-            for (int i = 0; i + 1 < fields.Length; i += 2)
-                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fields[i] + "\"\r\n\r\n" + fields[i + 1] + "\r\n");
-            write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: image/gif\r\n\r\n");
-            body.Write(content, 0, content.Length);
-            write("\r\n--" + boundary + "--\r\n");
-
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(b.Url);
-            req.Method = "POST";
-            req.CookieContainer = b.Cookies;
-            req.ContentType = "multipart/form-data; boundary=" + boundary;
-            byte[] bytes = body.ToArray();
-            req.ContentLength = bytes.Length;
-            using (Stream s = req.GetRequestStream()) s.Write(bytes, 0, bytes.Length);
-            using (HttpWebResponse res = (HttpWebResponse)req.GetResponse()) Assert.Equal(HttpStatusCode.OK, res.StatusCode);
-            b.Open(new Uri(b.Url).PathAndQuery);
-        }
     }
 }

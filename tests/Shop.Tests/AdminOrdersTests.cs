@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -269,10 +268,9 @@ namespace Shop.Tests
                 Name(m, "tbEmailAddress"), firstName + "@example.com", Name(m, "tbMemberPwd"), "secret1", Name(m, "tbMemberPwd2"), "secret1");
 
             // the cart handler, as the page script posts to it, with the browser's cookies
-            CookieContainer cookies = (CookieContainer)typeof(Browser).GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(site.BaseUrl + "/Handler/cartHandler.ashx");
             req.Method = "POST";
-            req.CookieContainer = cookies;
+            req.CookieContainer = m.Cookies;
             req.ContentType = "application/x-www-form-urlencoded";
             byte[] body = Encoding.UTF8.GetBytes("PId=P0001&PName=Classic+T-Shirt&PPrice=49&Qty=2&PSize=M&PColor=Red");
             using (Stream s = req.GetRequestStream()) s.Write(body, 0, body.Length);

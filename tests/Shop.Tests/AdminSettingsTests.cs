@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -61,8 +60,8 @@ namespace Shop.Tests
 
             // a new template with its background image
             admin.Open("/shopAdmin/expressBillTemplateAdd.aspx");
-            PostWithFile(admin, "fileUp", "bg.gif", Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7"),
-                "__EVENTTARGET", "linBtnSave", "tbName", name);
+            Assert.Equal(HttpStatusCode.Found, admin.PostWithFile("fileUp", "bg.gif", Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7"),
+                "__EVENTTARGET", "linBtnSave", "tbName", name));
             Assert.Contains("添加成功", admin.Html);
             // the order's waybill on it: recipient and sender
             admin.Open("/shopAdmin/printExpress.aspx?id=" + orderID + "&from=" + sender);
@@ -287,44 +286,6 @@ namespace Shop.Tests
             Match m = Regex.Match(b.Html, "<td>(?:<a[^>]*>)?" + Regex.Escape(label) + "(?:</a>)?</td><td>([\\d.]+)</td>");
             if (!m.Success) throw new InvalidOperationException("no figure for " + label + " on " + b.Url + "\n" + b.Html);
             return decimal.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>
-        /// Posts the page's form as multipart/form-data with one file, as a browser does for a form
-        /// with a file box (the small Browser posts urlencoded forms only), then reloads the page.
-        /// </summary>
-        private static void PostWithFile(Browser b, string fileField, string fileName, byte[] file, params string[] namesAndValues)
-        {
-            string boundary = "----shoptest" + Guid.NewGuid().ToString("N");
-            MemoryStream body = new MemoryStream();
-            Action<string> write = text => { byte[] t = Encoding.UTF8.GetBytes(text); body.Write(t, 0, t.Length); };
-            foreach (Match m in Regex.Matches(b.Html, "<input[^>]*type=\"hidden\"[^>]*>"))
-            {
-                string name = Regex.Match(m.Value, "name=\"([^\"]+)\"").Groups[1].Value;
-                if (Array.IndexOf(namesAndValues, name) >= 0) continue;
-                string value = Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value;
-                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"\r\n\r\n" + WebUtility.HtmlDecode(value) + "\r\n");
-            }
-            for (int i = 0; i + 1 < namesAndValues.Length; i += 2)
-            {
-                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + namesAndValues[i] + "\"\r\n\r\n" + namesAndValues[i + 1] + "\r\n");
-            }
-            write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
-            body.Write(file, 0, file.Length);
-            write("\r\n--" + boundary + "--\r\n");
-
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(b.Url);
-            req.Method = "POST";
-            req.AllowAutoRedirect = false;
-            req.CookieContainer = (CookieContainer)typeof(Browser).GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
-            req.ContentType = "multipart/form-data; boundary=" + boundary;
-            byte[] data = body.ToArray();
-            using (Stream s = req.GetRequestStream()) s.Write(data, 0, data.Length);
-            using (HttpWebResponse res = (HttpWebResponse)req.GetResponse())
-            {
-                Assert.Equal(HttpStatusCode.Found, res.StatusCode);
-            }
-            b.Open(new Uri(b.Url).PathAndQuery);
         }
     }
 }

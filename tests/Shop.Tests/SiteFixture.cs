@@ -288,6 +288,44 @@ namespace Shop.Tests
             return Send("GET", ub.Uri.AbsoluteUri, null, Url);
         }
 
+        /// <summary>
+        /// Posts the page's form as multipart/form-data with one file, as a browser does for a form
+        /// with a file box: its hidden fields, the values given and the file; then reloads the page.
+        /// Answers the status of the post.
+        /// </summary>
+        public HttpStatusCode PostWithFile(string fileField, string fileName, byte[] file, params string[] namesAndValues)
+        {
+            string boundary = "----shoptest" + Guid.NewGuid().ToString("N");
+            MemoryStream body = new MemoryStream();
+            Action<string> write = text => { byte[] t = Encoding.UTF8.GetBytes(text); body.Write(t, 0, t.Length); };
+            foreach (Match m in Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>"))
+            {
+                string name = Regex.Match(m.Value, "name=\"([^\"]+)\"").Groups[1].Value;
+                if (Array.IndexOf(namesAndValues, name) >= 0) continue;
+                string value = Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value;
+                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"\r\n\r\n" + WebUtility.HtmlDecode(value) + "\r\n");
+            }
+            for (int i = 0; i + 1 < namesAndValues.Length; i += 2)
+            {
+                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + namesAndValues[i] + "\"\r\n\r\n" + namesAndValues[i + 1] + "\r\n");
+            }
+            write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+            body.Write(file, 0, file.Length);
+            write("\r\n--" + boundary + "--\r\n");
+
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Url);
+            req.Method = "POST";
+            req.AllowAutoRedirect = false;
+            req.CookieContainer = cookies;
+            req.ContentType = "multipart/form-data; boundary=" + boundary;
+            byte[] data = body.ToArray();
+            using (Stream s = req.GetRequestStream()) s.Write(data, 0, data.Length);
+            HttpStatusCode status;
+            using (HttpWebResponse res = (HttpWebResponse)req.GetResponse()) status = res.StatusCode;
+            Open(new Uri(Url).PathAndQuery);
+            return status;
+        }
+
         /// <summary>Fails with the page when the browser is not at the expected page.</summary>
         public void Expect(string urlPart, HttpStatusCode status)
         {

@@ -157,7 +157,7 @@ namespace Shop.UI
 
             strSql = "SELECT isnull(tagName,'') as tn FROM shop_selfTag WHERE (tagID = '" + strQuery[1].Trim().Replace("'", "''") + "') ";
 
-            dtbPage = ProductBLL.GetPageDataTable(where, 20, currPage, out recordCount, strOrderType);
+            dtbPage = ProductBLL.GetPageDataTable2(where, 20, currPage, out recordCount, strOrderType);
             repGrid.DataSource = dtbPage;
             repGrid.DataBind();
             if (dtbPage == null || dtbPage.Rows.Count == 0)

@@ -1,0 +1,1 @@
+/* Online service (chat) script: shopAdmin/onlineServerTmp.aspx writes this file from the chosen template. */

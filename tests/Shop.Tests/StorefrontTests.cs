@@ -41,7 +41,6 @@ namespace Shop.Tests
             Assert.Contains("deliverSearch()", home);
 
             AssertLinksServed(b, home);
-
             // every script function the home and a product page call is defined in the scripts they load
             AssertScriptsDefined(b, home);
             b.Open("/products/P0001.htm");
@@ -52,19 +51,20 @@ namespace Shop.Tests
         [Fact]
         public void HomeAndGalleryRenderInEachTemplate()
         {
+            string current = "glass";
             try
             {
                 foreach (string template in new[] { "faucet", "zencart", "glass" })
                 {
-                    // the current template is read when the site starts
-                    Sql("update shop_siteTemplates set isCurrent=case when templateName=@t then 1 else 0 end", "@t", template);
-                    File.SetLastWriteTimeUtc(Path.Combine(site.SiteDir, "web.config"), DateTime.UtcNow);
+                    SetCurrentTemplate(current = template);
                     Browser b = new Browser(site.BaseUrl);
                     b.Open("/publish/publishIndex.aspx");
                     b.Open("/index.htm");
-                    Assert.Contains("App_Themes/" + template + "/" + template + ".css", b.Html);
-                    Assert.Contains("App_Themes/" + template + "/images/welcome.png", b.Html);
-                    AssertScriptsDefined(b, b.Html);
+                    string home = b.Html;
+                    Assert.Contains("App_Themes/" + template + "/" + template + ".css", home);
+                    Assert.Contains("App_Themes/" + template + "/images/welcome.png", home);
+                    AssertScriptsDefined(b, home);
+                    AssertLinksServed(b, home);
                     b.Open("/gallery.aspx?c=1-001");
                     Assert.Contains("App_Themes/" + template + "/" + template + ".css", b.Html);
                     Assert.Contains("Windbreaker Jacket", b.Html);
@@ -72,10 +72,22 @@ namespace Shop.Tests
             }
             finally
             {
-                Sql("update shop_siteTemplates set isCurrent=case when templateName=@t then 1 else 0 end", "@t", "glass");
-                File.SetLastWriteTimeUtc(Path.Combine(site.SiteDir, "web.config"), DateTime.UtcNow);
-                new Browser(site.BaseUrl).Open("/publish/publishIndex.aspx");
+                if (current != "glass")
+                {
+                    SetCurrentTemplate("glass");
+                    new Browser(site.BaseUrl).Open("/publish/publishIndex.aspx");
+                }
             }
+        }
+
+        /// <summary>
+        /// Makes the template current (shop_siteTemplates.isCurrent, no page sets it) and restarts the
+        /// site, which reads the current template when it starts.
+        /// </summary>
+        private void SetCurrentTemplate(string template)
+        {
+            Sql("update shop_siteTemplates set isCurrent=case when templateName=@t then 1 else 0 end", "@t", template);
+            File.SetLastWriteTimeUtc(Path.Combine(site.SiteDir, "web.config"), DateTime.UtcNow);
         }
 
         [Fact]
@@ -122,6 +134,7 @@ namespace Shop.Tests
             b.Submit(null, "__EVENTTARGET", P + "netPager", "__EVENTARGUMENT", "2");
             Assert.Contains("Pager item 10", b.Html);
             Assert.DoesNotContain("Pager item 11", b.Html);
+            Sql("update shop_products set isTrash=1 where categoryID=@c", "@c", cate);
 
             // a query without its argument
             b.Open("/gallery.aspx?c=1");

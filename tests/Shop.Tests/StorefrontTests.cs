@@ -285,7 +285,6 @@ namespace Shop.Tests
         [Fact]
         public void ImagesAreUploadedAndStreamed()
         {
-            Browser b = new Browser(site.BaseUrl);
             Assert.Equal(new FileInfo(Path.Combine(site.SiteDir, "imgTest", "081201142430171.jpg")).Length,
                 Download("/imgTest/ImageHandler.ashx").Length);
 

@@ -79,6 +79,8 @@ namespace Shop.UI
                 Response.AppendHeader("Retry-After", "3");
                 writeRestarting("3");
                 CompleteRequest();
+                //不等文件监视发现改动：直接卸载旧的应用程序，下一个请求由新的应用程序处理
+                HttpRuntime.UnloadAppDomain();
             }
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -342,7 +341,7 @@ namespace Shop.Tests
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(new Uri(new Uri(b.Url), "/Handler/cartHandler.ashx"));
             req.Method = "POST";
             // the browser's own cookies (cartID, session), as the page's script sends them
-            req.CookieContainer = (CookieContainer)typeof(Browser).GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
+            req.CookieContainer = b.Cookies;
             req.ContentType = "application/x-www-form-urlencoded";
             byte[] body = System.Text.Encoding.UTF8.GetBytes("PId=" + id + "&PName=" + Uri.EscapeDataString(name) + "&PPrice=" + price + "&Qty=1&PSize=M&PColor=Red");
             using (Stream s = req.GetRequestStream()) s.Write(body, 0, body.Length);

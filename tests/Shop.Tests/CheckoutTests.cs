@@ -185,7 +185,7 @@ namespace Shop.Tests
             decimal amount = Convert.ToDecimal(Scalar("select receiptAmount from shop_receiptBill where orderID=@p0", orderID));
             Assert.Equal(Price("P0001") + Price("P0002") + 10m, amount);
             Assert.Equal(500m - amount, Scalar("select balance from account_view where memberID=@p0", memberID));
-            Assert.Equal(6, Scalar("select payStatus from shop_order where orderID=@p0", orderID));
+            Assert.Equal(2, Scalar("select payStatus from shop_order where orderID=@p0", orderID));
         }
 
         // --- the gateway's side ---

@@ -92,8 +92,9 @@ namespace Shop.UI.payment
                 new ReceiptBillBLL().Insert(tran, receiptBillModel);
                 new PayLogBLL().Insert(tran, payLogModel);
                 new OrderLogBLL().Insert(tran, orderLogModel);
-                commonFunction.setPayStatus(tran, strOrderID, 6);
+                commonFunction.setPayStatus(tran, strOrderID, (int)payStatus.paid);
                 tran.Commit();
+                commonFunction.updatePayStatus(strOrderID, payObj.PaymentID, dAmount, 8, true);
                 return true;
             }
             catch

@@ -7,11 +7,10 @@ namespace Shop.UI.shopAdmin
 {
     public class ImageSave
     {
-        private static readonly string[] imageExtensions = { ".jpg", ".jpeg", ".gif", ".png", ".bmp" };
-
         /// <summary>
         /// Saves the uploaded picture in the folder (relative to the calling page) under a new
-        /// time-based name, which it returns in strFileName. False when the file is no picture.
+        /// time-based name, which it returns in strFileName. False when no file was posted; the
+        /// callers check the file type first (commonFunction.checkExtension).
         /// </summary>
         public bool SaveImg(FileUpload fileUpload, string strFolder, ref string strFileName)
         {
@@ -20,10 +19,6 @@ namespace Shop.UI.shopAdmin
                 return false;
             }
             string strExt = Path.GetExtension(fileUpload.FileName).ToLower();
-            if (Array.IndexOf(imageExtensions, strExt) < 0)
-            {
-                return false;
-            }
             string strDir = HttpContext.Current.Server.MapPath(strFolder);
             Directory.CreateDirectory(strDir);
             strFileName = DateTime.Now.ToString("yyyyMMddHHmmssfff") + strExt;

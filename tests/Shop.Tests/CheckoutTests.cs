@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -26,7 +25,7 @@ namespace Shop.Tests
             this.site = site;
             site.Install();
             // each payment row gets a merchant ID, an account and a key of its own
-            Exec("update shop_payment set parterID='1001', payAccount='seller', privateKey='key-'+paymentID, payFee=0");
+            Db.Exec("update shop_payment set parterID='1001', payAccount='seller', privateKey='key-'+paymentID, payFee=0");
         }
 
         [Fact]
@@ -55,7 +54,7 @@ namespace Shop.Tests
                     case "bill99":
                     case "bill99SZX":
                         Assert.Equal(fen, f["orderAmount"]);
-                        Assert.StartsWith(Scalar("select top 1 siteURL from shop_siteBaseInfo") + "/payNotify/", f["bgUrl"]);
+                        Assert.StartsWith(Db.Scalar("select top 1 siteURL from shop_siteBaseInfo") + "/payNotify/", f["bgUrl"]);
                         string[] order = mode == "bill99"
                             ? new[] { "inputCharset", "bgUrl", "version", "language", "signType", "merchantAcctId", "payerName", "payerContactType", "payerContact", "orderId", "orderAmount", "orderTime", "productName", "productNum", "productId", "productDesc", "ext1", "ext2", "payType", "redoFlag", "pid" }
                             : new[] { "inputCharset", "bgUrl", "pageUrl", "version", "language", "signType", "merchantAcctId", "payerName", "payerContactType", "payerContact", "orderId", "orderAmount", "payType", "fullAmountFlag", "orderTime", "productName", "productNum", "productId", "productDesc", "ext1", "ext2" };
@@ -74,7 +73,7 @@ namespace Shop.Tests
                         Assert.Equal("seller", f["business"]);
                         Assert.Equal(amount, f["amount"]);
                         // the notify finds the order payment by the invoice
-                        Assert.Equal(true, Scalar("select isOrder from shop_payNotify where transID=@p0", f["invoice"]));
+                        Assert.Equal(true, Db.Scalar("select isOrder from shop_payNotify where transID=@p0", f["invoice"]));
                         break;
                     default: // tenpay: a signed gateway URL
                         Assert.Equal(fen, f[mode == "tenpayIn" ? "total_fee" : "mch_price"]);
@@ -86,12 +85,12 @@ namespace Shop.Tests
             // offline payment ends at the message page; goPayment then changes the order's payment
             Assert.Contains("payMessage.aspx", Order(b, "offlinePay"));
             Assert.Contains("We will contact you", b.Html);
-            string orderID = Scalar("select top 1 orderID from shop_order where memberID=@p0 order by orderDate desc", memberID).ToString();
+            string orderID = Db.Scalar("select top 1 orderID from shop_order where memberID=@p0 order by orderDate desc", memberID).ToString();
             b.Open("/goPayment.aspx");
             Assert.Contains(orderID, b.Html);
             b.Submit(null, Choose(b.Html, "Chinabank", "__EVENTTARGET", P + "lbtnPay"));
             Assert.Contains("pay3.chinabank.com.cn", b.Html);
-            Assert.Equal("Chinabank", Scalar("select paymentID from shop_order where orderID=@p0", orderID));
+            Assert.Equal("Chinabank", Db.Scalar("select paymentID from shop_order where orderID=@p0", orderID));
         }
 
         [Fact]
@@ -104,21 +103,21 @@ namespace Shop.Tests
                 Dictionary<string, string> f = Fields(Order(b, mode));
                 string trans, page;
                 Dictionary<string, string> call = Callback(mode, f, "key-" + mode, out trans, out page);
-                string orderID = Scalar("select orderID from shop_payNotify where transID=@p0", trans).ToString();
+                string orderID = Db.Scalar("select orderID from shop_payNotify where transID=@p0", trans).ToString();
 
                 Dictionary<string, string> forged = new Dictionary<string, string>(call);
                 string signName = forged.Keys.First(k => Regex.IsMatch(k, "sign|md5|Hash", RegexOptions.IgnoreCase) && k != "signType");
                 forged[signName] = (forged[signName][0] == '1' ? "2" : "1") + forged[signName].Substring(1);
                 Post(page, forged);
-                Assert.Equal(mode + " 0", mode + " " + Count("shop_receiptBill where orderID=@p0", orderID));
+                Assert.Equal(mode + " 0", mode + " " + Db.Count("shop_receiptBill where orderID=@p0", orderID));
 
                 Post(page, call);
                 Post(page, call);
-                Assert.Equal(1, Count("shop_receiptBill where orderID=@p0", orderID));
-                Assert.Equal(1, Count("shop_payLog where remark like '%'+@p0+'%'", orderID));
-                Assert.Equal(1, Count("shop_orderLog where orderID=@p0 and logContent like N'收款%'", orderID));
-                Assert.NotEqual(0, Scalar("select payStatus from shop_order where orderID=@p0", orderID));
-                Assert.Equal(true, Scalar("select isSuccess from shop_payNotify where transID=@p0", trans));
+                Assert.Equal(1, Db.Count("shop_receiptBill where orderID=@p0", orderID));
+                Assert.Equal(1, Db.Count("shop_payLog where remark like '%'+@p0+'%'", orderID));
+                Assert.Equal(1, Db.Count("shop_orderLog where orderID=@p0 and logContent like N'收款%'", orderID));
+                Assert.NotEqual(0, Db.Scalar("select payStatus from shop_order where orderID=@p0", orderID));
+                Assert.Equal(true, Db.Scalar("select isSuccess from shop_payNotify where transID=@p0", trans));
                 if (mode == "tenpayAS")
                 {
                     // the payer's return page only tells the outcome
@@ -141,7 +140,7 @@ namespace Shop.Tests
             Dictionary<string, string> call = Callback("Chinabank", Fields(b.Html), "key-Chinabank", out trans, out page);
             Post(page, call);
             Post(page, call);
-            Assert.Equal(25m, Scalar("select sum(recharge) from shop_account where memberID=@p0", memberID));
+            Assert.Equal(25m, Db.Scalar("select sum(recharge) from shop_account where memberID=@p0", memberID));
             b.Open("/shopMember/myAccount.aspx");
             Assert.Contains("25.00", b.Html);
         }
@@ -161,31 +160,31 @@ namespace Shop.Tests
             // back from PayPal: the payer's details, a delivery method, then the payment (left pending)
             b.Open("/reviewOrder.aspx?token=" + token + "&PayerID=PAYER1");
             b.Expect("payMessage.aspx", b.Submit(null, P + "ibtnNext.x", "1", P + "ibtnNext.y", "1"));
-            string orderID = Scalar("select orderID from shop_order where memberID=@p0", memberID).ToString();
-            Assert.Equal(0, Scalar("select payStatus from shop_order where orderID=@p0", orderID));
-            Assert.Equal(false, Scalar("select isSuccess from shop_payNotify where orderID=@p0", orderID));
-            Assert.Equal(2, Count("shop_orderProducts where orderID=@p0", orderID));
+            string orderID = Db.Scalar("select orderID from shop_order where memberID=@p0", memberID).ToString();
+            Assert.Equal(0, Db.Scalar("select payStatus from shop_order where orderID=@p0", orderID));
+            Assert.Equal(false, Db.Scalar("select isSuccess from shop_payNotify where orderID=@p0", orderID));
+            Assert.Equal(2, Db.Count("shop_orderProducts where orderID=@p0", orderID));
         }
 
         [Fact]
         public void DepositPaysAnOrderFromTheBalanceOnlyWhenItSuffices()
         {
             // the mode shopAdmin/payments/deposit.aspx adds
-            Exec("if not exists(select 1 from shop_payment where paymentID='deposit') insert into shop_payment(paymentID,paymentName,payAccount,parterID,privateKey,privateKey2,payFee,payMode,payCurrency,interfaceMode,bankAccount,privateKeyFile,publicKeyiFile,bankPublicKeyFile,keyProtectPassword,payBrief,processInterface,isDefault,isCusAddress,orderIndex,isTrash) values('deposit',N'预存款','','','','',0,'','CNY','deposit','','','','','','','',0,0,12,0)");
+            Db.Exec("if not exists(select 1 from shop_payment where paymentID='deposit') insert into shop_payment(paymentID,paymentName,payAccount,parterID,privateKey,privateKey2,payFee,payMode,payCurrency,interfaceMode,bankAccount,privateKeyFile,publicKeyiFile,bankPublicKeyFile,keyProtectPassword,payBrief,processInterface,isDefault,isCusAddress,orderIndex,isTrash) values('deposit',N'预存款','','','','',0,'','CNY','deposit','','','','','','','',0,0,12,0)");
             string memberID;
             Browser b = NewMember(site, out memberID);
             Order(b, "deposit");
             Assert.Contains("余额不足", b.Html);
-            Assert.Equal(0, Count("shop_receiptBill where receipter=@p0", memberID));
+            Assert.Equal(0, Db.Count("shop_receiptBill where receipter=@p0", memberID));
 
-            Exec("insert into shop_account(memberID,occurTime,recharge,consume,balance,orderID,handler,remark) values(@p0,getdate(),500,0,500,'T1','sys','top up')", memberID);
+            Db.Exec("insert into shop_account(memberID,occurTime,recharge,consume,balance,orderID,handler,remark) values(@p0,getdate(),500,0,500,'T1','sys','top up')", memberID);
             Order(b, "deposit");
             Assert.Equal("支付成功", Regex.Match(b.Html, "<p>(.*?)</p>", RegexOptions.Singleline).Groups[1].Value);
-            string orderID = Scalar("select orderID from shop_receiptBill where receipter=@p0", memberID).ToString();
-            decimal amount = Convert.ToDecimal(Scalar("select receiptAmount from shop_receiptBill where orderID=@p0", orderID));
+            string orderID = Db.Scalar("select orderID from shop_receiptBill where receipter=@p0", memberID).ToString();
+            decimal amount = Convert.ToDecimal(Db.Scalar("select receiptAmount from shop_receiptBill where orderID=@p0", orderID));
             Assert.Equal(Price("P0001") + Price("P0002") + 10m, amount);
-            Assert.Equal(500m - amount, Scalar("select balance from account_view where memberID=@p0", memberID));
-            Assert.Equal(2, Scalar("select payStatus from shop_order where orderID=@p0", orderID));
+            Assert.Equal(500m - amount, Db.Scalar("select balance from account_view where memberID=@p0", memberID));
+            Assert.Equal(2, Db.Scalar("select payStatus from shop_order where orderID=@p0", orderID));
         }
 
         // --- the gateway's side ---
@@ -269,7 +268,7 @@ namespace Shop.Tests
             b.Open("/register.aspx");
             b.Expect("memberCenter.aspx", b.Submit(P + "btnReg", P + "tbFirstName", "Ann", P + "tbLastName", "Lee",
                 P + "tbEmailAddress", email, P + "tbMemberPwd", "pw1234", P + "tbMemberPwd2", "pw1234"));
-            memberID = Scalar("select memberID from shop_member where memberEmail=@p0", email).ToString();
+            memberID = Db.Scalar("select memberID from shop_member where memberEmail=@p0", email).ToString();
             return b;
         }
 
@@ -398,41 +397,9 @@ namespace Shop.Tests
             throw new InvalidOperationException("too many redirects at " + url);
         }
 
-        private static string ConnStr
-        {
-            get { return "Data Source=127.0.0.1,1433;Initial Catalog=" + SiteFixture.DbName + ";User ID=sa;Password=sa"; }
-        }
-
-        public static object Scalar(string sql, params object[] args)
-        {
-            using (SqlConnection conn = new SqlConnection(ConnStr))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        public static void Exec(string sql, params object[] args)
-        {
-            using (SqlConnection conn = new SqlConnection(ConnStr))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        public static int Count(string fromWhere, params object[] args)
-        {
-            return Convert.ToInt32(Scalar("select count(*) from " + fromWhere, args));
-        }
-
         private static decimal Price(string productID)
         {
-            return Convert.ToDecimal(Scalar("select salePrice from shop_products where productID=@p0", productID));
+            return Convert.ToDecimal(Db.Scalar("select salePrice from shop_products where productID=@p0", productID));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Shop.Tests
         {
             string memberID;
             Browser b = CheckoutTests.NewMember(site, out memberID);
-            CheckoutTests.Exec("insert into shop_account(memberID,occurTime,recharge,consume,balance,orderID,handler,remark) values(@p0,getdate(),12.5,0,12.5,'T1','sys','top up')", memberID);
+            Db.Exec("insert into shop_account(memberID,occurTime,recharge,consume,balance,orderID,handler,remark) values(@p0,getdate(),12.5,0,12.5,'T1','sys','top up')", memberID);
 
             b.Open("/memberCenter.aspx");
             Assert.Contains("Welcome, Ann.Lee", b.Html);
@@ -46,12 +46,12 @@ namespace Shop.Tests
             b.Open("/memberAddressBook.aspx");
             b.Submit(null, "__EVENTTARGET", "lbtnAdd", "ddlShipping", "newaddress", "tbFirstName", "Bo", "tbLastName", "Wu", "tbAddress", "2 Lane",
                 "tbCity", "Xian", "tbState", "Shaanxi", "ddlCountry", "cn", "tbZip", "710000", "tbPhone", "8888", "chkDefault", "on");
-            object guid = CheckoutTests.Scalar("select GUIDCode from shop_addressBook where memberID=@p0 and address='2 Lane' and isDefault=1", memberID);
+            object guid = Db.Scalar("select GUIDCode from shop_addressBook where memberID=@p0 and address='2 Lane' and isDefault=1", memberID);
             Assert.NotNull(guid);
 
             b.Open("/memberAddressBook.aspx");
             b.Submit(null, "__EVENTTARGET", "lbtnDelete", "ddlShipping", guid.ToString());
-            Assert.Equal(0, CheckoutTests.Count("shop_addressBook where memberID=@p0", memberID));
+            Assert.Equal(0, Db.Count("shop_addressBook where memberID=@p0", memberID));
         }
 
         [Fact]
@@ -61,7 +61,7 @@ namespace Shop.Tests
             Browser b = CheckoutTests.NewMember(site, out memberID);
             b.Open("/memberMemberInfo.aspx");
             b.Submit(null, "__EVENTTARGET", "LkBtPutin", "tbRealName", "Ann Lee", "tbBirthday", "1990-01-02", "tbRealTel", "5551234", "tbAnswer", "pet", "tbAnswerKey", "cat");
-            Assert.Equal("Ann Lee", CheckoutTests.Scalar("select realName from shop_memberInfo where memberID=@p0", memberID));
+            Assert.Equal("Ann Lee", Db.Scalar("select realName from shop_memberInfo where memberID=@p0", memberID));
             b.Open("/memberMemberInfo.aspx");
             Assert.Contains("5551234", b.Html);
 
@@ -70,7 +70,7 @@ namespace Shop.Tests
             Assert.Contains("Original Password is incorrect.", b.Html);
             b.Submit(null, "__EVENTTARGET", "lbtnSave", "tbMemberPwd", "pw1234", "tbMemberNewPwd", "newpw99", "tbMemberNewPwd2", "newpw99");
             Assert.Contains("Success", b.Html);
-            Assert.Equal("newpw99", CheckoutTests.Scalar("select memberPwd from shop_member where memberID=@p0", memberID));
+            Assert.Equal("newpw99", Db.Scalar("select memberPwd from shop_member where memberID=@p0", memberID));
         }
 
         [Fact]
@@ -82,8 +82,8 @@ namespace Shop.Tests
             b.Submit(null, "__EVENTTARGET", "lbtnDraft", "tbTitle", "Draft one", "tbContent", "later");
             b.Submit(null, "__EVENTTARGET", "lbtnSend", "tbReceiver", "manager", "tbTitle", "Where is my parcel", "tbContent", "Order 1 is late");
             Assert.Contains("success!", b.Html);
-            Assert.Equal(0, CheckoutTests.Scalar("select messageStatus from shop_siteMessage where sender=@p0 and messageSubject='Draft one'", memberID));
-            object id = CheckoutTests.Scalar("select GUIDCode from shop_siteMessage where sender=@p0 and messageStatus=1", memberID);
+            Assert.Equal(0, Db.Scalar("select messageStatus from shop_siteMessage where sender=@p0 and messageSubject='Draft one'", memberID));
+            object id = Db.Scalar("select GUIDCode from shop_siteMessage where sender=@p0 and messageStatus=1", memberID);
 
             // the sent list holds the sent message only; the handler shows its text and marks it read
             b.Open("/shopMember/memberSentMessage.aspx");
@@ -91,13 +91,13 @@ namespace Shop.Tests
             Assert.DoesNotContain("Draft one", b.Html);
             b.Open("/Handler/memberInbox.ashx?status=1&id=" + id);
             Assert.Equal("Order 1 is late", b.Html);
-            Assert.Equal(2, CheckoutTests.Scalar("select messageStatus from shop_siteMessage where GUIDCode=@p0", id));
+            Assert.Equal(2, Db.Scalar("select messageStatus from shop_siteMessage where GUIDCode=@p0", id));
 
             b.Open("/shopMember/memberSentMessage.aspx");
             string box = Regex.Match(b.Html, "<span class=\"" + id + "\"><input [^>]*name=\"([^\"]*)\"").Groups[1].Value;
             b.Submit("btnDelete", box, "on");
             Assert.Contains("[1] delete success", b.Html);
-            Assert.Equal(0, CheckoutTests.Count("shop_siteMessage where GUIDCode=@p0", id));
+            Assert.Equal(0, Db.Count("shop_siteMessage where GUIDCode=@p0", id));
         }
 
         [Fact]
@@ -107,7 +107,7 @@ namespace Shop.Tests
             Browser b = CheckoutTests.NewMember(site, out memberID);
             b.Open("/shopMember/orderNoteAdd.aspx?id=NOTE-" + memberID);
             b.Submit(null, "__EVENTTARGET", "lbtnSendNote", "tbNoteTitle", "Gift", "tbNoteContent", "Please wrap it");
-            Assert.Equal("Please wrap it", CheckoutTests.Scalar("select noteContent from shop_orderNote where orderID=@p0 and adminID=@p1", "NOTE-" + memberID, memberID));
+            Assert.Equal("Please wrap it", Db.Scalar("select noteContent from shop_orderNote where orderID=@p0 and adminID=@p1", "NOTE-" + memberID, memberID));
         }
 
         [Fact]
@@ -117,7 +117,7 @@ namespace Shop.Tests
             Browser b = CheckoutTests.NewMember(site, out memberID);
             Assert.Equal("1", CheckoutTests.Post(site, "/Handler/commentHandler.ashx",
                 new Dictionary<string, string> { { "PID", "P0003" }, { "ComSub", "Nice" }, { "Contact", "ann" }, { "Content", "Works well" } }, b));
-            Assert.Equal("Works well", CheckoutTests.Scalar("select content from shop_comment where memberID=@p0 and productID='P0003'", memberID));
+            Assert.Equal("Works well", Db.Scalar("select content from shop_comment where memberID=@p0 and productID='P0003'", memberID));
         }
     }
 }

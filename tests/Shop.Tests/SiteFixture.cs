@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -163,6 +164,45 @@ namespace Shop.Tests
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             return port;
+        }
+    }
+
+    /// <summary>
+    /// The installed shop's database, for the data a test needs and for what a page wrote; the
+    /// values go in as @p0, @p1, ...
+    /// </summary>
+    public static class Db
+    {
+        private static string ConnStr
+        {
+            get { return "Data Source=127.0.0.1,1433;Initial Catalog=" + SiteFixture.DbName + ";User ID=sa;Password=sa"; }
+        }
+
+        public static object Scalar(string sql, params object[] args)
+        {
+            using (SqlConnection conn = new SqlConnection(ConnStr))
+            using (SqlCommand cmd = new SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public static void Exec(string sql, params object[] args)
+        {
+            using (SqlConnection conn = new SqlConnection(ConnStr))
+            using (SqlCommand cmd = new SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static int Count(string fromWhere, params object[] args)
+        {
+            return Convert.ToInt32(Scalar("select count(*) from " + fromWhere, args));
         }
     }
 

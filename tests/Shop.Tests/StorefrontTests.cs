@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -85,7 +84,7 @@ namespace Shop.Tests
         /// </summary>
         private void SetCurrentTemplate(string template)
         {
-            Sql("update shop_siteTemplates set isCurrent=case when templateName=@t then 1 else 0 end", "@t", template);
+            Db.Exec("update shop_siteTemplates set isCurrent=case when templateName=@p0 then 1 else 0 end", template);
             File.SetLastWriteTimeUtc(Path.Combine(site.SiteDir, "web.config"), DateTime.UtcNow);
         }
 
@@ -124,8 +123,8 @@ namespace Shop.Tests
             string cate = "9" + Guid.NewGuid().ToString("N").Substring(0, 8);
             for (int i = 10; i < 31; i++)
             {
-                Sql("insert into shop_products(productID,categoryID,productName,salePrice,isOnSale,isTemplate,isTrash,orderIndex,htmlID,uploadDate) values(@id,'" + cate
-                    + "',N'Pager item " + i + "',1,1,0,0," + i + ",@id,getdate())", "@id", cate + i);
+                Db.Exec("insert into shop_products(productID,categoryID,productName,salePrice,isOnSale,isTemplate,isTrash,orderIndex,htmlID,uploadDate) values(@p0,'" + cate
+                    + "',N'Pager item " + i + "',1,1,0,0," + i + ",@p0,getdate())", cate + i);
             }
             b.Open("/gallery.aspx?c=1-" + cate);
             Assert.Contains("Pager item 11", b.Html);
@@ -133,7 +132,7 @@ namespace Shop.Tests
             b.Submit(null, "__EVENTTARGET", P + "netPager", "__EVENTARGUMENT", "2");
             Assert.Contains("Pager item 10", b.Html);
             Assert.DoesNotContain("Pager item 11", b.Html);
-            Sql("update shop_products set isTrash=1 where categoryID=@c", "@c", cate);
+            Db.Exec("update shop_products set isTrash=1 where categoryID=@p0", cate);
 
             // a query without its argument
             b.Open("/gallery.aspx?c=1");
@@ -170,7 +169,7 @@ namespace Shop.Tests
             Assert.Contains("Welcome to the demo shop.", b.Html);
 
             string page = "sf" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Sql("insert into shop_customPage(pageID,pageName,pageKind,webTitle,webKeyWord,webDescript,pageContent,isSample) values(@id,N'Opening hours',1,N'Opening hours','','',N'<p>Open every day</p>',0)", "@id", page);
+            Db.Exec("insert into shop_customPage(pageID,pageName,pageKind,webTitle,webKeyWord,webDescript,pageContent,isSample) values(@p0,N'Opening hours',1,N'Opening hours','','',N'<p>Open every day</p>',0)", page);
             b.Open("/publishCustomPage.aspx?id=" + page);
             Assert.Equal(HttpStatusCode.OK, b.Open("/" + page + ".htm"));
             Assert.Contains("Open every day", b.Html);
@@ -193,7 +192,7 @@ namespace Shop.Tests
             string subject = "Hi " + page;
             b.Open("/Handler/guestBookHander.ashx?guestSub=" + Uri.EscapeDataString(subject) + "&Content=Hello&Contact=me");
             Assert.Equal("1", b.Html);
-            Assert.Equal(1, Convert.ToInt32(Sql("select count(1) from shop_guestBook where bookSubject=@s", "@s", subject)));
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(1) from shop_guestBook where bookSubject=@p0", subject)));
             b.Open("/album.aspx?src=upload/demo/p1_b.png");
             Assert.Contains("src=\"upload/demo/p1_b.png\"", b.Html);
             b.Open("/sysmessage.aspx?id=6");
@@ -241,7 +240,7 @@ namespace Shop.Tests
             b.Submit(P + "btnRnp", P + "tbFirstnameLost", "Bob", P + "tbLastnameLost", "Lee", P + "tbEmailLost", email);
             Assert.Contains("Enter a valid email.", b.Html);
             b.Submit(P + "btnRnp", P + "tbFirstnameLost", "Ann", P + "tbLastnameLost", "Lee", P + "tbEmailLost", email);
-            Assert.NotEqual("secret1", Sql("select memberPwd from shop_member where memberEmail=@e", "@e", email).ToString().Trim());
+            Assert.NotEqual("secret1", Db.Scalar("select memberPwd from shop_member where memberEmail=@p0", email).ToString().Trim());
 
             // the captcha is an image
             Assert.Equal(HttpStatusCode.OK, b.Open("/ValidCode.ashx"));
@@ -347,17 +346,6 @@ namespace Shop.Tests
             using (Stream s = req.GetRequestStream()) s.Write(body, 0, body.Length);
             using (WebResponse res = req.GetResponse())
             using (StreamReader r = new StreamReader(res.GetResponseStream())) return r.ReadToEnd();
-        }
-
-        private static object Sql(string sql, string name, string value)
-        {
-            using (SqlConnection conn = new SqlConnection("Data Source=127.0.0.1;Initial Catalog=" + SiteFixture.DbName + ";User ID=shopuser;Password=shop123"))
-            {
-                conn.Open();
-                SqlCommand cmd = new SqlCommand(sql, conn);
-                cmd.Parameters.AddWithValue(name, value);
-                return cmd.ExecuteScalar();
-            }
         }
     }
 }

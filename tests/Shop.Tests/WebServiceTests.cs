@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -244,7 +243,7 @@ namespace Shop.Tests
         [Fact]
         public void MembersAreListedToACallerSignedInForTheSession()
         {
-            Exec("insert into shop_member(memberID,memberEmail,memberPwd,memberStatus,levelID,registerIP,registerDate,activationCode,isNew,isTrash,isWholesalers,lastLoginDate,memberPhoto)"
+            Db.Exec("insert into shop_member(memberID,memberEmail,memberPwd,memberStatus,levelID,registerIP,registerDate,activationCode,isNew,isTrash,isWholesalers,lastLoginDate,memberPhoto)"
                 + " values(@p0,@p1,'x',2,'','127.0.0.1',getdate(),'',1,0,0,getdate(),'')", "m" + u, "m" + u + "@example.com");
             CookieContainer session = new CookieContainer();
             Assert.Equal("access denied", Post(session, "MemberService", "getMember"));
@@ -286,9 +285,9 @@ namespace Shop.Tests
         {
             Assert.Equal("ok", UpProduct("productsMgr2", productID, cate, new byte[0]));
             string order = "WS" + productID;
-            Exec("insert into shop_order(orderID,memberID,firstName,orderDate,orderStatus,payStatus,shippingStatus,isTrash,isNew,productsSum)"
+            Db.Exec("insert into shop_order(orderID,memberID,firstName,orderDate,orderStatus,payStatus,shippingStatus,isTrash,isNew,productsSum)"
                 + " values(@p0,@p1,'Ws',getdate(),0,0,0,0,1,25)", order, "m" + u);
-            Exec("insert into shop_orderProducts(orderID,productID,buyPrice,buyQty,sentQty,returnQty,productSize,productColor)"
+            Db.Exec("insert into shop_orderProducts(orderID,productID,buyPrice,buyQty,sentQty,returnQty,productSize,productColor)"
                 + " values(@p0,@p1,12.5,2,0,0,'M','Red')", order, productID);
             return order;
         }
@@ -357,32 +356,9 @@ namespace Shop.Tests
             }
         }
 
-        // the installed shop's database, for the data a test needs and for what a call wrote
         private static string Scalar(string sql, params object[] values)
         {
-            using (SqlConnection c = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=" + SiteFixture.DbName + ";User ID=sa;Password=sa"))
-            using (SqlCommand cmd = Command(c, sql, values))
-            {
-                c.Open();
-                return Convert.ToString(cmd.ExecuteScalar(), CultureInfo.InvariantCulture);
-            }
-        }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (SqlConnection c = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=" + SiteFixture.DbName + ";User ID=sa;Password=sa"))
-            using (SqlCommand cmd = Command(c, sql, values))
-            {
-                c.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        private static SqlCommand Command(SqlConnection c, string sql, object[] values)
-        {
-            SqlCommand cmd = new SqlCommand(sql, c);
-            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-            return cmd;
+            return Convert.ToString(Db.Scalar(sql, values), CultureInfo.InvariantCulture);
         }
     }
 }

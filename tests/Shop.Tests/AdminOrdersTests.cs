@@ -1,7 +1,5 @@
 using System;
-using System.IO;
-using System.Net;
-using System.Text;
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -268,17 +266,8 @@ namespace Shop.Tests
                 Name(m, "tbEmailAddress"), firstName + "@example.com", Name(m, "tbMemberPwd"), "secret1", Name(m, "tbMemberPwd2"), "secret1");
 
             // the cart handler, as the page script posts to it, with the browser's cookies
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(site.BaseUrl + "/Handler/cartHandler.ashx");
-            req.Method = "POST";
-            req.CookieContainer = m.Cookies;
-            req.ContentType = "application/x-www-form-urlencoded";
-            byte[] body = Encoding.UTF8.GetBytes("PId=P0001&PName=Classic+T-Shirt&PPrice=49&Qty=2&PSize=M&PColor=Red");
-            using (Stream s = req.GetRequestStream()) s.Write(body, 0, body.Length);
-            using (HttpWebResponse res = (HttpWebResponse)req.GetResponse())
-            using (StreamReader r = new StreamReader(res.GetResponseStream()))
-            {
-                Assert.StartsWith("1;1;", r.ReadToEnd());
-            }
+            Assert.StartsWith("1;1;", m.Post("/Handler/cartHandler.ashx", new Dictionary<string, string> {
+                { "PId", "P0001" }, { "PName", "Classic T-Shirt" }, { "PPrice", "49" }, { "Qty", "2" }, { "PSize", "M" }, { "PColor", "Red" } }));
 
             m.Open("/shipping.aspx");
             m.Submit(null, Name(m, "tbFirstName"), firstName, Name(m, "tbLastName"), "Buyer", Name(m, "tbAddress"), "1 Main Street",

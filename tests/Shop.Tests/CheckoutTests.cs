@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
@@ -351,50 +350,10 @@ namespace Shop.Tests
             return b.Html;
         }
 
-        /// <summary>
-        /// Posts the fields (none: gets the page) as a gateway (or the page's script) does, with the browser's cookies if
-        /// one is given; follows redirects only within the site and returns the last body, or the
-        /// address of a redirect that leaves it.
-        /// </summary>
+        /// <summary>Posts as a gateway does, or in the browser's session when one is given.</summary>
         private string Post(string path, Dictionary<string, string> fields, Browser b = null)
         {
-            return Post(site, path, fields, b);
-        }
-
-        public static string Post(SiteFixture site, string path, Dictionary<string, string> fields, Browser b = null)
-        {
-            CookieContainer cookies = b == null ? new CookieContainer()
-                : b.Cookies;
-            string url = site.BaseUrl + path;
-            string body = fields == null ? null : string.Join("&", fields.Select(p => WebUtility.UrlEncode(p.Key) + "=" + WebUtility.UrlEncode(p.Value)));
-            for (int hop = 0; hop < 10; hop++)
-            {
-                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-                req.AllowAutoRedirect = false;
-                req.CookieContainer = cookies;
-                if (body != null)
-                {
-                    byte[] bytes = Encoding.UTF8.GetBytes(body);
-                    req.Method = "POST";
-                    req.ContentType = "application/x-www-form-urlencoded";
-                    using (Stream s = req.GetRequestStream()) s.Write(bytes, 0, bytes.Length);
-                }
-                HttpWebResponse res;
-                try { res = (HttpWebResponse)req.GetResponse(); }
-                catch (WebException ex) { res = (HttpWebResponse)ex.Response; }
-                using (res)
-                {
-                    string location = res.Headers["Location"];
-                    if (location == null)
-                    {
-                        using (StreamReader r = new StreamReader(res.GetResponseStream(), Encoding.UTF8)) return r.ReadToEnd();
-                    }
-                    url = new Uri(new Uri(url), location).AbsoluteUri;
-                    if (!url.StartsWith(site.BaseUrl)) return url;
-                    body = null;
-                }
-            }
-            throw new InvalidOperationException("too many redirects at " + url);
+            return (b ?? new Browser(site.BaseUrl)).Post(path, fields);
         }
 
         private static decimal Price(string productID)

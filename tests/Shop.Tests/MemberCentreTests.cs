@@ -115,8 +115,8 @@ namespace Shop.Tests
         {
             string memberID;
             Browser b = CheckoutTests.NewMember(site, out memberID);
-            Assert.Equal("1", CheckoutTests.Post(site, "/Handler/commentHandler.ashx",
-                new Dictionary<string, string> { { "PID", "P0003" }, { "ComSub", "Nice" }, { "Contact", "ann" }, { "Content", "Works well" } }, b));
+            Assert.Equal("1", b.Post("/Handler/commentHandler.ashx",
+                new Dictionary<string, string> { { "PID", "P0003" }, { "ComSub", "Nice" }, { "Contact", "ann" }, { "Content", "Works well" } }));
             Assert.Equal("Works well", Db.Scalar("select content from shop_comment where memberID=@p0 and productID='P0003'", memberID));
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -326,6 +327,45 @@ namespace Shop.Tests
             UriBuilder ub = new UriBuilder(target);
             ub.Query = data.ToString();
             return Send("GET", ub.Uri.AbsoluteUri, null, Url);
+        }
+
+        /// <summary>
+        /// Posts the fields (none: gets the page) as a gateway or a page's script does, with this
+        /// browser's cookies; follows redirects only within the site and returns the last body, or
+        /// the address of a redirect that leaves it. The browser stays at its page.
+        /// </summary>
+        public string Post(string path, Dictionary<string, string> fields)
+        {
+            string url = baseUrl + path;
+            string body = fields == null ? null : string.Join("&", fields.Select(p => WebUtility.UrlEncode(p.Key) + "=" + WebUtility.UrlEncode(p.Value)));
+            for (int hop = 0; hop < 10; hop++)
+            {
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+                req.AllowAutoRedirect = false;
+                req.CookieContainer = cookies;
+                if (body != null)
+                {
+                    byte[] bytes = Encoding.UTF8.GetBytes(body);
+                    req.Method = "POST";
+                    req.ContentType = "application/x-www-form-urlencoded";
+                    using (Stream s = req.GetRequestStream()) s.Write(bytes, 0, bytes.Length);
+                }
+                HttpWebResponse res;
+                try { res = (HttpWebResponse)req.GetResponse(); }
+                catch (WebException ex) { res = (HttpWebResponse)ex.Response; }
+                using (res)
+                {
+                    string location = res.Headers["Location"];
+                    if (location == null)
+                    {
+                        using (StreamReader r = new StreamReader(res.GetResponseStream(), Encoding.UTF8)) return r.ReadToEnd();
+                    }
+                    url = new Uri(new Uri(url), location).AbsoluteUri;
+                    if (!url.StartsWith(baseUrl)) return url;
+                    body = null;
+                }
+            }
+            throw new InvalidOperationException("too many redirects at " + url);
         }
 
         /// <summary>

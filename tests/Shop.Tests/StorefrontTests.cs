@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -337,15 +338,8 @@ namespace Shop.Tests
         /// <summary>What addToCart() posts to the cart handler for one product, size M, red.</summary>
         private static string Post(Browser b, string id, string name, string price)
         {
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(new Uri(new Uri(b.Url), "/Handler/cartHandler.ashx"));
-            req.Method = "POST";
-            // the browser's own cookies (cartID, session), as the page's script sends them
-            req.CookieContainer = b.Cookies;
-            req.ContentType = "application/x-www-form-urlencoded";
-            byte[] body = System.Text.Encoding.UTF8.GetBytes("PId=" + id + "&PName=" + Uri.EscapeDataString(name) + "&PPrice=" + price + "&Qty=1&PSize=M&PColor=Red");
-            using (Stream s = req.GetRequestStream()) s.Write(body, 0, body.Length);
-            using (WebResponse res = req.GetResponse())
-            using (StreamReader r = new StreamReader(res.GetResponseStream())) return r.ReadToEnd();
+            return b.Post("/Handler/cartHandler.ashx", new Dictionary<string, string> {
+                { "PId", id }, { "PName", name }, { "PPrice", price }, { "Qty", "1" }, { "PSize", "M" }, { "PColor", "Red" } });
         }
     }
 }

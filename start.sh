@@ -152,8 +152,7 @@ dotnet "$STANDIN" --port "$SQLSERVER_PORT" --data "$RUN_DIR/db" >"$RUN_DIR/sqlse
 pids+=($!)
 wait_port "$SQLSERVER_PORT" "$!" "the SQL Server stand-in"
 
-# the code uses backslash paths: MONO_IOMAP=all lets Mono map them
-MONO_IOMAP=all fastcgi-mono-server4 "/applications=/:$SITE" "/socket=tcp:127.0.0.1:$FASTCGI_PORT" \
+fastcgi-mono-server4 "/applications=/:$SITE" "/socket=tcp:127.0.0.1:$FASTCGI_PORT" \
   >"$RUN_DIR/fastcgi.log" 2>&1 &
 pids+=($!)
 wait_port "$FASTCGI_PORT" "$!" "fastcgi-mono-server4"

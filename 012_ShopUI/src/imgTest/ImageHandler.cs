@@ -12,7 +12,7 @@ namespace  imgTest
         public void ProcessRequest(HttpContext context)
         {
             string serverPath = context.Server.MapPath("");
-            byte[] eompBytes = File.ReadAllBytes(serverPath + @"\081201142430171.jpg");
+            byte[] eompBytes = File.ReadAllBytes(serverPath + @"/081201142430171.jpg");
             context.Response.OutputStream.Write(eompBytes, 0, eompBytes.Length);
         }
 

@@ -195,13 +195,13 @@ namespace Shop.UI.install
                 // 子文件夹
                 foreach (string sub in Directory.GetDirectories(from))
                 {
-                    CopyFolder(sub + "\\", to + "\\" + Path.GetFileName(sub) + "\\");
+                    CopyFolder(sub + "/", to + "/" + Path.GetFileName(sub) + "/");
                 }
 
                 // 文件
                 foreach (string file in Directory.GetFiles(from))
                 {
-                    string toFilePath = to + "\\" + Path.GetFileName(file);
+                    string toFilePath = to + "/" + Path.GetFileName(file);
                     if (File.Exists(toFilePath))
                     {
                         File.Delete(toFilePath);

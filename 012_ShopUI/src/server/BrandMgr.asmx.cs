@@ -109,7 +109,7 @@ namespace Shop.UI.server
 
                 if (ImgData.Length > 0)
                 {
-                    using (FileStream fileStream = File.Create(Server.MapPath(sTemp.Replace("/", "\\\\"))))
+                    using (FileStream fileStream = File.Create(Server.MapPath(sTemp)))
                     {
                         fileStream.Write(ImgData, 0, ImgData.Length);
                         fileStream.Flush();
@@ -142,7 +142,7 @@ namespace Shop.UI.server
                 {
                     if (!Extensions.IsNullOrEmpty(sTemp))
                     {
-                        File.Delete(Server.MapPath(sTemp.Replace("/", "\\\\")));
+                        File.Delete(Server.MapPath(sTemp));
                     }
                     throw e;
                 }

@@ -85,24 +85,24 @@ namespace Shop.UI.server
                     {
                         string picDir = Server.MapPath("~/upload/"); ;
                         string strToday = DateTime.Now.ToString("yyyyMMdd");
-                        if (!Directory.Exists(picDir + "raw\\" + strToday))
+                        if (!Directory.Exists(picDir + "raw/" + strToday))
                         {
-                            Directory.CreateDirectory(picDir + "raw\\" + strToday);
+                            Directory.CreateDirectory(picDir + "raw/" + strToday);
                         }
-                        if (!Directory.Exists(picDir + "small\\" + strToday))
+                        if (!Directory.Exists(picDir + "small/" + strToday))
                         {
-                            Directory.CreateDirectory(picDir + "small\\" + strToday);
+                            Directory.CreateDirectory(picDir + "small/" + strToday);
                         }
-                        if (!Directory.Exists(picDir + "middle\\" + strToday))
+                        if (!Directory.Exists(picDir + "middle/" + strToday))
                         {
-                            Directory.CreateDirectory(picDir + "middle\\" + strToday);
+                            Directory.CreateDirectory(picDir + "middle/" + strToday);
                         }
-                        if (!Directory.Exists(picDir + "big\\" + strToday))
+                        if (!Directory.Exists(picDir + "big/" + strToday))
                         {
-                            Directory.CreateDirectory(picDir + "big\\" + strToday);
+                            Directory.CreateDirectory(picDir + "big/" + strToday);
                         }
                         strFilename =DateTime.Now.Ticks  + Path.GetExtension(strFilename);
-                        FileStream fs = File.Create(picDir + "raw\\" + strToday + "\\" + strFilename);
+                        FileStream fs = File.Create(picDir + "raw/" + strToday + "/" + strFilename);
                         using (fs)
                         {
                             fs.Write(data, 0, data.Length);
@@ -240,24 +240,24 @@ namespace Shop.UI.server
                     {
                         string picDir = Server.MapPath("~/upload/"); ;
                         string strToday = DateTime.Now.ToString("yyyyMMdd");
-                        if (!Directory.Exists(picDir + "raw\\" + strToday))
+                        if (!Directory.Exists(picDir + "raw/" + strToday))
                         {
-                            Directory.CreateDirectory(picDir + "raw\\" + strToday);
+                            Directory.CreateDirectory(picDir + "raw/" + strToday);
                         }
-                        if (!Directory.Exists(picDir + "small\\" + strToday))
+                        if (!Directory.Exists(picDir + "small/" + strToday))
                         {
-                            Directory.CreateDirectory(picDir + "small\\" + strToday);
+                            Directory.CreateDirectory(picDir + "small/" + strToday);
                         }
-                        if (!Directory.Exists(picDir + "middle\\" + strToday))
+                        if (!Directory.Exists(picDir + "middle/" + strToday))
                         {
-                            Directory.CreateDirectory(picDir + "middle\\" + strToday);
+                            Directory.CreateDirectory(picDir + "middle/" + strToday);
                         }
-                        if (!Directory.Exists(picDir + "big\\" + strToday))
+                        if (!Directory.Exists(picDir + "big/" + strToday))
                         {
-                            Directory.CreateDirectory(picDir + "big\\" + strToday);
+                            Directory.CreateDirectory(picDir + "big/" + strToday);
                         }
                         strFilename = DateTime.Now.Ticks + Path.GetExtension(strFilename);
-                        FileStream fs = File.Create(picDir + "raw\\" + strToday + "\\" + strFilename);
+                        FileStream fs = File.Create(picDir + "raw/" + strToday + "/" + strFilename);
                         using (fs)
                         {
                             fs.Write(data, 0, data.Length);
@@ -392,24 +392,24 @@ namespace Shop.UI.server
                 else {
                     string picDir = Server.MapPath("~/upload/"); ;
                     string strToday = DateTime.Now.ToString("yyyyMMdd");
-                    if (!Directory.Exists(picDir + "raw\\" + strToday))
+                    if (!Directory.Exists(picDir + "raw/" + strToday))
                     {
-                        Directory.CreateDirectory(picDir + "raw\\" + strToday);
+                        Directory.CreateDirectory(picDir + "raw/" + strToday);
                     }
-                    if (!Directory.Exists(picDir + "small\\" + strToday))
+                    if (!Directory.Exists(picDir + "small/" + strToday))
                     {
-                        Directory.CreateDirectory(picDir + "small\\" + strToday);
+                        Directory.CreateDirectory(picDir + "small/" + strToday);
                     }
-                    if (!Directory.Exists(picDir + "middle\\" + strToday))
+                    if (!Directory.Exists(picDir + "middle/" + strToday))
                     {
-                        Directory.CreateDirectory(picDir + "middle\\" + strToday);
+                        Directory.CreateDirectory(picDir + "middle/" + strToday);
                     }
-                    if (!Directory.Exists(picDir + "big\\" + strToday))
+                    if (!Directory.Exists(picDir + "big/" + strToday))
                     {
-                        Directory.CreateDirectory(picDir + "big\\" + strToday);
+                        Directory.CreateDirectory(picDir + "big/" + strToday);
                     }
                     strFilename = DateTime.Now.Ticks + Path.GetExtension(strFilename);
-                    FileStream fs = File.Create(picDir + "raw\\" + strToday + "\\" + strFilename);
+                    FileStream fs = File.Create(picDir + "raw/" + strToday + "/" + strFilename);
                     using (fs)
                     {
                         fs.Write(data, 0, data.Length);
@@ -576,7 +576,7 @@ namespace Shop.UI.server
                     {
                         Directory.CreateDirectory(picDir + strToday);
                     }
-                    FileStream fs = File.Create(picDir + strToday + "\\" + strFilename);
+                    FileStream fs = File.Create(picDir + strToday + "/" + strFilename);
                     using (fs)
                     {
                         fs.Write(data, 0, data.Length);

@@ -136,25 +136,25 @@ namespace Shop.UI.server
 
                         // All four size folders must exist before insertImg runs, because
                         // insertImg writes into small, middle and big under the same day folder.
-                        if (!Directory.Exists(path + "raw\\" + foldername))
+                        if (!Directory.Exists(path + "raw/" + foldername))
                         {
-                            Directory.CreateDirectory(path + "raw\\" + foldername);
+                            Directory.CreateDirectory(path + "raw/" + foldername);
                         }
-                        if (!Directory.Exists(path + "small\\" + foldername))
+                        if (!Directory.Exists(path + "small/" + foldername))
                         {
-                            Directory.CreateDirectory(path + "small\\" + foldername);
+                            Directory.CreateDirectory(path + "small/" + foldername);
                         }
-                        if (!Directory.Exists(path + "middle\\" + foldername))
+                        if (!Directory.Exists(path + "middle/" + foldername))
                         {
-                            Directory.CreateDirectory(path + "middle\\" + foldername);
+                            Directory.CreateDirectory(path + "middle/" + foldername);
                         }
-                        if (!Directory.Exists(path + "big\\" + foldername))
+                        if (!Directory.Exists(path + "big/" + foldername))
                         {
-                            Directory.CreateDirectory(path + "big\\" + foldername);
+                            Directory.CreateDirectory(path + "big/" + foldername);
                         }
 
                         //上传原始文件
-                        using (FileStream fs = File.Create(path + "raw\\" + foldername + "\\" + strFilename))
+                        using (FileStream fs = File.Create(path + "raw/" + foldername + "/" + strFilename))
                         {
                             // The raw file has to be fully written and closed before insertImg
                             // reads it back from rawPath to build the three sizes. That is why
@@ -374,25 +374,25 @@ namespace Shop.UI.server
                         DateTime now = DateTime.Now;
                         string foldername = now.ToString("yyyyMMdd");
 
-                        if (!Directory.Exists(path + "raw\\" + foldername))
+                        if (!Directory.Exists(path + "raw/" + foldername))
                         {
-                            Directory.CreateDirectory(path + "raw\\" + foldername);
+                            Directory.CreateDirectory(path + "raw/" + foldername);
                         }
-                        if (!Directory.Exists(path + "small\\" + foldername))
+                        if (!Directory.Exists(path + "small/" + foldername))
                         {
-                            Directory.CreateDirectory(path + "small\\" + foldername);
+                            Directory.CreateDirectory(path + "small/" + foldername);
                         }
-                        if (!Directory.Exists(path + "middle\\" + foldername))
+                        if (!Directory.Exists(path + "middle/" + foldername))
                         {
-                            Directory.CreateDirectory(path + "middle\\" + foldername);
+                            Directory.CreateDirectory(path + "middle/" + foldername);
                         }
-                        if (!Directory.Exists(path + "big\\" + foldername))
+                        if (!Directory.Exists(path + "big/" + foldername))
                         {
-                            Directory.CreateDirectory(path + "big\\" + foldername);
+                            Directory.CreateDirectory(path + "big/" + foldername);
                         }
 
                         //上传原始文件
-                        using (FileStream fs = File.Create(path + "raw\\" + foldername + "\\" + strFilename))
+                        using (FileStream fs = File.Create(path + "raw/" + foldername + "/" + strFilename))
                         {
                             fs.Write(data, 0, data.Length);
                             fs.Flush();
@@ -546,21 +546,21 @@ namespace Shop.UI.server
                     DateTime now = DateTime.Now;
                     string foldername = now.ToString("yyyyMMdd");
 
-                    if (!Directory.Exists(path + "raw\\" + foldername))
+                    if (!Directory.Exists(path + "raw/" + foldername))
                     {
-                        Directory.CreateDirectory(path + "raw\\" + foldername);
+                        Directory.CreateDirectory(path + "raw/" + foldername);
                     }
-                    if (!Directory.Exists(path + "small\\" + foldername))
+                    if (!Directory.Exists(path + "small/" + foldername))
                     {
-                        Directory.CreateDirectory(path + "small\\" + foldername);
+                        Directory.CreateDirectory(path + "small/" + foldername);
                     }
-                    if (!Directory.Exists(path + "middle\\" + foldername))
+                    if (!Directory.Exists(path + "middle/" + foldername))
                     {
-                        Directory.CreateDirectory(path + "middle\\" + foldername);
+                        Directory.CreateDirectory(path + "middle/" + foldername);
                     }
-                    if (!Directory.Exists(path + "big\\" + foldername))
+                    if (!Directory.Exists(path + "big/" + foldername))
                     {
-                        Directory.CreateDirectory(path + "big\\" + foldername);
+                        Directory.CreateDirectory(path + "big/" + foldername);
                     }
 
                     //上传原始文件
@@ -620,21 +620,21 @@ namespace Shop.UI.server
                     DateTime now = DateTime.Now;
                     string foldername = now.ToString("yyyyMMdd");
 
-                    if (!Directory.Exists(path + "raw\\" + foldername))
+                    if (!Directory.Exists(path + "raw/" + foldername))
                     {
-                        Directory.CreateDirectory(path + "raw\\" + foldername);
+                        Directory.CreateDirectory(path + "raw/" + foldername);
                     }
-                    if (!Directory.Exists(path + "small\\" + foldername))
+                    if (!Directory.Exists(path + "small/" + foldername))
                     {
-                        Directory.CreateDirectory(path + "small\\" + foldername);
+                        Directory.CreateDirectory(path + "small/" + foldername);
                     }
-                    if (!Directory.Exists(path + "middle\\" + foldername))
+                    if (!Directory.Exists(path + "middle/" + foldername))
                     {
-                        Directory.CreateDirectory(path + "middle\\" + foldername);
+                        Directory.CreateDirectory(path + "middle/" + foldername);
                     }
-                    if (!Directory.Exists(path + "big\\" + foldername))
+                    if (!Directory.Exists(path + "big/" + foldername))
                     {
-                        Directory.CreateDirectory(path + "big\\" + foldername);
+                        Directory.CreateDirectory(path + "big/" + foldername);
                     }
 
                     //上传原始文件

@@ -46,11 +46,11 @@ namespace Shop.UI.shopAdmin
             {
                 if (pwd.IsNullOrEmpty())
                 {
-                    zip.ZipDerctory(Server.MapPath(".\\sjkbackup\\temp\\"), Server.MapPath(".\\sjkbackup\\" + fileName + @".zip.cs"));
+                    zip.ZipDerctory(Server.MapPath("./sjkbackup/temp/"), Server.MapPath("./sjkbackup/" + fileName + @".zip.cs"));
                 }
                 else
                 {
-                    zip.ZipDerctory(Server.MapPath(".\\sjkbackup\\temp\\"), Server.MapPath(".\\sjkbackup\\" + fileName + @".zip.cs"), pwd);
+                    zip.ZipDerctory(Server.MapPath("./sjkbackup/temp/"), Server.MapPath("./sjkbackup/" + fileName + @".zip.cs"), pwd);
                 }
                 writeMessage("\u5907\u4efd\u6570\u636e\u5e93\u6210\u529f");
                 writeLog("\u5907\u4efd\u6570\u636e\u5e93\u6210\u529f\uff01");

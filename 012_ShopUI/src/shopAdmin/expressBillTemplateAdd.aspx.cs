@@ -47,7 +47,7 @@ namespace Shop.UI.shopAdmin
                 if (fileUp.HasFile)
                 {
                     //取上传文件保存路径
-                    path = Server.MapPath("~/") + "shopAdmin\\images\\";                    
+                    path = Server.MapPath("~/") + "shopAdmin/images/";                    
                     //取得图片后缀名
                     string extension = System.IO.Path.GetExtension(fileUp.FileName).ToLower();
                     //文件格式只能是图片

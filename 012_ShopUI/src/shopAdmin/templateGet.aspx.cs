@@ -40,15 +40,15 @@ namespace Shop.UI.shopAdmin
             {
                 string strTemplateName = ddlFile.SelectedValue.Trim();
                 string root= Server.MapPath("~/");
-                string downloadFilePath = root + "download\\" + strTemplateName + "\\" + strTemplateName;
-                string templetPath = root + "App_Themes\\" + strTemplateName;
+                string downloadFilePath = root + "download/" + strTemplateName + "/" + strTemplateName;
+                string templetPath = root + "App_Themes/" + strTemplateName;
                 CopyFolder(templetPath, downloadFilePath);
                 if (File.Exists(downloadFilePath + ".dll"))
                 {
                     File.Delete(downloadFilePath + ".dll");
                 }
                 CreateSql(strTemplateName, downloadFilePath + ".sql");
-                File.Copy(root + "bin\\" + strTemplateName + ".dll", downloadFilePath + ".dll");
+                File.Copy(root + "bin/" + strTemplateName + ".dll", downloadFilePath + ".dll");
             }
             catch
             {
@@ -70,13 +70,13 @@ namespace Shop.UI.shopAdmin
                 // 得到原文件根目录下的所有文件夹
                 foreach (string fromSub in Directory.GetDirectories(from))
                 {
-                    CopyFolder(fromSub + "\\", to + "\\" + Path.GetFileName(fromSub) + "\\");
+                    CopyFolder(fromSub + "/", to + "/" + Path.GetFileName(fromSub) + "/");
 
                 }
                 string toFile;
                 foreach (string fromFile in Directory.GetFiles(from))
                 {
-                    toFile = to + "\\" + Path.GetFileName(fromFile);
+                    toFile = to + "/" + Path.GetFileName(fromFile);
 
                     if (File.Exists(toFile))
                     {

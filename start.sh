@@ -152,7 +152,8 @@ dotnet "$STANDIN" --port "$SQLSERVER_PORT" --data "$RUN_DIR/db" >"$RUN_DIR/sqlse
 pids+=($!)
 wait_port "$SQLSERVER_PORT" "$!" "the SQL Server stand-in"
 
-fastcgi-mono-server4 "/applications=/:$SITE" "/socket=tcp:127.0.0.1:$FASTCGI_PORT" \
+# MONO_IOMAP=all: Mono maps Windows-style names (backslashes, mixed case) to the files
+MONO_IOMAP=all fastcgi-mono-server4 "/applications=/:$SITE" "/socket=tcp:127.0.0.1:$FASTCGI_PORT" \
   >"$RUN_DIR/fastcgi.log" 2>&1 &
 pids+=($!)
 wait_port "$FASTCGI_PORT" "$!" "fastcgi-mono-server4"

@@ -28,6 +28,7 @@ namespace Shop.UI.payNotify
             payObj = commonFunction.getPayment(payNotifyObj.PaymentID, "");
 
             string Trans_id = Request.Form["txn_id"];    //paypal内部交易ID
+            dePrice = Request.Form["mc_gross"].ToDecimal();    //支付金额
             bool isFinish = payNotifyObj.IsSuccess;
             string url = string.Empty;
             if (isFinish == false)

@@ -62,10 +62,20 @@ namespace Shop.UI.shopAdmin
         /// </summary>
         protected void writeLog(string strContent)
         {
+            writeLog(Session["adminID"].ToString(), strContent);
+        }
+
+        /// <summary>
+        /// Writes one row of the admin log for the admin, from the current request's address; the
+        /// sign-in page uses it before its admin is in the Session.
+        /// </summary>
+        internal static void writeLog(string strAdminID, string strContent)
+        {
+            HttpRequest request = HttpContext.Current.Request;
             AdminLog log = new AdminLog();
-            log.AdminID = Session["adminID"].ToString();
-            log.SingInIp = Request.UserHostAddress;
-            log.IpLocation = new IPCategoryBLL().GetIPLocation(Request.UserHostAddress);
+            log.AdminID = strAdminID;
+            log.SingInIp = request.UserHostAddress;
+            log.IpLocation = new IPCategoryBLL().GetIPLocation(request.UserHostAddress);
             log.LogContent = strContent;
             log.LogDate = DateTime.Now;
             new AdminLogBLL().Insert(log);

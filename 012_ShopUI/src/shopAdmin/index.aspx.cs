@@ -47,13 +47,7 @@ namespace Shop.UI.shopAdmin
             Session["adminID"] = admin.AdminID;
 
             //登录日志
-            AdminLog log = new AdminLog();
-            log.AdminID = admin.AdminID;
-            log.SingInIp = Request.UserHostAddress;
-            log.IpLocation = new IPCategoryBLL().GetIPLocation(Request.UserHostAddress);
-            log.LogContent = "登录成功";
-            log.LogDate = DateTime.Now;
-            new AdminLogBLL().Insert(log);
+            adminPageBase.writeLog(admin.AdminID, "登录成功");
 
             initMenu(admin.AdminID);
         }

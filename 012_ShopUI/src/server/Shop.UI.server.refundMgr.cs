@@ -136,8 +136,8 @@ namespace Shop.UI.server
                         strXML.AppendLine("<remark>" + refundModel.Remark.ToString().Trim() + "</remark>");
 
                         strXML.AppendLine("</bill>");
+                        strReturn = strXML.ToString();
                     }
-                    strReturn = strXML.ToString();
                 }
                 catch (Exception ex)
                 {
@@ -197,8 +197,8 @@ namespace Shop.UI.server
                             strXML.AppendLine("</bill>");
                         }
                         strXML.AppendLine("</bills>");
+                        strReturn = strXML.ToString();
                     }
-                    strReturn = strXML.ToString();
                 }
                 catch (Exception ex)
                 {

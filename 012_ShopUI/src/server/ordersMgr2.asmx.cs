@@ -220,7 +220,6 @@ namespace Shop.UI.server
             string strTempResult = string.Empty;
             try
             {
-                StringBuilder strBuilder = new StringBuilder();
                 if (!CheckUser.IsPermissions(UserName, PassWord))
                 {
                     strTempResult = "您没有权限访问";
@@ -232,8 +231,6 @@ namespace Shop.UI.server
 
                 bllOrder.ExecuteNonQuery(strTextOrder);
                 strTempResult = "保存成功";
-
-                strTempResult = strBuilder.ToString();
             }
             catch (Exception ex)
             {

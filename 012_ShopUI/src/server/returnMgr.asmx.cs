@@ -214,8 +214,8 @@ namespace Shop.UI.server
                         sb.AppendLine("</product>");
                     }
                     sb.AppendLine("</products>");
-                }
                     strResult = sb.ToString();
+                }
             }
             catch (Exception ex)
             {
@@ -295,8 +295,8 @@ namespace Shop.UI.server
                        sb.AppendLine("</bill>");
                     }
                     sb.AppendLine("</bills>");
-                }
                     strResult = sb.ToString();
+                }
 
             }
             catch (Exception ex)

@@ -666,8 +666,7 @@ namespace Shop.UI.server
         [WebMethod]
         public string UpByUrl(string strUserID, string strPwd, string strUrl)
         {
-            string result = string.Empty;
-            return result;
+            return new productsMgr2().UpByUrl(strUserID, strPwd, strUrl);
         }
 
         /// <summary>

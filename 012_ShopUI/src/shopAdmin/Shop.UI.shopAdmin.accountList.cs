@@ -113,6 +113,10 @@ namespace Shop.UI.shopAdmin
 
         protected void lbtnExport_Click(object sender, EventArgs e)
         {
+            //导出本页显示的账户
+            initPage();
+            new OutputToExecl().ExportToTable(this.Page, (DataTable)repAccount.DataSource, "会员名|充值|消费|余额".Split('|'),
+                "memberID|recharge|consume|balance".Split('|'), "预存款账户");
         }
     }
 }

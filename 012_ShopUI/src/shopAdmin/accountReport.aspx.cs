@@ -73,7 +73,7 @@ namespace Shop.UI.shopAdmin
             DateTime dtEnd;
             if (endDate != "" && DateTime.TryParse(endDate, out dtEnd))
             {
-                where = where + " and occurTime<='" + dtEnd.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                where = where + " and occurTime<'" + dtEnd.Date.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss") + "'";
             }
 
             AccountBLL bll = new AccountBLL();
@@ -106,6 +106,10 @@ namespace Shop.UI.shopAdmin
         #region 导出
         protected void lbtnExport_Click(object sender, EventArgs e)
         {
+            //导出本页显示的收支记录
+            initPage();
+            new OutputToExecl().ExportToTable(this.Page, (DataTable)repAccount.DataSource, "时间|会员名|充值|消费|余额|订单号|经手人|备注".Split('|'),
+                "occurTime|memberID|recharge|consume|balance|orderID|handler|remark".Split('|'), "预存款报表");
         }
         #endregion
 

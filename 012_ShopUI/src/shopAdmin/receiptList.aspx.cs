@@ -83,13 +83,11 @@ namespace Shop.UI.shopAdmin
             }
             if (startDate != "")
             {
-                // Both bounds are exclusive: a receipt stamped exactly at midnight on the start
-                // date, or at 23:59:59 on the end date, is left out.
-                strWhere = strWhere + " and receiptDate > '" + startDate.Replace("'", "''") + " 00:00:00'";
+                strWhere = strWhere + " and receiptDate >= '" + startDate.Replace("'", "''") + " 00:00:00'";
             }
             if (endDate != "")
             {
-                strWhere = strWhere + " and receiptDate < '" + endDate.Replace("'", "''") + " 23:59:59'";
+                strWhere = strWhere + " and receiptDate < '" + Convert.ToDateTime(endDate).AddDays(1).ToString("yyyy-MM-dd") + " 00:00:00'";
             }
 
             try

@@ -85,13 +85,11 @@ namespace Shop.UI.shopAdmin
             }
             if (startDate != "")
             {
-                // Both bounds are strict comparisons at the edges of the day, so a bill stamped
-                // exactly 23:59:59 on the end date is left out.
-                sqlWhere += " and " + "shippingDate > '" + startDate.Replace("'", "''") + " 00:00:00'";
+                sqlWhere += " and " + "shippingDate >= '" + startDate.Replace("'", "''") + " 00:00:00'";
             }
             if (endDate != "")
             {
-                sqlWhere += " and " + "shippingDate < '" + endDate.Replace("'", "''") + " 23:59:59'";
+                sqlWhere += " and " + "shippingDate < '" + Convert.ToDateTime(endDate).AddDays(1).ToString("yyyy-MM-dd") + " 00:00:00'";
             }
 
             try

@@ -212,15 +212,7 @@ namespace Shop.UI.shopAdmin
 
 			DeliveryManagerBLL deliveryManagerBll = new DeliveryManagerBLL();
 			DeliveryManager deliveryManagerModel = new DeliveryManager();
-			//判断快递是否已经存在
-			if(deliveryManagerBll.IsExist("deliveryID=@deliveryID", 
-                new SqlParameter("@deliveryID",expressID)))
-			{
-				writeMessage("此快递已经存在");
-				Response.Redirect(Request.RawUrl);
-				return ;
-			}
-			deliveryManagerModel.DeliveryID = expressID;
+			deliveryManagerModel.DeliveryID = getDeliveryID();
 			deliveryManagerModel.DeliveryName = deliveryName;
 			deliveryManagerModel.ExpressID = expressID;
 			deliveryManagerModel.DeliveryBrief = deliveryBrief;
@@ -335,14 +327,14 @@ namespace Shop.UI.shopAdmin
 		}
 		private string getDeliveryID()
 		{
-			//新配送ID为ID最大值+1，前面加0补全5位
+			//新配送ID为ID最大值+1，前面加0补全3位（与基础数据的配送ID同宽，按字符串取最大值才正确）
 			string strDeliveryID = string.Empty;
 			int intMaxSubjectID = 0;
             string sql = "select isnull( max(deliveryID),0) from shop_deliveryManager";
             DeliveryManagerBLL bll = new DeliveryManagerBLL();
 			intMaxSubjectID = bll.ExecuteScalar(sql).ToString().ToInt();
 			intMaxSubjectID ++;
-            strDeliveryID = intMaxSubjectID.ToString("00000");
+            strDeliveryID = intMaxSubjectID.ToString("000");
 			return strDeliveryID;
 		}
 

@@ -20,6 +20,14 @@ namespace Shop.UI.shopAdmin
         }
 
         /// <summary>
+        /// ~/index.htm, the home page of the current template.
+        /// </summary>
+        public static void createIndexHTML()
+        {
+            execute("~/publish/publishIndex.aspx");
+        }
+
+        /// <summary>
         /// ~/&lt;pageID&gt;.htm of one custom page. The template kind names no other page, so the
         /// page is published the same for every kind.
         /// </summary>
@@ -44,7 +52,7 @@ namespace Shop.UI.shopAdmin
         /// </summary>
         public static void createAll()
         {
-            execute("~/publish/publishIndex.aspx");
+            createIndexHTML();
             createErrorHTML();
             foreach (DataRow dr in new CustomPageBLL().GetDataTable("isSample=0").Rows)
             {

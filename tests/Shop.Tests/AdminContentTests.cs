@@ -309,6 +309,53 @@ namespace Shop.Tests
             Assert.Contains("http://www.example.com", b.Html);
         }
 
+        [Fact]
+        public void NewLayoutAndNewBlogPostReachTheStaticPagesWhenRegenerated()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            b.Open("/shopAdmin/blogAdd.aspx");
+            // a category that can be chosen: a root without sub-categories, or a sub-category
+            string cateID = Regex.Match(b.Html, "<option[^>]*value=\"(\\d{4,})\"").Groups[1].Value;
+            b.Submit(null, "__EVENTTARGET", "lbtnAdd", "ddlCateID", cateID, "tbBlogTitle", "Regen " + tag, "tbViewTimes", "0", "fckBlogContent", "<p>regen " + tag + "</p>");
+            b.Open("/shopAdmin/blogList.aspx?kind=1&key=" + tag);
+            string blogID = Regex.Match(b.Html, "blogUpdate.aspx\\?id=(\\d+)").Groups[1].Value;
+            b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
+            string[] l = ModuleOrder(b.Html, "id=\"indexLeft\"", "id=\"indexRight\"").Split(',');
+            Array.Reverse(l);
+            b.Submit(null, "__EVENTTARGET", "lbtnSave", "hiddModuleOrder", string.Join(",", l) + ";" + ModuleOrder(b.Html, "id=\"indexRight\"", "id=\"siteFooter\"")
+                + ";" + ModuleOrder(b.Html, "id=\"siteFooter\"", "</form>"));
+            b.Submit(null, "__EVENTTARGET", "ltnPublish");
+            File.Delete(Path.Combine(site.SiteDir, "index.htm"));
+
+            b.Open("/shopAdmin/index.aspx");
+            b.Open("/shopAdmin/" + Regex.Match(b.Html, "href=\"(createAllHtml.aspx)\"").Groups[1].Value);
+            b.Submit(null, "__EVENTTARGET", "lbtnCreate");
+            Assert.Contains("静态页生成完成", b.Html);
+            string published = "select orderIndex from shop_webLayout where templateName='glass' and webName='index' and modulePosition='L' and isPublish=1 and moduleName=@p0";
+            bool historyFirst = Convert.ToInt32(Db.Scalar(published, "history")) < Convert.ToInt32(Db.Scalar(published, "category"));
+            Browser visitor = new Browser(site.BaseUrl);
+            Assert.Equal(HttpStatusCode.OK, visitor.Open("/index.htm"));
+            Assert.Equal(historyFirst, visitor.Html.IndexOf("Recent History", StringComparison.Ordinal) < visitor.Html.IndexOf("Categories", StringComparison.Ordinal));
+            Assert.Equal(HttpStatusCode.OK, visitor.Open("/blogs/" + blogID + ".htm"));
+            Assert.Contains("regen " + tag, visitor.Html);
+        }
+
+        [Fact]
+        public void TemplateMadeCurrentInTheTemplateListServesTheHomePage()
+        {
+            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
+            Browser visitor = new Browser(site.BaseUrl);
+            foreach (string tpl in new[] { "faucet", "glass" })
+            {
+                b.Open("/shopAdmin/index.aspx");
+                b.Open("/shopAdmin/" + Regex.Match(b.Html, "href=\"(webTemplateList.aspx)\"").Groups[1].Value);
+                b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, "<td>" + tpl + "</td>", "lbtnCurrent"));
+                Assert.Matches("<td>" + tpl + "</td>\\s*<td>[^<]*</td>\\s*<td>当前模板</td>", b.Html);
+                visitor.Open("/index.htm");
+                Assert.Contains("App_Themes/" + tpl + "/", visitor.Html);
+            }
+        }
+
         private Browser SignIn(string id, string pwd)
         {
             Browser b = new Browser(site.BaseUrl);

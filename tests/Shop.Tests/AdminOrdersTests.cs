@@ -96,6 +96,28 @@ namespace Shop.Tests
         }
 
         [Fact]
+        public void ReceiptAndWaybillDatedTodayAreFoundByARangeStartingToday()
+        {
+            string name = Unique("Day");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            string orderID = PlaceOrder(site, name);
+            Browser admin = Admin(site);
+            string info = "/shopAdmin/orderInfo.aspx?id=" + orderID;
+            admin.Open(info);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveReceipt", "tbReceipt", "1", "ddlPayType", "线下支付", "tbReceiptDate", today);
+            Assert.Contains("保存收款成功", admin.Html);
+            admin.Open(info);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveShipp", "repOrderShipping$ctl00$tbShipCount", "1",
+                "tbDeliveryBillID", "SF" + name, "tbShippingDate", today);
+            Assert.Contains("保存发货成功", admin.Html);
+
+            admin.Open("/shopAdmin/receiptList.aspx?kind=orderID&key=" + orderID + "&startDate=" + today);
+            Assert.Contains("orderInfo.aspx?id=" + orderID, admin.Html);
+            admin.Open("/shopAdmin/shippingList.aspx?kind=0&key=" + orderID + "&startDate=" + today);
+            Assert.Contains("orderInfo.aspx?id=" + orderID, admin.Html);
+        }
+
+        [Fact]
         public void OrderInfoRefundsReturnsAndVoidsAnOrder()
         {
             string name = Unique("Void");

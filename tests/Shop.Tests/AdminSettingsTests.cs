@@ -234,6 +234,40 @@ namespace Shop.Tests
         }
 
         [Fact]
+        public void AccountListAndReportExportTheRowsShownAndTheReportHoldsToday()
+        {
+            string memberID = AdminOrdersTests.Unique("Exp");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Browser admin = AdminOrdersTests.Admin(site);
+            admin.Open("/shopAdmin/accountInfo.aspx?id=" + memberID);
+            admin.Submit(null, "__EVENTTARGET", "linkBtnAccount", "tbAccountBalanceAdd", "100", "tbAccountRemark", "top " + memberID);
+
+            admin.Open("/shopAdmin/accountList.aspx?key=" + memberID);
+            admin.Submit(null, "__EVENTTARGET", "lbtnExport");
+            Assert.Matches("<tr><td>" + memberID + "</td><td>[^<]*100[^<]*</td>", admin.Html);
+            admin.Open("/shopAdmin/accountReport.aspx?sdate=" + today + "&edate=" + today);
+            Assert.Contains("top " + memberID, admin.Html);
+            admin.Submit(null, "__EVENTTARGET", "lbtnExport");
+            Assert.Contains("<td>top " + memberID + "</td>", admin.Html);
+        }
+
+        [Fact]
+        public void SecondDeliveryModeOfOneCompanyIsAdded()
+        {
+            string name = AdminOrdersTests.Unique("Two");
+            Browser admin = AdminOrdersTests.Admin(site);
+            // the base data has a mode on company 001 already
+            admin.Open("/shopAdmin/deliveryAdd.aspx");
+            admin.Submit(null, "__EVENTTARGET", "lbtnSave", "ddlExpress", "001", "tbDeliveryName", name, "tbDecBaseFee", "10", "tbDecRelFee", "5");
+            Assert.Contains("添加成功", admin.Html);
+            admin.Open("/shopAdmin/deliveryList.aspx");
+            Match del = Regex.Match(admin.Html, ">" + name + "</td>.*?did=\\w+'>[^<]*</a>\\s*<a[^>]*__doPostBack\\(&#39;([^&]+)&#39;", RegexOptions.Singleline);
+            Assert.True(del.Success, admin.Html);
+            admin.Submit(null, "__EVENTTARGET", del.Groups[1].Value);
+            Assert.Contains("删除成功", admin.Html);
+        }
+
+        [Fact]
         public void SiteMapIsWrittenAndTheDatabaseIsBackedUp()
         {
             Browser admin = AdminOrdersTests.Admin(site);

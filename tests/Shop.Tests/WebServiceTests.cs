@@ -153,7 +153,9 @@ namespace Shop.Tests
             string ok = Soap("uploadProductMgr", "UpImg", "strUserID", Admin, "strPwd", Pwd, "data", Png, "strFilename", "c" + u + ".png");
             Assert.StartsWith("ok:../upload/raw/", ok);
             Assert.True(File.Exists(Path.Combine(site.SiteDir, ok.Substring(6))));
-            Assert.Equal("", Post("uploadProductMgr", "UpByUrl", "strUserID", Admin, "strPwd", Pwd, "strUrl", site.BaseUrl + "/" + ok.Substring(6)));
+            int before = Directory.GetFiles(Path.Combine(site.SiteDir, "server", "File")).Length;
+            Assert.Equal("ok", Post("uploadProductMgr", "UpByUrl", "strUserID", Admin, "strPwd", Pwd, "strUrl", site.BaseUrl + "/" + ok.Substring(6)));
+            Assert.Equal(before + 1, Directory.GetFiles(Path.Combine(site.SiteDir, "server", "File")).Length);
 
             Assert.Equal("ok", UpProduct2("uploadProductMgr", id, "001", null));
             Assert.Equal("1", Scalar("select count(*) from shop_productsImg where productID=@p0", id));
@@ -193,7 +195,7 @@ namespace Shop.Tests
             string one = Post("ordersMgr2", "getOrder", "UserName", Admin, "PassWord", Pwd, "strOrderID", order);
             Assert.Contains("<product>\n<productID>O" + u + "</productID>\n<productName>Product " + u + "</productName>", one);
 
-            Assert.Equal("", Post("ordersMgr2", "SaveOrderTag", "UserName", Admin, "PassWord", Pwd, "strOrderID", order, "StrTag", "tag" + u));
+            Assert.Equal("保存成功", Post("ordersMgr2", "SaveOrderTag", "UserName", Admin, "PassWord", Pwd, "strOrderID", order, "StrTag", "tag" + u));
             Assert.Equal("ok", Post("ordersMgr", "updateShippingStatus", "UserName", Admin, "PassWord", Pwd, "strOrderID", order, "iShippingStatus", "2"));
             Assert.Equal("ok", Post("ordersMgr", "updateRecStatus", "UserName", Admin, "PassWord", Pwd, "strOrderID", order, "iRecStatus", "2"));
             Assert.Equal("tag" + u, Scalar("select orderTags from shop_order where orderID=@p0", order));
@@ -238,6 +240,17 @@ namespace Shop.Tests
             Assert.Contains("<remark>r" + u + "</remark>", Post("refundMgr", "getRefundBill", "UserName", Admin, "PassWord", Pwd, "strRefundBillID", id));
             Assert.Equal("ok", Post("refundMgr", "deleteRefundBill", "UserName", Admin, "PassWord", Pwd, "strRefundBillID", id));
             Assert.Equal("0", Scalar("select count(*) from shop_refundBill where refundBillID=@p0", id));
+        }
+
+        [Fact]
+        public void ReturnAndRefundReadsAnswerTheirRefusal()
+        {
+            Assert.Equal("access denied", Post("returnMgr", "getRetrunProduct", "UserName", Admin, "PassWord", "wrong", "strRtnBillID", "x"));
+            Assert.Equal("access denied", Post("returnMgr", "getRetrunList", "UserName", Admin, "PassWord", "wrong", "strKind", "0", "strKey", "",
+                "starDate", "", "endDate", "", "strOrderBy", "", "iCurPage", "1", "iPageSize", "10"));
+            Assert.Equal("access denied", Post("refundMgr", "getRefundBill", "UserName", Admin, "PassWord", "wrong", "strRefundBillID", "x"));
+            Assert.Equal("access denied", Post("refundMgr", "getRefundList", "UserName", Admin, "PassWord", "wrong", "strKind", "", "strKey", "",
+                "starDate", "", "endDate", "", "strStatus", "", "strOrderBy", "", "iCurPage", "1", "iPageSize", "10"));
         }
 
         [Fact]

@@ -217,12 +217,12 @@ namespace Shop.Tests
             Assert.Contains("*请选择物流公司", admin.Html);
             admin.Submit(null, "__EVENTTARGET", "lbtnSave", "ddlExpress", "003", "tbDeliveryName", name, "tbDecBaseFee", "10", "tbDecRelFee", "5");
             Assert.Contains("添加成功", admin.Html);
-            admin.Open("/shopAdmin/deliveryUpdate.aspx?did=003");
+            admin.Open("/shopAdmin/deliveryUpdate.aspx?did=00003");
             admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbDeliveryName", name + "u");
             Assert.Contains("修改成功", admin.Html);
             admin.Open("/shopAdmin/deliveryList.aspx");
             Assert.Contains(name + "u", admin.Html);
-            Match del = Regex.Match(admin.Html, "did=003'>[^<]*</a>\\s*<a[^>]*__doPostBack\\(&#39;([^&]+)&#39;");
+            Match del = Regex.Match(admin.Html, "did=00003'>[^<]*</a>\\s*<a[^>]*__doPostBack\\(&#39;([^&]+)&#39;");
             admin.Submit(null, "__EVENTTARGET", del.Groups[1].Value);
             Assert.Contains("删除成功", admin.Html);
             Assert.DoesNotContain(name + "u", admin.Html);

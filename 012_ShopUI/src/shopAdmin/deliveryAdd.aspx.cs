@@ -327,14 +327,14 @@ namespace Shop.UI.shopAdmin
 		}
 		private string getDeliveryID()
 		{
-			//新配送ID为ID最大值+1，前面加0补全3位（与基础数据的配送ID同宽，按字符串取最大值才正确）
+			//新配送ID为ID最大值+1，前面加0补全5位
 			string strDeliveryID = string.Empty;
 			int intMaxSubjectID = 0;
             string sql = "select isnull( max(deliveryID),0) from shop_deliveryManager";
             DeliveryManagerBLL bll = new DeliveryManagerBLL();
 			intMaxSubjectID = bll.ExecuteScalar(sql).ToString().ToInt();
 			intMaxSubjectID ++;
-            strDeliveryID = intMaxSubjectID.ToString("000");
+            strDeliveryID = intMaxSubjectID.ToString("00000");
 			return strDeliveryID;
 		}
 

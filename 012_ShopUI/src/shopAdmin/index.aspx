@@ -37,10 +37,6 @@
                                 <dd><asp:HyperLink ID="hlPage" runat="server" NavigateUrl='<%# Eval("webName") %>' Target="main" Text='<%# Eval("menuName") %>'></asp:HyperLink></dd>
                             </ItemTemplate>
                         </asp:Repeater>
-                        <asp:PlaceHolder ID="phLayout" runat="server" Visible='<%# Eval("powerID").ToString().Trim() == "p5" %>'>
-                            <dd><a href="webTemplateList.aspx" target="main">模板管理</a></dd>
-                            <dd><a href="createAllHtml.aspx" target="main">生成静态页</a></dd>
-                        </asp:PlaceHolder>
                     </dl>
                 </ItemTemplate>
             </asp:Repeater>

@@ -16,7 +16,7 @@ namespace AgentWeb
 		public Manager() 
 		{
             TableName = "Manager";
-            keyword = "ID";
+            keyword = "adminID";
             ColumnInit(TableName);
         }
        

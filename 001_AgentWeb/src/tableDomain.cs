@@ -9,7 +9,7 @@ namespace AgentWeb
 		public tableDomain()
 		{	//TableName,keyword默认值
 			TableName="G_register";
-			keyword="id";
+			keyword="resgisID";
 			ColumnInit(TableName);
 		}
 		//获取未分配域名，state为0

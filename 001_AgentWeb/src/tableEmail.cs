@@ -9,7 +9,7 @@ namespace AgentWeb
 		public tableEmail()
 		{
 			TableName="Email";
-			keyword="ID";
+			keyword="EmailID";
 			ColumnInit(TableName);
 		}
 		public DataSet getEmailInfo()

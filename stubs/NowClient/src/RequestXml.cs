@@ -1,9 +1,9 @@
 // Shared part of the stand-ins for the registrar client com.sytario.NowClient and the mail
 // provider client com.todayisp.NowClient (assembly NowClient), which no package registry serves.
-// No provider can be reached from here: each call builds its request XML from the Hashtables it is
-// given, and the answer is a response XML saying that no provider is reachable.
-//   request:  <request command="..."><domain>...</domain>...<contact type="...">...</contact></request>
-//   response: <response><result code="2400" msg="..."/><resData>...</resData></response>
+// Each call builds its request XML from the Hashtables it is given, and the provider in
+// Provider.cs answers it from the contacts, domains and mailboxes it holds.
+//   request:  <request command="..."><domain>...</domain>...<contact type="..." id="...">...</contact></request>
+//   response: <response><result code="1000" msg="..."/><resData>...</resData></response>
 // A response succeeds when its result code is 1000; resData holds the values it returns.
 using System.Collections;
 using System.IO;
@@ -48,12 +48,16 @@ namespace com.sytario.NowClient
             }
         }
 
-        public void Group(string name, string type, Hashtable values)
+        public void Group(string name, string type, string id, Hashtable values)
         {
             writer.WriteStartElement(name);
             if (!string.IsNullOrEmpty(type))
             {
                 writer.WriteAttributeString("type", type);
+            }
+            if (!string.IsNullOrEmpty(id))
+            {
+                writer.WriteAttributeString("id", id);
             }
             Values(values);
             writer.WriteEndElement();
@@ -64,24 +68,6 @@ namespace com.sytario.NowClient
             writer.WriteEndElement();
             writer.Flush();
             return text.ToString();
-        }
-
-        /// <summary>
-        /// The answer when no provider can be reached.
-        /// </summary>
-        public static string Unreachable(string provider)
-        {
-            StringBuilder sb = new StringBuilder();
-            using (XmlWriter w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
-            {
-                w.WriteStartElement("response");
-                w.WriteStartElement("result");
-                w.WriteAttributeString("code", "2400");
-                w.WriteAttributeString("msg", "No " + provider + " is reachable from this server.");
-                w.WriteEndElement();
-                w.WriteEndElement();
-            }
-            return sb.ToString();
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 // Stand-in for the registrar client com.sytario.NowClient (assembly NowClient), which no package
 // registry serves; used by 001_AgentWeb DomainClient.cs. See RequestXml.cs: each call builds its
-// request XML from the Hashtables it is given and answers that no registrar is reachable.
+// request XML from the Hashtables it is given, and the registrar in Provider.cs answers it.
 using System.Collections;
 
 namespace com.sytario.NowClient
@@ -12,6 +12,8 @@ namespace com.sytario.NowClient
     public class Contact
     {
         internal readonly Hashtable Values;
+        /// <summary>The registrar's id, from the contact:create answer.</summary>
+        internal string Id;
 
         public Contact(Hashtable values)
         {
@@ -43,8 +45,9 @@ namespace com.sytario.NowClient
             Contact contact = new Contact(values);
             RequestXml request = new RequestXml("contact:create");
             request.Value("domain", domain);
-            request.Group("contact", null, contact.Values);
+            request.Group("contact", null, null, contact.Values);
             Send(request);
+            contact.Id = (string)new ReceiveXML(responseXML).getResData()["id"];
             return contact;
         }
 
@@ -52,10 +55,10 @@ namespace com.sytario.NowClient
         {
             RequestXml request = new RequestXml("domain:create");
             request.Values(domainInfo);
-            request.Group("contact", "registrant", registrant.Values);
-            request.Group("contact", "admin", admin1.Values);
-            request.Group("contact", "admin", admin2.Values);
-            request.Group("contact", "admin", admin3.Values);
+            request.Group("contact", "registrant", registrant.Id, registrant.Values);
+            request.Group("contact", "admin", admin1.Id, admin1.Values);
+            request.Group("contact", "admin", admin2.Id, admin2.Values);
+            request.Group("contact", "admin", admin3.Id, admin3.Values);
             Send(request);
         }
 
@@ -87,7 +90,7 @@ namespace com.sytario.NowClient
             RequestXml request = new RequestXml("contact:update");
             request.Values(domainInfo);
             request.Value("contactid", remoteID);
-            request.Group("contact", type, contact.Values);
+            request.Group("contact", type, null, contact.Values);
             Send(request);
         }
 
@@ -111,7 +114,7 @@ namespace com.sytario.NowClient
         private void Send(RequestXml request)
         {
             sendXML = request.ToString();
-            responseXML = RequestXml.Unreachable("registrar");
+            responseXML = Provider.Answer(sendXML);
         }
     }
 

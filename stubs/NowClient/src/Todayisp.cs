@@ -1,6 +1,6 @@
 // Stand-in for the mail provider client com.todayisp.NowClient (assembly NowClient), which no
 // package registry serves; used by 001_AgentWeb EmailClient.cs. See RequestXml.cs: each call builds
-// its request XML from the Hashtable it is given and answers that no mail provider is reachable.
+// its request XML from the Hashtable it is given, and the mail provider in Provider.cs answers it.
 using System.Collections;
 using com.sytario.NowClient;
 
@@ -56,7 +56,7 @@ namespace com.todayisp.NowClient
         private void Send(RequestXml request)
         {
             sendXML = request.ToString();
-            responseXML = RequestXml.Unreachable("mail provider");
+            responseXML = Provider.Answer(sendXML);
         }
     }
 

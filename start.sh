@@ -4,15 +4,18 @@
 #   2. starts the SQL Server stand-in (stubs/SqlServer) on 127.0.0.1,
 #   3. lays the built site out in a run folder (markup, web.config, Global.asax, App_Themes,
 #      scripts, install scripts and bin/; no C# sources),
-#   4. serves it with fastcgi-mono-server4 behind nginx on 127.0.0.1 and prints the URL.
-# A new site starts with the installer: open /install/index.aspx.
+#   4. lays 001_AgentWeb/src out the same way in the run folder (agent/),
+#   5. serves both with one fastcgi-mono-server4 behind nginx on 127.0.0.1, the shop at / and
+#      AgentWeb at /agent, and prints the URLs.
+# A new site starts with the installer: open /install/index.aspx. AgentWeb's example page is
+# /agent/admin/index.aspx; its database, agent/db/AgentWeb.db, is made on the first request.
 #
 # Options:     --no-build   do not build
 #              --fresh      empty the run folder first (new site copy, no databases)
 # Environment: SITE_PORT (8080), SQLSERVER_PORT (1433), FASTCGI_PORT (SITE_PORT+1000),
 #              RUN_DIR (run/ at the repo root, git-ignored)
-# The run folder holds the site copy (site/), the stand-in's databases (db/), the FastCGI log and
-# nginx's own config, pid, logs and temp files (nginx/). The installer writes connStr into the
+# The run folder holds the site copy (site/), AgentWeb's copy (agent/), the stand-in's databases
+# (db/), the FastCGI log and nginx's own config, pid, logs and temp files (nginx/). The installer writes connStr into the
 # copy's web.config and publishing writes .htm files there, so the work tree stays clean; a later
 # run keeps the copy's web.config and the databases, so an installed shop stays installed.
 set -euo pipefail
@@ -38,6 +41,8 @@ STANDIN="$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll"
 mkdir -p "$RUN_DIR"
 RUN_DIR="$(cd "$RUN_DIR" && pwd)"
 SITE="$RUN_DIR/site"
+AGENT_SRC="$ROOT/001_AgentWeb/src"
+AGENT="$RUN_DIR/agent"
 NGINX_DIR="$RUN_DIR/nginx"
 
 pids=()
@@ -82,7 +87,7 @@ build() {
 }
 
 layout() {
-  if [ ! -f "$SRC/bin/Shop.UI.dll" ] || [ ! -f "$STANDIN" ]; then
+  if [ ! -f "$SRC/bin/Shop.UI.dll" ] || [ ! -f "$AGENT_SRC/bin/AgentWeb.dll" ] || [ ! -f "$STANDIN" ]; then
     echo "start.sh: the site or the stand-in is not built; run without --no-build" >&2
     return 1
   fi
@@ -92,6 +97,9 @@ layout() {
   if [ ! -f "$SITE/web.config" ]; then
     cp "$SRC/web.config" "$SITE/web.config"
   fi
+  # AgentWeb: its database and the registrar stand-in's App_Data stay in the copy from run to run
+  mkdir -p "$AGENT"
+  (cd "$AGENT_SRC" && tar --exclude='./obj' --exclude='*.cs' --exclude='./db/*.db*' --exclude='./App_Data' -cf - .) | tar -C "$AGENT" -xf -
 }
 
 write_nginx_conf() {
@@ -128,6 +136,14 @@ http {
             # the installer runs its scripts and Mono compiles pages within a request
             fastcgi_read_timeout 600s;
         }
+        location /agent/ {
+            root $RUN_DIR;
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param PATH_INFO "";
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+            fastcgi_pass 127.0.0.1:$FASTCGI_PORT;
+            fastcgi_read_timeout 600s;
+        }
     }
 }
 EOF
@@ -140,7 +156,7 @@ port_free "$SQLSERVER_PORT"
 port_free "$FASTCGI_PORT"
 port_free "$SITE_PORT"
 if [ "$fresh" = 1 ]; then
-  rm -rf "$SITE" "$RUN_DIR/db" "$NGINX_DIR" "$RUN_DIR/fastcgi.log"
+  rm -rf "$SITE" "$AGENT" "$RUN_DIR/db" "$NGINX_DIR" "$RUN_DIR/fastcgi.log"
 fi
 layout
 
@@ -153,7 +169,7 @@ pids+=($!)
 wait_port "$SQLSERVER_PORT" "$!" "the SQL Server stand-in"
 
 # MONO_IOMAP=all: Mono maps Windows-style names (backslashes, mixed case) to the files
-MONO_IOMAP=all fastcgi-mono-server4 "/applications=/:$SITE" "/socket=tcp:127.0.0.1:$FASTCGI_PORT" \
+MONO_IOMAP=all fastcgi-mono-server4 "/applications=/:$SITE,/agent:$AGENT" "/socket=tcp:127.0.0.1:$FASTCGI_PORT" \
   >"$RUN_DIR/fastcgi.log" 2>&1 &
 pids+=($!)
 wait_port "$FASTCGI_PORT" "$!" "fastcgi-mono-server4"
@@ -164,6 +180,7 @@ pids+=($!)
 wait_port "$SITE_PORT" "$!" "nginx"
 
 echo "Shop: http://127.0.0.1:$SITE_PORT/  (a new site: http://127.0.0.1:$SITE_PORT/install/index.aspx)"
+echo "AgentWeb: http://127.0.0.1:$SITE_PORT/agent/admin/index.aspx"
 echo "SQL Server stand-in: 127.0.0.1,$SQLSERVER_PORT. Ctrl-C stops all."
 
 # run until Ctrl-C, or until one of them ends

@@ -11,6 +11,7 @@
             <ul>
                 <li><a href="./shopMember/memberIndex.aspx" target="memberFrame">Account summary</a></li>
                 <li><a href="./shopMember/memberMemberInfo.aspx" target="memberFrame">Personal information</a></li>
+                <li><a href="./shopMember/memberOrderList.aspx" target="memberFrame">My orders</a></li>
                 <li><a href="memberAddressBook.aspx" target="memberFrame">Address book</a></li>
                 <li><a href="./shopMember/memberSetpwd.aspx" target="memberFrame">Change password</a></li>
                 <li><a href="./shopMember/myAccount.aspx" target="memberFrame">My balance</a></li>

@@ -117,7 +117,7 @@ namespace Shop.UI
                 if (returnURL.Trim() == "")
                 {
                     Session["isNewMember"] = true;
-                    returnURL = "memberCenter.aspx?url=memberMemberInfo.aspx";
+                    returnURL = "memberCenter.aspx?url=./shopMember/memberMemberInfo.aspx";
                 }
 
                 //JXC

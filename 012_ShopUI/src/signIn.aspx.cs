@@ -122,7 +122,7 @@ namespace Shop.UI
                 if (rt.Trim() == "")
                 {
                     Session["isNewMember"] = true;
-                    rt = "memberCenter.aspx?url=memberMemberInfo.aspx";
+                    rt = "memberCenter.aspx?url=./shopMember/memberMemberInfo.aspx";
                 }
 
 

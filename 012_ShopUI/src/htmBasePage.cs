@@ -112,6 +112,9 @@ namespace Shop.UI
             strSource = Regex.Replace(strSource, " href=\"(?!http)", " href=\"" + domain);
 
             strSource = strSource.Replace("</title>", "</title><meta name=\"generator\" content=\"Jaltara 1.0\" />");
+            // A file saved in a folder (products/, helpers/) resolves the addresses left relative, the
+            // form action and links written by scripts, from the site root.
+            strSource = strSource.Replace("<head>", "<head><base href=\"" + domain + "\" />");
             strSource = strSource.Replace("publish/upload/", "upload/");
             // Undoes the double slash left when a favicon link had the domain prefixed twice.
             strSource = strSource.Replace("//favicon.ico", "/favicon.ico");

@@ -322,7 +322,7 @@ namespace Shop.UI
                 }
                 else
                 {
-                    litAddCart.Text = "<a href='gnotify.aspx?pid" + strProductID + "' class=\"addOOS\"></a>";
+                    litAddCart.Text = "<a href='gnotify.aspx?pid=" + strProductID + "' class=\"addOOS\"></a>";
                 }
 
             LbProductDetails.Text = strProductDetails;

@@ -72,6 +72,7 @@ namespace Shop.UI
             DataTable dtPay = new DataTable();
             string strWhere = string.Empty;
             string strOrderby = string.Empty;
+            strWhere = "interfaceMode<>'payPal'";
             strOrderby = " orderIndex asc";
             dtPay = payBLL.GetDataTable(strWhere, strOrderby);
             for (int i = 0; i < dtPay.Rows.Count; i++)

@@ -34,7 +34,7 @@ namespace Shop.UI.shopMember
         {
             PaymentBLL paymentBLL = new PaymentBLL();
             DataTable dtPayment = new DataTable();
-            dtPayment = paymentBLL.GetDataTable("interfaceMode<>'deposit' and interfaceMode<>'offlinePay'");
+            dtPayment = paymentBLL.GetDataTable("interfaceMode<>'deposit' and interfaceMode<>'offlinePay' and interfaceMode<>'payPal'");
             rbtnList.DataSource = dtPayment;
             rbtnList.DataTextField = "paymentName";
             rbtnList.DataValueField = "paymentID";

@@ -67,7 +67,7 @@ namespace Shop.UI.payNotify
                 //判断签名结果和消息摘要是否一致
                 if (mysign == sign && responseTxt == "true")
                 {
-                    if (Request.Form["trade_status"] == "WAIT_SELLER_SEND_GOODS")
+                    if (Request.Form["trade_status"] == "WAIT_SELLER_SEND_GOODS" || Request.Form["trade_status"] == "TRADE_FINISHED" || Request.Form["trade_status"] == "TRADE_SUCCESS")
                     {
                         updateAlipay();
                     }

@@ -1,1 +1,1 @@
-<%@ Page Language="C#" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Shop.UI.payNotify.Alipay_NotifyDouble" %>

@@ -63,6 +63,11 @@ namespace Shop.UI
             ErrorNullPage errorNull = new ErrorNullPage();
             new ErrorNullPageBLL().Find(errorNull, "");
             Application["NullText"] = errorNull.NullMessage;
+
+            //邮件设置（与 shopAdmin/smtpSet 保存时相同）
+            SmtpSet smtp = new SmtpSet();
+            new SmtpSetBLL().Find(smtp, "");
+            Mail.setSmtp(smtp.SmptServer, smtp.SmptPort.ToInt(), smtp.YourName, smtp.YourEmail, smtp.SmptUser, smtp.SmptPwd);
         }
 
         /// <summary>

@@ -93,6 +93,20 @@ namespace Shop.Tests
         }
 
         [Fact]
+        public void PayPalModeIsNotOfferedWhereItHasNoPage()
+        {
+            string memberID;
+            Browser b = NewMember(site, out memberID);
+            Order(b, "offlinePay");
+            b.Open("/goPayment.aspx");
+            Assert.Contains("class=\"Chinabank\"", b.Html);
+            Assert.DoesNotContain("class=\"payPal\"", b.Html);
+            b.Open("/shopMember/memberDeposit.aspx");
+            Assert.Contains("value=\"Chinabank\"", b.Html);
+            Assert.DoesNotContain("value=\"payPal\"", b.Html);
+        }
+
+        [Fact]
         public void SignedCallbackBooksThePaymentOnceAndAForgedOneNothing()
         {
             string memberID;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -118,6 +119,63 @@ namespace Shop.Tests
             Assert.Equal("1", b.Post("/Handler/commentHandler.ashx",
                 new Dictionary<string, string> { { "PID", "P0003" }, { "ComSub", "Nice" }, { "Contact", "ann" }, { "Content", "Works well" } }));
             Assert.Equal("Works well", Db.Scalar("select content from shop_comment where memberID=@p0 and productID='P0003'", memberID));
+        }
+
+        [Fact]
+        public void NewMemberLandsOnTheProfile()
+        {
+            string memberID;
+            Browser b = CheckoutTests.NewMember(site, out memberID);
+            Assert.Contains("src=\"./shopMember/memberMemberInfo.aspx\"", b.Html);
+        }
+
+        [Fact]
+        public void OrderListShowsTheMembersOrdersOfThePayStatusAskedAndPaysAnUnpaidOne()
+        {
+            string memberID, otherID;
+            CheckoutTests.NewMember(site, out otherID);
+            Browser b = CheckoutTests.NewMember(site, out memberID);
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[,] orders = { { "U" + tag, memberID, "0" }, { "P" + tag, memberID, "2" }, { "O" + tag, otherID, "0" } };
+            for (int i = 0; i < 3; i++)
+            {
+                Db.Exec("insert into shop_order(orderID,memberID,paymentID,deliveryID,orderDate,orderStatus,payStatus,shippingStatus,isTrash,isNew,"
+                    + "productsSum,carriageSum,adjustSum,taxSum,insuranceFee,handlingCharge,couponSum) values(@p0,@p1,'offlinePay','001',getdate(),0,@p2,0,0,1,12.5,0,0,0,0,0,0)",
+                    orders[i, 0], orders[i, 1], int.Parse(orders[i, 2]));
+            }
+
+            // the summary's "view" link lists the unpaid orders only
+            b.Open("/shopMember/memberIndex.aspx");
+            b.Open("/shopMember/" + Regex.Match(b.Html, "memberOrderList.aspx\\?st=\\d+").Value);
+            Assert.Contains("U" + tag, b.Html);
+            Assert.DoesNotContain("P" + tag, b.Html);
+            Assert.DoesNotContain("O" + tag, b.Html);
+            b.Submit(null, "__EVENTTARGET", "repOrder$ctl00$lbtnPay");
+            Assert.Contains("window.parent.location='../goPayment.aspx'", b.Html);
+            b.Open("/goPayment.aspx");
+            Assert.Contains("U" + tag, b.Html);
+
+            b.Open("/shopMember/memberOrderList.aspx");
+            Assert.Contains("P" + tag, b.Html);
+            Assert.DoesNotContain("O" + tag, b.Html);
+        }
+
+        [Fact]
+        public void OutOfStockProductIsBookedFromItsPageAndListed()
+        {
+            string memberID;
+            Browser b = CheckoutTests.NewMember(site, out memberID);
+            string pid = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Db.Exec("insert into shop_products(productID,categoryID,productName,salePrice,isOnSale,isTemplate,isTrash,orderIndex,htmlID,uploadDate) values(@p0,'001',N'Sold out '+@p0,1,0,0,0,1,@p0,getdate())", pid);
+            b.Open("/publishProductInfo.aspx?id=" + pid);
+            b.Open("/products/" + pid + ".htm");
+            string link = Regex.Match(b.Html, "href='([^']*gnotify[^']*)'").Groups[1].Value;
+            b.Open(new Uri(new Uri(b.Url), link).PathAndQuery);
+            Assert.Contains("is booked", b.Html);
+            Assert.Equal(1, Db.Count("shop_oosBook where memberID=@p0 and productID=@p1", memberID, pid));
+            b.Open("/shopMember/memberOos.aspx");
+            Assert.Contains("Sold out " + pid, b.Html);
+            Db.Exec("update shop_products set isTrash=1 where productID=@p0", pid);
         }
     }
 }

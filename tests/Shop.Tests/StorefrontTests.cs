@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Shop.Tests
@@ -138,6 +141,66 @@ namespace Shop.Tests
             // a query without its argument
             b.Open("/gallery.aspx?c=1");
             Assert.Contains("sysmessage.aspx", b.Url);
+        }
+
+        [Fact]
+        public void ForgottenPasswordMailIsSentByAFreshlyStartedSite()
+        {
+            string memberID;
+            CheckoutTests.NewMember(site, out memberID);
+            string email = "f" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com"; // the form takes 40 characters
+            Db.Exec("update shop_member set memberEmail=@p0 where memberID=@p1", email, memberID);
+            TcpListener smtp = new TcpListener(IPAddress.Loopback, 0);
+            smtp.Start();
+            try
+            {
+                Db.Exec("update shop_smtpSet set smptServer='127.0.0.1', smptPort=@p0", ((IPEndPoint)smtp.LocalEndpoint).Port.ToString());
+                // the site restarts and reads its settings again
+                File.SetLastWriteTimeUtc(Path.Combine(site.SiteDir, "web.config"), DateTime.UtcNow);
+                Task<string> mail = Task.Run(() => ReceiveMail(smtp));
+
+                Browser b = new Browser(site.BaseUrl);
+                b.Open("/signIn.aspx");
+                b.Submit(P + "btnRnp", P + "tbFirstnameLost", "Ann", P + "tbLastnameLost", "Lee", P + "tbEmailLost", email);
+                Assert.Contains("Your password has sent to your email", b.Html);
+                Assert.True(mail.Wait(60000));
+                Assert.Contains("RCPT TO:<" + email + ">", mail.Result);
+                string body = Regex.Match(mail.Result, "base64\\s+([^.]*)").Groups[1].Value.Replace("\r", "").Replace("\n", "");
+                Assert.Contains("the password is   " + Db.Scalar("select memberPwd from shop_member where memberID=@p0", memberID),
+                    Encoding.UTF8.GetString(Convert.FromBase64String(body)));
+            }
+            finally
+            {
+                smtp.Stop();
+                Db.Exec("update shop_smtpSet set smptServer='localhost', smptPort='25'");
+            }
+        }
+
+        /// <summary>A one-message SMTP server: the session as it came, up to the end of the message.</summary>
+        private static string ReceiveMail(TcpListener listener)
+        {
+            using (TcpClient client = listener.AcceptTcpClient())
+            using (NetworkStream ns = client.GetStream())
+            {
+                StreamReader r = new StreamReader(ns);
+                StreamWriter w = new StreamWriter(ns) { AutoFlush = true, NewLine = "\r\n" };
+                StringBuilder session = new StringBuilder();
+                w.WriteLine("220 test");
+                bool data = false;
+                for (string line = r.ReadLine(); line != null; line = r.ReadLine())
+                {
+                    session.AppendLine(line);
+                    if (data)
+                    {
+                        if (line != ".") continue;
+                        w.WriteLine("250 ok");
+                        return session.ToString();
+                    }
+                    data = line == "DATA";
+                    w.WriteLine(data ? "354 go on" : "250 ok");
+                }
+                return session.ToString();
+            }
         }
 
         [Fact]

@@ -32,7 +32,7 @@ namespace Shop.Tests
         {
             string memberID;
             Browser b = NewMember(site, out memberID);
-            decimal fee = decimal.Parse(Get(b, "/Handler/getCarriage.ashx?province=Beijing&deliveryid=001"));
+            decimal fee = decimal.Parse(Get(b, "/Handler/getCarriage.ashx?province=Beijing&deliveryid=00001"));
             string amount = (Price("P0001") + Price("P0002") + fee).ToString("0.00");
             string fen = (decimal.Parse(amount) * 100).ToString("0");
 

@@ -79,8 +79,8 @@ namespace zencart
 
             sb.Append("<div id=\"headerWrapper\">");
             sb.Append("<ul class=\"topUL\">");
-            // The logo path is siteURL plus "/images/", so siteURL must not end with a slash to
-            // avoid a double one.
+            // The logo path is siteURL plus "/images/"; a siteURL ending with a slash gives a
+            // double one, which resolves to the same file.
             sb.Append("<li style=\"width: 500px;\"><a href=\"" + strURLHeader + "\"><img src=\"" + strURLHeader + "/images/" + strFirstPagePic + "\" border=\"0\" alt=\"" + strSiteName + "\" /></a> </li>");
             sb.Append("<li style=\"text-align: right; width: 500px;\">");
             sb.Append("<dl id=\"topnav\">");

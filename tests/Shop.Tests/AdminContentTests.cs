@@ -265,6 +265,11 @@ namespace Shop.Tests
             Assert.Contains("保存成功", b.Html);
             Assert.Contains("floatQQ", File.ReadAllText(Path.Combine(site.SiteDir, "kf", "floatqqnew", "qq.css")));
             Assert.Contains("help.aspx", File.ReadAllText(Path.Combine(site.SiteDir, "kf", "floatqqnew", "qq.js")));
+            // the float is still one script: no string in qq.js runs past the end of its line
+            foreach (string line in File.ReadAllLines(Path.Combine(site.SiteDir, "kf", "floatqqnew", "qq.js")))
+            {
+                Assert.True(Regex.Matches(line.Replace("\\\"", ""), "\"").Count % 2 == 0, line);
+            }
 
             b.Open("/shopAdmin/Handler/closeMiddleName.ashx?template=faucet");
             Assert.Equal("ok", b.Html);

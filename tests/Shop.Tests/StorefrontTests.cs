@@ -42,7 +42,7 @@ namespace Shop.Tests
             AssertLinksServed(b, home);
             // every script function the home and a product page call is defined in the scripts they load
             AssertScriptsDefined(b, home);
-            b.Open("/products/P0001.htm");
+            b.Open("/products/00000001.htm");
             Assert.Contains("setSpecSize(", b.Html);
             AssertScriptsDefined(b, b.Html);
         }
@@ -143,14 +143,17 @@ namespace Shop.Tests
         [Fact]
         public void ProductPageIsPublishedAndAMissingIdWritesNoFile()
         {
-            string file = Path.Combine(site.SiteDir, "products", "P0002.htm");
+            string file = Path.Combine(site.SiteDir, "products", "00000002.htm");
             File.Delete(file);
             Browser b = new Browser(site.BaseUrl);
             b.Open("/publishProductInfo.aspx?id=P0002");
             Assert.True(File.Exists(file));
-            b.Open("/products/P0002.htm");
+            b.Open("/products/00000002.htm");
             Assert.Contains("Striped T-Shirt", b.Html);
             Assert.Contains("addToCart()", b.Html);
+            // each colour and size of "Red;Blue" and "S;M;L" is an option of its own
+            Assert.Contains("setSpecColor(this);\">Blue</span>", b.Html);
+            Assert.Contains("setSpecSize(this);\">M</span>", b.Html);
 
             int files = Directory.GetFiles(Path.Combine(site.SiteDir, "products")).Length;
             Assert.Equal(HttpStatusCode.OK, b.Open("/publishProductInfo.aspx?id=NO-SUCH-ID"));

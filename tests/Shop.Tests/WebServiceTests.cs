@@ -161,6 +161,16 @@ namespace Shop.Tests
             Assert.Equal("ok", Soap("uploadProductMgr", "createProductHTML", "strUserID", Admin, "strPwd", Pwd, "strProductID", id));
             Assert.True(File.Exists(Path.Combine(site.SiteDir, "products", html + ".htm")));
 
+            // a second product gets a page of its own: getHtmlID numbers on from the largest htmlID read as a
+            // number, as the install data's are; the time stamps of productsMgr2 and other tests' ids are longer
+            Db.Exec("update shop_products set htmlID='' where len(htmlID)>8");
+            Assert.Equal("ok", UpProduct("uploadProductMgr", "V" + u, "001", Png));
+            string html2 = Scalar("select htmlID from shop_products where productID=@p0", "V" + u);
+            Assert.NotEqual(html, html2);
+            Assert.Equal("ok", Soap("uploadProductMgr", "createProductHTML", "strUserID", Admin, "strPwd", Pwd, "strProductID", "V" + u));
+            Assert.Contains("Product2 " + u, File.ReadAllText(Path.Combine(site.SiteDir, "products", html + ".htm")));
+            Assert.Contains("Product " + u, File.ReadAllText(Path.Combine(site.SiteDir, "products", html2 + ".htm")));
+
             string list = Post("uploadProductMgr", "getProductList", "UserName", Admin, "PassWord", Pwd, "iCurPage", "1", "iPageSize", "1000");
             Assert.Contains("<productID>" + id + "</productID>", list);
             Assert.Contains("<productName>Product2 " + u + "</productName>", list);

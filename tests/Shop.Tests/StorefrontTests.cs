@@ -194,9 +194,10 @@ namespace Shop.Tests
             b.Open("/help.aspx");
             Assert.Contains("Guest Book", b.Html);
             string subject = "Hi " + page;
-            b.Open("/Handler/guestBookHander.ashx?guestSub=" + Uri.EscapeDataString(subject) + "&Content=Hello&Contact=me");
+            b.Open("/Handler/guestBookHander.ashx?guestSub=" + Uri.EscapeDataString(subject) + "&Content=Hello&Contact=me&Name=Ann");
             Assert.Equal("1", b.Html);
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(1) from shop_guestBook where bookSubject=@p0", subject)));
+            Assert.Equal("Ann", Db.Scalar("select memberID from shop_guestBook where bookSubject=@p0", subject));
             b.Open("/album.aspx?src=upload/demo/p1_b.png");
             Assert.Contains("src=\"upload/demo/p1_b.png\"", b.Html);
             b.Open("/sysmessage.aspx?id=6");

@@ -39,7 +39,8 @@ namespace Shop.UI.Handler
             }
             else
             {
-                strMemberID = "匿名";
+                strMemberID = context.Request.QueryString["Name"] ?? "";
+                if (strMemberID.Trim() == "") { strMemberID = "匿名"; }
             }
             guestBook.MemberID = strMemberID;
             guestBook.ParentID = 0;

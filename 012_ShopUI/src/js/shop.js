@@ -418,6 +418,7 @@ function guestBook() {
     var subject = shopGet("tbBookSubject");
     var content = shopGet("tbBookContent");
     var contact = shopGet("tbContact");
+    var name = shopGet("tbMemberID");
     if (!subject || !content) {
         return true;
     }
@@ -428,7 +429,8 @@ function guestBook() {
     var url = "Handler/guestBookHander.ashx?" + shopForm({
         guestSub: subject.value,
         Content: content.value,
-        Contact: contact ? contact.value : ""
+        Contact: contact ? contact.value : "",
+        Name: name ? name.value : ""
     });
     shopAjax("GET", url, null, function (text) {
         if (text == "1") {

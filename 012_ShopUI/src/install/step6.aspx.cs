@@ -164,6 +164,11 @@ namespace Shop.UI.install
                 string strDestCss = Server.MapPath("~/css");
 
                 CopyFolder(strSrcCss, strDestCss);
+
+                string strSrcNotices = Server.MapPath("~/install/Experience/notices");
+                string strDestNotices = Server.MapPath("~/notices");
+
+                CopyFolder(strSrcNotices, strDestNotices);
                 #endregion
 
             }

@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/master.master" AutoEventWireup="true" Inherits="Shop.UI.publishProductInfo" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
     <script type="text/javascript" src="js/shop.js"></script>
+    <link href="css/products.css" rel="stylesheet" type="text/css" />
 </asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div class="sideColumn">
@@ -76,7 +77,7 @@
             <div class="tabContent" id="tabDetails">
                 <asp:Literal ID="LbProductDetails" runat="server"></asp:Literal>
             </div>
-            <div class="tabContent" id="tabComments" style="display:none;">
+            <div class="tabContent" id="tabComments">
                 <ul class="commentList">
                     <asp:Repeater ID="repComment" runat="server">
                         <ItemTemplate>

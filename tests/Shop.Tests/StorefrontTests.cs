@@ -45,7 +45,7 @@ namespace Shop.Tests
             AssertLinksServed(b, home);
             // every script function the home and a product page call is defined in the scripts they load
             AssertScriptsDefined(b, home);
-            b.Open("/products/P0001.htm");
+            b.Open("/products/00000001.htm");
             Assert.Contains("setSpecSize(", b.Html);
             AssertScriptsDefined(b, b.Html);
         }
@@ -206,14 +206,17 @@ namespace Shop.Tests
         [Fact]
         public void ProductPageIsPublishedAndAMissingIdWritesNoFile()
         {
-            string file = Path.Combine(site.SiteDir, "products", "P0002.htm");
+            string file = Path.Combine(site.SiteDir, "products", "00000002.htm");
             File.Delete(file);
             Browser b = new Browser(site.BaseUrl);
             b.Open("/publishProductInfo.aspx?id=P0002");
             Assert.True(File.Exists(file));
-            b.Open("/products/P0002.htm");
+            b.Open("/products/00000002.htm");
             Assert.Contains("Striped T-Shirt", b.Html);
             Assert.Contains("addToCart()", b.Html);
+            // each colour and size of "Red;Blue" and "S;M;L" is an option of its own
+            Assert.Contains("setSpecColor(this);\">Blue</span>", b.Html);
+            Assert.Contains("setSpecSize(this);\">M</span>", b.Html);
 
             int files = Directory.GetFiles(Path.Combine(site.SiteDir, "products")).Length;
             Assert.Equal(HttpStatusCode.OK, b.Open("/publishProductInfo.aspx?id=NO-SUCH-ID"));
@@ -254,9 +257,10 @@ namespace Shop.Tests
             b.Open("/help.aspx");
             Assert.Contains("Guest Book", b.Html);
             string subject = "Hi " + page;
-            b.Open("/Handler/guestBookHander.ashx?guestSub=" + Uri.EscapeDataString(subject) + "&Content=Hello&Contact=me");
+            b.Open("/Handler/guestBookHander.ashx?guestSub=" + Uri.EscapeDataString(subject) + "&Content=Hello&Contact=me&Name=Ann");
             Assert.Equal("1", b.Html);
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(1) from shop_guestBook where bookSubject=@p0", subject)));
+            Assert.Equal("Ann", Db.Scalar("select memberID from shop_guestBook where bookSubject=@p0", subject));
             b.Open("/album.aspx?src=upload/demo/p1_b.png");
             Assert.Contains("src=\"upload/demo/p1_b.png\"", b.Html);
             b.Open("/sysmessage.aspx?id=6");

@@ -345,22 +345,6 @@ namespace Shop.Tests
             Assert.Contains("regen " + tag, visitor.Html);
         }
 
-        [Fact]
-        public void TemplateMadeCurrentInTheTemplateListServesTheHomePage()
-        {
-            Browser b = SignIn(SiteFixture.AdminID, SiteFixture.AdminPwd);
-            Browser visitor = new Browser(site.BaseUrl);
-            foreach (string tpl in new[] { "faucet", "glass" })
-            {
-                b.Open("/shopAdmin/index.aspx");
-                b.Open("/shopAdmin/" + Regex.Match(b.Html, "href=\"(webTemplateList.aspx)\"").Groups[1].Value);
-                b.Submit(null, "__EVENTTARGET", PostBackAfter(b.Html, "<td>" + tpl + "</td>", "lbtnCurrent"));
-                Assert.Matches("<td>" + tpl + "</td>\\s*<td>[^<]*</td>\\s*<td>当前模板</td>", b.Html);
-                visitor.Open("/index.htm");
-                Assert.Contains("App_Themes/" + tpl + "/", visitor.Html);
-            }
-        }
-
         private Browser SignIn(string id, string pwd)
         {
             Browser b = new Browser(site.BaseUrl);
@@ -378,7 +362,7 @@ namespace Shop.Tests
         }
 
         // the postback target of the first control named id after the marker
-        private static string PostBackAfter(string html, string marker, string id)
+        internal static string PostBackAfter(string html, string marker, string id)
         {
             int at = html.IndexOf(marker, StringComparison.Ordinal);
             Assert.True(at >= 0, "no " + marker);

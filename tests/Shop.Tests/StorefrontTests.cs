@@ -60,7 +60,6 @@ namespace Shop.Tests
                 {
                     SetCurrentTemplate(current = template);
                     Browser b = new Browser(site.BaseUrl);
-                    b.Open("/publish/publishIndex.aspx");
                     b.Open("/index.htm");
                     string home = b.Html;
                     Assert.Contains("App_Themes/" + template + "/" + template + ".css", home);
@@ -77,19 +76,20 @@ namespace Shop.Tests
                 if (current != "glass")
                 {
                     SetCurrentTemplate("glass");
-                    new Browser(site.BaseUrl).Open("/publish/publishIndex.aspx");
                 }
             }
         }
 
         /// <summary>
-        /// Makes the template current (shop_siteTemplates.isCurrent, no page sets it) and restarts the
-        /// site, which reads the current template when it starts.
+        /// Makes the template current as the admin does, from the menu's template list, which also
+        /// republishes the home page.
         /// </summary>
         private void SetCurrentTemplate(string template)
         {
-            Db.Exec("update shop_siteTemplates set isCurrent=case when templateName=@p0 then 1 else 0 end", template);
-            File.SetLastWriteTimeUtc(Path.Combine(site.SiteDir, "web.config"), DateTime.UtcNow);
+            Browser admin = AdminOrdersTests.Admin(site);
+            admin.Open("/shopAdmin/" + Regex.Match(admin.Html, "href=\"(webTemplateList.aspx)\"").Groups[1].Value);
+            admin.Submit(null, "__EVENTTARGET", AdminContentTests.PostBackAfter(admin.Html, "<td>" + template + "</td>", "lbtnCurrent"));
+            Assert.Matches("<td>" + template + "</td>\\s*<td>[^<]*</td>\\s*<td>当前模板</td>", admin.Html);
         }
 
         [Fact]

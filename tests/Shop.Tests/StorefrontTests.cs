@@ -217,6 +217,12 @@ namespace Shop.Tests
             // each colour and size of "Red;Blue" and "S;M;L" is an option of its own
             Assert.Contains("setSpecColor(this);\">Blue</span>", b.Html);
             Assert.Contains("setSpecSize(this);\">M</span>", b.Html);
+            // the page's stylesheet sets the options apart and marks the chosen one
+            Match css = Regex.Match(b.Html, "href=\"([^\"]*css/products\\.css)\"");
+            Assert.True(css.Success);
+            b.Open(new Uri(new Uri(site.BaseUrl + "/"), css.Groups[1].Value).PathAndQuery);
+            Assert.Contains(".specItem span", b.Html);
+            Assert.Contains(".itemSelected", b.Html);
 
             int files = Directory.GetFiles(Path.Combine(site.SiteDir, "products")).Length;
             Assert.Equal(HttpStatusCode.OK, b.Open("/publishProductInfo.aspx?id=NO-SUCH-ID"));

@@ -226,6 +226,16 @@ namespace Shop.Tests
             admin.Submit(null, "__EVENTTARGET", del.Groups[1].Value);
             Assert.Contains("删除成功", admin.Html);
             Assert.DoesNotContain(name + "u", admin.Html);
+            // the next mode takes the deleted one's ID and is quoted its own fee, not the deleted mode's
+            admin.Open("/shopAdmin/deliveryAdd.aspx");
+            admin.Submit(null, "__EVENTTARGET", "lbtnSave", "ddlExpress", "003", "tbDeliveryName", name + "n", "tbDecBaseFee", "13", "tbDecRelFee", "5");
+            Assert.Contains("添加成功", admin.Html);
+            admin.Open("/Handler/getCarriage.ashx?province=Beijing&deliveryid=00003");
+            Assert.Equal("13.00", admin.Html.Trim());
+            admin.Open("/shopAdmin/deliveryList.aspx");
+            del = Regex.Match(admin.Html, "did=00003'>[^<]*</a>\\s*<a[^>]*__doPostBack\\(&#39;([^&]+)&#39;");
+            admin.Submit(null, "__EVENTTARGET", del.Groups[1].Value);
+            Assert.Contains("删除成功", admin.Html);
 
             admin.Open("/shopAdmin/imageSet.aspx");
             admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbWatermarkText", name);

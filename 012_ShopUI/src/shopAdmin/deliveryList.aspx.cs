@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -84,6 +85,7 @@ namespace Shop.UI.shopAdmin
             try
             {
                 deliveryBll.Delete(deliveryID);
+                new DeliveryFeeBLL().Delete("deliveryID=@deliveryID", new SqlParameter("@deliveryID", deliveryID));
                 writeMessage("删除成功");
                 writeLog("删除配送");
             }

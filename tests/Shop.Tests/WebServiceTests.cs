@@ -231,6 +231,11 @@ namespace Shop.Tests
             string[] search = { "UserName", Admin, "PassWord", Pwd, "strKind", "0", "strKey", bill, "starDate", "", "endDate", "",
                 "strOrderBy", "returnDate desc", "iCurPage", "1", "iPageSize", "10" };
             Assert.Contains("<resultCount>1</resultCount>\n<bill>\n<reshippingID>" + bill + "</reshippingID>", Post("returnMgr", "getRetrunList", search));
+            // dated today by the admin's date box (00:00), it is found by today..today
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Db.Exec("update shop_returnBill set returnDate=@p0 where reshippingID=@p1", today, bill);
+            search[9] = search[11] = today;
+            Assert.Contains("<resultCount>1</resultCount>", Post("returnMgr", "getRetrunList", search));
             Assert.Equal("ok", Post("returnMgr", "deleteReturnBill", "UserName", Admin, "PassWord", Pwd, "strReturnBillID", bill));
             Assert.Contains("<resultCount>0</resultCount>", Post("returnMgr", "getRetrunList", search));
         }
@@ -239,13 +244,15 @@ namespace Shop.Tests
         public void RefundIsBookedToTheDepositListedAndDeleted()
         {
             string order = NewOrder("F" + u, "001");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
             Assert.Equal("添加成功", Post("refundMgr", "addRefund", "UserName", Admin, "PassWord", Pwd, "strOrderID", order,
-                "strMemberID", "m" + u, "dtRefundDate", "2026-01-02", "dRefundSum", "5", "strRefundType", "预存款支付", "strAdmin", Admin, "strRemark", "r" + u));
+                "strMemberID", "m" + u, "dtRefundDate", today, "dRefundSum", "5", "strRefundType", "预存款支付", "strAdmin", Admin, "strRemark", "r" + u));
             Assert.Equal("4", Scalar("select payStatus from shop_order where orderID=@p0", order));
             Assert.Equal("5.0000", Scalar("select recharge from shop_account where memberID=@p0 and orderID=@p1", "m" + u, order));
 
             string list = Post("refundMgr", "getRefundList", "UserName", Admin, "PassWord", Pwd, "strKind", "orderID", "strKey", order,
-                "starDate", "", "endDate", "", "strStatus", "", "strOrderBy", "", "iCurPage", "1", "iPageSize", "10");
+                "starDate", today, "endDate", today, "strStatus", "", "strOrderBy", "", "iCurPage", "1", "iPageSize", "10");
+            Assert.Contains("<resultCount>1</resultCount>", list);
             string id = XElement.Parse(list).Element("bill").Element("refundBillID").Value;
             Assert.Contains("<remark>r" + u + "</remark>", Post("refundMgr", "getRefundBill", "UserName", Admin, "PassWord", Pwd, "strRefundBillID", id));
             Assert.Equal("ok", Post("refundMgr", "deleteRefundBill", "UserName", Admin, "PassWord", Pwd, "strRefundBillID", id));

@@ -172,11 +172,11 @@ namespace Shop.UI.server
                         }
                         if (starDate != "")
                         {
-                            strWhere += " and refundDate > '" + (starDate ?? "").Replace("'", "''") + " 00:00:00'";
+                            strWhere += " and refundDate >= '" + (starDate ?? "").Replace("'", "''") + " 00:00:00'";
                         }
                         if (endDate != "")
                         {
-                            strWhere += " and refundDate < '" + (endDate ?? "").Replace("'", "''") + " 23:59:59'";
+                            strWhere += " and refundDate < '" + Convert.ToDateTime(endDate).AddDays(1).ToString("yyyy-MM-dd") + " 00:00:00'";
                         }
                         dt = refundBLL.GetPageDataTable(strWhere, iPageSize, iCurPage, out totalCount, strOrderBy);
 

@@ -269,11 +269,11 @@ namespace Shop.UI.server
                     }
                     if (starDate != "")
                     {
-                        strWhere = strWhere + " and returnDate > '" + EscapeSql(starDate) + " 00:00:00'";
+                        strWhere = strWhere + " and returnDate >= '" + EscapeSql(starDate) + " 00:00:00'";
                     }
                     if (endDate != "")
                     {
-                        strWhere = strWhere + " and returnDate < '" + EscapeSql(endDate) + " 23:59:59'";
+                        strWhere = strWhere + " and returnDate < '" + Convert.ToDateTime(endDate).AddDays(1).ToString("yyyy-MM-dd") + " 00:00:00'";
                     }
 
                     if (!IsOrderByClause(strOrderBy))

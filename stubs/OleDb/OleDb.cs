@@ -156,7 +156,8 @@ namespace AgentWeb
         public void Dispose() { inner.Dispose(); }
         public object this[int i] { get { return inner[i]; } }
         public object this[string name] { get { return inner[name]; } }
-        public int GetInt32(int i) { return inner.GetInt32(i); }
+        // Jet keeps a column's declared type, SQLite the value as given (12.5 in an INT column)
+        public int GetInt32(int i) { return Convert.ToInt32(inner.GetValue(i)); }
         public string GetString(int i) { return inner.GetString(i); }
         public DateTime GetDateTime(int i) { return inner.GetDateTime(i); }
     }

@@ -66,9 +66,12 @@ namespace Shop.Tests
         public void CatalogueListsAProductUnderItsCategory()
         {
             Job("job=save&table=Product&intCategory=22&chrProduct=dotnet-domain&chrPic=d.gif&Price=60&RemotePrice=50&RemoteID=7");
+            // Price is an integer column: a price of 12.5 is kept as 12, and the catalogue still lists
+            Job("job=save&table=Product&intCategory=22&chrProduct=half-domain&chrPic=h.gif&Price=12.5");
 
             string list = Job("job=catalogue&category=" + Uri.EscapeDataString("\u57df\u540d"));
             Assert.Matches("row: .*dotnet-domain.*\u57df\u540d.*\\| 7 \\| 60 \\| 50 \\|", list);
+            Assert.Matches("row: .*half-domain.*\\| 0 \\| 12 \\| 0 \\|", list);
         }
 
         [Fact]

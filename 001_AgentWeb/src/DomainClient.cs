@@ -352,6 +352,8 @@ namespace AgentWeb
 							//建立当前到期日的年／月／日
 							domaininfo.Add("exdate",(tempdate[0] + "-" + tempdate[1] + "-" + tempdate[2]).Trim());
 						}
+						rds.Close();
+						conn.Close();
 
 						domain.renewDomain(domaininfo);
 						com.sytario.NowClient.ReceiveXML rxml=new com.sytario.NowClient.ReceiveXML(domain.getresponseXML());						
@@ -368,6 +370,15 @@ namespace AgentWeb
 
 					catch(Exception ex){
 						throw new Exception(ex.Message);
+					}
+
+					finally{
+						if(rds!=null)
+							rds.Close();
+						if(conn!=null)
+							conn.Close();
+						if(cmd!=null)
+							cmd.Dispose();
 					}
 
 		}//end function renewDomain
@@ -416,6 +427,8 @@ namespace AgentWeb
 							domaininfo.Add("newns1",DNS1 );
 							domaininfo.Add("newns2",DNS2 );
 						}
+						rds.Close();
+						conn.Close();
 
 						domain.modifyDomain(domaininfo);
 						com.sytario.NowClient.ReceiveXML rxml=new com.sytario.NowClient.ReceiveXML(domain.getresponseXML());
@@ -553,6 +566,15 @@ namespace AgentWeb
 			catch(Exception ex){
 				throw new Exception(ex.Message);
 			}
+
+			finally{
+				if(rds!=null)
+					rds.Close();
+				if(conn!=null)
+					conn.Close();
+				if(cmd!=null)
+					cmd.Dispose();
+			}
 		}//end function getRemotContact
 
 		//查看管理人主机资料
@@ -577,6 +599,15 @@ namespace AgentWeb
 
 			catch(Exception ex){
 				throw new Exception(ex.Message);
+			}
+
+			finally{
+				if(rds!=null)
+					rds.Close();
+				if(conn!=null)
+					conn.Close();
+				if(cmd!=null)
+					cmd.Dispose();
 			}
 		}//end function getRemotContact
 
@@ -614,6 +645,15 @@ namespace AgentWeb
 
 			catch(Exception ex){
 				throw new Exception(ex.Message);
+			}
+
+			finally{
+				if(rds!=null)
+					rds.Close();
+				if(conn!=null)
+					conn.Close();
+				if(cmd!=null)
+					cmd.Dispose();
 			}
 		}//end function getRemotDomainInfo
 

@@ -171,7 +171,7 @@ namespace AgentWeb
 				ReceiveXML receiveXML1 = new ReceiveXML((string) (email.getresponseXML()));
 				sendXML = email.getsendXML();
 				isSuccess = receiveXML1.isSuccess();
-                if (isSuccess) RenewEmail(period, ID);
+                if (isSuccess) { rds.Close(); conn.Close(); cmd.Dispose(); RenewEmail(period, ID); }
 				return receiveXML1.getXML(email.getresponseXML());
 			}
 			catch (Exception e)

@@ -80,7 +80,7 @@ namespace AgentWeb
 			try
 			{
 				oleDbConnection1.Open();
-				DReader = dbcmd.ExecuteReader();
+				DReader = dbcmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
 			}
 			catch(Exception e)
 			{

@@ -131,6 +131,11 @@ namespace AgentWeb
             return new OleDbDataReader(Inner.ExecuteReader());
         }
 
+        public OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        {
+            return new OleDbDataReader(Inner.ExecuteReader(behavior));
+        }
+
         public int ExecuteNonQuery()
         {
             return Inner.ExecuteNonQuery();

@@ -70,7 +70,7 @@ namespace AgentWeb
             try
             {
                 queryConn.Open();
-                rds = queryCmd.ExecuteReader();
+                rds = queryCmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch (Exception e)
             {
@@ -94,7 +94,7 @@ namespace AgentWeb
                 queryStr = "select * from product where intCategory=20";
                 OleDbCommand queryCmd = new OleDbCommand(queryStr, queryConn);
                 queryConn.Open();
-                rds = queryCmd.ExecuteReader();
+                rds = queryCmd.ExecuteReader(CommandBehavior.CloseConnection);
                 return rds;
             }
             catch (Exception e)

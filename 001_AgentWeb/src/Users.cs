@@ -68,6 +68,11 @@ namespace AgentWeb
 			{
 				throw new Exception(e.Message);
 			}
+			finally
+			{
+				myComm.Dispose();
+				myCon.Dispose();
+			}
 		}
 
 		public bool UserCheck(string UserName,string UserPwd)
@@ -148,7 +153,7 @@ namespace AgentWeb
 			try
 			{
 				myCon.Open();
-				DReader=myCommand.ExecuteReader();
+				DReader=myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 			}
 			catch(Exception e)
 			{
@@ -225,7 +230,7 @@ namespace AgentWeb
 			try
 			{
 				myCon.Open();
-				DReader=myCommand.ExecuteReader();
+				DReader=myCommand.ExecuteReader(CommandBehavior.CloseConnection);
 			}
 			catch(Exception e)
 			{

@@ -43,7 +43,7 @@ namespace AgentWeb
 		public void setKeys(string key,string Kvalue)	
 		{	
 			if(key!=null && Kvalue!=null){
-				SaveMap.Add(key,Kvalue);
+				SaveMap[key]=Kvalue;
 				isChange=true;
 			}
 							
@@ -111,7 +111,7 @@ namespace AgentWeb
 				while(rds.Read())	//读取数据库表的内容
 				{	
 					for(i=0;i<alTable.Count;i++)	
-						setKeys((string)alTable[i],rds[i].ToString());	//将数据库表的值放入哈希数组SaveMap
+						setKeys((string)alTable[i],rds[(string)alTable[i]].ToString());	//将数据库表的值放入哈希数组SaveMap
 				}
 			}//end try
 
@@ -241,7 +241,7 @@ namespace AgentWeb
 			sb.Append("Update ");
 			sb.Append(TableName);
 			sb.Append(" set ");
-			this.unsetKeys(alTable[0].ToString());	//关键字作为where条件语句所以不需要更新
+			this.unsetKeys(keyword);	//关键字作为where条件语句所以不需要更新
 			
 			IDictionaryEnumerator sentry=SaveMap.GetEnumerator();			
 			while(sentry.MoveNext())

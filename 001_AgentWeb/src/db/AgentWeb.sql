@@ -1,6 +1,6 @@
 -- The AgentWeb database for the OleDb stand-in (stubs/OleDb): it runs this file once, as one
--- batch, when db/AgentWeb.db does not exist. The key of each table comes first (dbGlobal takes the
--- first column as the key); the columns follow in the order the code reads them. Dates are ISO
+-- batch, when db/AgentWeb.db does not exist. The key of each table comes first; the columns
+-- follow in the order the code reads them. Dates are ISO
 -- text (yyyy-MM-dd HH:mm:ss): Renew cuts the first ten characters and splits them on '-'.
 CREATE TABLE IF NOT EXISTS Manager (
     adminID INTEGER PRIMARY KEY AUTOINCREMENT,

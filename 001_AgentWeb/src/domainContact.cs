@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using System.Data;
 using System.Data.OleDb;
 using System.Web.UI.WebControls;
 using System.Collections;
@@ -155,9 +156,9 @@ namespace AgentWeb
 			try
 			{
                 conn.Open();
-				rds = cmd.ExecuteReader();
-				// The reader is returned open. No CommandBehavior is passed, so closing the reader
-				// leaves conn open, and the caller owns both.
+				rds = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+				// The reader is returned open. CloseConnection is passed, so closing the reader
+				// also closes conn, and the caller owns the reader.
 				return rds;
 			}
 			catch (Exception e)

@@ -176,7 +176,7 @@ namespace AgentWeb
 			try
 			{
 				myCon.Open();
-				MyDataRead=MyComm.ExecuteReader();
+				MyDataRead=MyComm.ExecuteReader(CommandBehavior.CloseConnection);
 				return MyDataRead;
 			}
 			catch(Exception e)
@@ -244,7 +244,7 @@ namespace AgentWeb
 			try
 			{
 				myCon.Open();
-				MyDataRead=MyComm.ExecuteReader();
+				MyDataRead=MyComm.ExecuteReader(CommandBehavior.CloseConnection);
 				return MyDataRead;
 			}
 			catch(Exception e)

@@ -135,7 +135,7 @@ namespace AgentWeb
 			try
 			{
 				myCon.Open();
-				MyDataRead=MyComm.ExecuteReader();
+				MyDataRead=MyComm.ExecuteReader(CommandBehavior.CloseConnection);
 				return MyDataRead;
 			}
 			catch(Exception e)
@@ -203,7 +203,7 @@ namespace AgentWeb
 			try
 			{
 				myCon.Open();
-				MyDataRead=MyComm.ExecuteReader();
+				MyDataRead=MyComm.ExecuteReader(CommandBehavior.CloseConnection);
 				return MyDataRead;
 			}
 			catch(Exception e)

@@ -17,13 +17,11 @@ namespace com.ralvatec.bank
             string strReturn = "";
             foreach (string child in strUrl.Split(strSplitChar))
             {
-                // The match is a substring test, so a name contained in another parameter's name
-                // or value can match first.
-                if (child.IndexOf(strParaName) >= 0)
+                // The parameter name must match exactly; a leading '?' is ignored.
+                if (child.Split('=')[0].TrimStart('?') == strParaName)
                 {
-                    // Only the text after the first '=' is used; any further '=' in the value cuts
-                    // it short, since the split drops the rest.
-                    string[] pair = child.Split('=');
+                    // Everything after the first '=' is the value, including any further '='.
+                    string[] pair = child.Split(new char[] { '=' }, 2);
                     if (pair.Length > 1)
                     {
                         // Values are decoded as GB2312, not UTF-8.

@@ -18,6 +18,8 @@ namespace Shop.Tests
             Assert.Equal("7", FormatQueryString.GetQueryString("id", query));
             Assert.Equal("", FormatQueryString.GetQueryString("page", query));
             Assert.Equal("2", FormatQueryString.GetQueryString("b", "a=1;b=2", ';'));
+            Assert.Equal("7", FormatQueryString.GetQueryString("id", "pid=3&id=7"));
+            Assert.Equal("YWI=", FormatQueryString.GetQueryString("sign", "sign=YWI=&id=7"));
         }
     }
 }

@@ -73,11 +73,11 @@ namespace faucet
 
                 // A non-empty moduleContent is treated as a SQL condition, and on-sale,
                 // non-template and non-trashed filters are appended to it. The appended text
-                // starts with "and" without a leading space, so the stored condition must end in a
-                // space or closing parenthesis.
+                // starts with " and " including a leading space, so it is separated from the
+                // stored condition.
                 if (moduleContent!="")
                 {
-                    moduleContent = moduleContent + "and (isOnsale=1) and (isTemplate=0) and ( isTrash=0)";
+                    moduleContent = moduleContent + " and (isOnsale=1) and (isTemplate=0) and ( isTrash=0)";
                 }
                 // Defaults: 5 columns, which selects CSS class list_5, and 10 products. They apply
                 // only when the column is empty, not when it holds 0.

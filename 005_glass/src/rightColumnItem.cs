@@ -69,10 +69,9 @@ namespace glass
 
                 if (strContent != "")
                 {
-                    // No leading space is added, so moduleContent must end with whitespace or a
-                    // closing bracket. Otherwise the joined clause reads like "...5and
-                    // (isOnsale=1)".
-                    strContent = strContent + "and (isOnsale=1) and (isTemplate=0) and ( isTrash=0)";
+                    // A leading space is added, so moduleContent may end with any token and the
+                    // joined clause reads like "...5 and (isOnsale=1)".
+                    strContent = strContent + " and (isOnsale=1) and (isTemplate=0) and ( isTrash=0)";
                 }
 
                 // Empty column and count settings fall back to 5 columns and 10 items. These

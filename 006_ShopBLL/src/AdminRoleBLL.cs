@@ -283,8 +283,8 @@ namespace Shop.BLL
 		}
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-			// The returned table is the one created here and filled by the data layer.
-			DataTable dt = new DataTable();
+			// The returned table is the caller's table (or a new one if none is given), filled by the data layer.
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
 			return dt;
 		}

@@ -406,8 +406,8 @@ namespace Shop.BLL
         /// </summary>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-		    DataTable dt = new DataTable();
-			// The returned table is always the freshly created dt.
+		    DataTable dt = p_dt ?? new DataTable();
+			// The returned table is the caller's p_dt, or a new table when none is given.
 			this.dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
 			return dt;
 		}

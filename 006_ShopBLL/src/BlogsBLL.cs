@@ -521,7 +521,7 @@ namespace Shop.BLL
 		///<param name="paras">SqlParameters集合</param>		
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-            DataTable dt=new DataTable();
+            DataTable dt=p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy,paras);
             return dt;
 		}

@@ -261,12 +261,12 @@ namespace Shop.BLL
             return p_dt;
         }
         /// <summary>
-        /// The table filled and returned is the new one made here, so the caller's p_dt is left as
-        /// passed.
+        /// The table filled and returned is the caller's p_dt, so the caller sees the rows in the
+        /// table it passed.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlClient.SqlParameter[] paras)
         {
-            DataTable p_dt2 = new DataTable();
+            DataTable p_dt2 = p_dt ?? new DataTable();
             this.dal.GetDataTable(p_dt2, p_strWhere, p_strOrderBy, paras);
             return p_dt2;
         }

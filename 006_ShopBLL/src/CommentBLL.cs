@@ -307,9 +307,9 @@ namespace Shop.BLL
         }
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
-            // The data layer fills the local table created just above, and that table is what the
-            // method returns.
+            DataTable dt = p_dt ?? new DataTable();
+            // The data layer fills the caller's table (or a new one when none is passed), and that
+            // table is what the method returns.
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
 
             return dt;

@@ -543,9 +543,9 @@ namespace Shop.BLL
         /// <returns>返回数据表</returns>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The table the data-access layer fills is the one created here, and it is the one
-            // returned.
-            DataTable dt = new DataTable();
+            // The table the data-access layer fills is the caller's p_dt (or a new one when none
+            // is passed), and it is the one returned.
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

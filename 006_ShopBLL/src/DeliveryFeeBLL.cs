@@ -281,8 +281,8 @@ namespace Shop.BLL
 
 		#region GetDataTable
 		/// <summary>
-		/// Each overload fills and returns a freshly created DataTable. Callers never share one
-		/// between calls.
+		/// Each overload without a DataTable parameter fills and returns a freshly created DataTable.
+		/// Callers never share one between calls.
 		/// </summary>
 		public DataTable GetDataTable(string p_strWhere)
 		{
@@ -306,12 +306,12 @@ namespace Shop.BLL
 		}
 
 		/// <summary>
-		/// The table filled and returned is the one created inside this method.
+		/// The table filled and returned is the caller's p_dt, or a new one when p_dt is null.
 		/// </summary>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy,
 						params SqlParameter[] paras)
 		{
-			DataTable dt = new DataTable();
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
 			return dt;
 		}

@@ -286,9 +286,9 @@ namespace Shop.BLL
 
 		public System.Data.DataTable GetDataTable(System.Data.DataTable p_dt, string p_strWhere, string p_strOrderBy, params System.Data.SqlClient.SqlParameter[] paras)
 		{
-			// A new table is created here and handed to the data layer to fill. That new table is
-			// what gets returned.
-			System.Data.DataTable result = new System.Data.DataTable();
+			// The caller's table is handed to the data layer to fill. That table is what gets
+			// returned.
+			System.Data.DataTable result = p_dt ?? new System.Data.DataTable();
 			this.dal.GetDataTable( result, p_strWhere, p_strOrderBy, paras );
 			return result;
 		}

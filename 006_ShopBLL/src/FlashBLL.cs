@@ -286,8 +286,8 @@ namespace Shop.BLL
 		}
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-			// The table returned is the one created here and filled by the data layer.
-			DataTable dt = new DataTable();
+			// The table returned is the caller's table (or a new one if none is given), filled by the data layer.
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
 			return dt;
 		}

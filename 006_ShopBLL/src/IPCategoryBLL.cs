@@ -539,8 +539,8 @@ namespace Shop.BLL
 		/// <returns>dt</returns> 
 		public DataTable GetDataTable( DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras )
 		{
-		    // The table filled and returned is a new one made here, not the p_dt argument.
-		    DataTable dt = new DataTable();
+		    // The table filled and returned is the p_dt argument, or a new one when none is passed.
+		    DataTable dt = p_dt ?? new DataTable();
 		    
 		    dal.GetDataTable( dt, p_strWhere, p_strOrderBy, paras );
 		    

@@ -502,8 +502,8 @@ namespace Shop.BLL
         /// <returns>数据表</returns>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The table made here is the one filled and returned.
-            DataTable q_dt = new DataTable();
+            // The caller's table, or a new one if none is given, is filled and returned.
+            DataTable q_dt = p_dt ?? new DataTable();
             dal.GetDataTable(q_dt, p_strWhere, p_strOrderBy, paras);
             return q_dt;
         }

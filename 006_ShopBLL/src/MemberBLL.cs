@@ -262,12 +262,12 @@ namespace Shop.BLL
             return p_dt;
         }
         /// <summary>
-        /// The table filled and returned is the one made here, so the caller's p_dt comes back as
-        /// it was passed.
+        /// The table filled and returned is the caller's p_dt, or a new one made here when none is
+        /// passed.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlClient.SqlParameter[] paras)
         {
-            DataTable p_dt2 = new DataTable();
+            DataTable p_dt2 = p_dt ?? new DataTable();
             this.dal.GetDataTable(p_dt2, p_strWhere, p_strOrderBy, paras);
             return p_dt2;
         }

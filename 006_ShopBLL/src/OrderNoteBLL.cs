@@ -338,8 +338,8 @@ namespace Shop.BLL
 			dal.Find(trans, entityList, p_strWhere, orderBy, paras);
 		}
         /// <summary>
-        /// Every GetDataTable overload creates a new DataTable, has dal fill it and returns it.
-        /// Callers never share a table between calls.
+        /// Every GetDataTable overload has dal fill a DataTable and returns it. Only the overload
+        /// taking p_dt uses the caller's table; the others create a new table on each call.
         /// </summary>
         public DataTable GetDataTable(string p_strWhere)
         {
@@ -363,11 +363,11 @@ namespace Shop.BLL
         }
 
         /// <summary>
-        /// The table that is filled and returned is the one created here.
+        /// The table that is filled and returned is the one supplied by the caller.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable retDt = new DataTable();
+            DataTable retDt = p_dt ?? new DataTable();
             dal.GetDataTable(retDt, p_strWhere, p_strOrderBy, paras);
             return retDt;
         }

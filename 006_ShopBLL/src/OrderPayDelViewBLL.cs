@@ -228,8 +228,8 @@ namespace Shop.BLL
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The p_dt argument is ignored; results come only in the returned new table.
-            DataTable result = new DataTable();
+            // Results are filled into p_dt, or into a new table when p_dt is null, and returned.
+            DataTable result = p_dt ?? new DataTable();
             dal.GetDataTable(result, p_strWhere, p_strOrderBy, paras);
             return result;
         }

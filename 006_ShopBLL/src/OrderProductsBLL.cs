@@ -518,9 +518,9 @@ namespace Shop.BLL
         /// <returns>数据表</returns>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The result is read into a table made here, and that table is what the method
-            // returns.
-            DataTable q_dt = new DataTable();
+            // The result is read into the caller's table, or a table made here when none is
+            // given, and that table is what the method returns.
+            DataTable q_dt = p_dt ?? new DataTable();
             dal.GetDataTable(q_dt, p_strWhere, p_strOrderBy, paras);
             return q_dt;
         }

@@ -413,7 +413,7 @@ namespace Shop.BLL
 		
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params System.Data.SqlClient.SqlParameter[] paras)
         {
-            DataTable dtResult = new DataTable();
+            DataTable dtResult = p_dt ?? new DataTable();
             this.dal.GetDataTable(dtResult, p_strWhere, p_strOrderBy, paras);
             return dtResult;
 		}

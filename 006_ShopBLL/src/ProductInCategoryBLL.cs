@@ -303,11 +303,11 @@ namespace Shop.BLL
         }
 
         /// <summary>
-        /// The table returned is the one created here, which is the one the DAL filled.
+        /// The table returned is the one passed in (or a new one when none is given), which is the one the DAL filled.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

@@ -320,8 +320,8 @@ namespace Shop.BLL
         }
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere,string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The returned table is newly made here. p_dt is not passed on.
-            DataTable dt = new DataTable();
+            // The rows go into p_dt, which is also returned; a new table is made only when p_dt is null.
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere,p_strOrderBy, paras);
             return dt;
         }

@@ -555,8 +555,8 @@ namespace Shop.BLL
         /// <returns>DataTable</returns>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
-            // The locally created table is the one filled and returned.
+            DataTable dt = p_dt ?? new DataTable();
+            // The caller's table is the one filled and returned.
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

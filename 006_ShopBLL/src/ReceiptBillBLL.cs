@@ -572,8 +572,8 @@ namespace Shop.BLL
         /// <returns>DataTable</returns>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The table filled and returned is the freshly created one.
-            DataTable dt = new DataTable();
+            // The table filled and returned is the one passed in, or a new one when none is given.
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

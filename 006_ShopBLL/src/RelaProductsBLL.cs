@@ -345,8 +345,8 @@ namespace Shop.BLL
         }
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere,string p_strOrderBy, params SqlParameter[] paras)
         {
-            // A new table is built and returned. p_dt is not passed on.
-            DataTable dt = new DataTable();
+            // The caller's table is filled and returned; a new one is built only when p_dt is null.
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere,p_strOrderBy, paras);
             return dt;
         }

@@ -279,11 +279,11 @@ namespace Shop.BLL
         }
         
         /// <summary>
-        /// Returns the table created here after the data layer fills it.
+        /// Returns the caller's table, or one created here when none is given, after the data layer fills it.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

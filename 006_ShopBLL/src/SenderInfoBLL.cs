@@ -363,7 +363,7 @@ namespace Shop.BLL
         /// </summary>
         public DataTable GetDataTable( DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            p_dt = new DataTable();
+            if (p_dt == null) p_dt = new DataTable();
             dal.GetDataTable(p_dt, p_strWhere, p_strOrderBy, paras);
             return p_dt;
         }

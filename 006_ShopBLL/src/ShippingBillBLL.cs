@@ -411,8 +411,8 @@ namespace Shop.BLL
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt,String p_strWhere, String p_strOrderBy, params SqlParameter[] paras)
         {
-            // The table that is returned is the one created on this line.
-            DataTable dt = new DataTable();
+            // The table that is returned is the caller's table, or a new one when none is given.
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

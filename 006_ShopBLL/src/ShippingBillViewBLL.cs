@@ -253,9 +253,9 @@ namespace Shop.BLL
         /// <returns></returns>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The data layer fills the local table created here, and that table is the one
-            // returned.
-            DataTable p_Dt = new DataTable();
+            // The data layer fills the caller's table (or a new one when none is passed), and
+            // that table is the one returned.
+            DataTable p_Dt = p_dt ?? new DataTable();
             dal.GetDataTable(p_Dt, p_strWhere, p_strOrderBy, paras);
             return p_Dt;
         }

@@ -482,8 +482,8 @@ namespace  Shop.BLL
 		/// <param name="paras">SqlParameter参数值</param>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-			// The result is a table built inside this method and filled by the data layer.
-			DataTable dt = new DataTable();
+			// The result is the caller's table (or a new one when none is given), filled by the data layer.
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras );
 			return dt;
 		}

@@ -471,7 +471,7 @@ namespace Shop.BLL
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dtResult = new DataTable();
+            DataTable dtResult = p_dt ?? new DataTable();
             dal.GetDataTable(dtResult, p_strWhere, p_strOrderBy, paras);
             return dtResult;
         }

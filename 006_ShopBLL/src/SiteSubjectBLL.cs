@@ -372,7 +372,7 @@ namespace Shop.BLL
         /// </summary>
         public DataTable GetDataTable( DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            p_dt = new DataTable();
+            p_dt = p_dt ?? new DataTable();
             dal.GetDataTable(p_dt, p_strWhere, p_strOrderBy, paras);
             return p_dt;
         }

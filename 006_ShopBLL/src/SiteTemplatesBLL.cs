@@ -500,9 +500,9 @@ namespace Shop.BLL
         /// <returns></returns>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The table handed to the data layer is the new local one created here, and that local
-            // table is what gets returned.
-            DataTable p_Dt = new DataTable();
+            // The caller's table is handed to the data layer and returned; a new table is used
+            // only when none is passed.
+            DataTable p_Dt = p_dt ?? new DataTable();
             dal.GetDataTable(p_Dt, p_strWhere, p_strOrderBy, paras);
             return p_Dt;
         }

@@ -796,7 +796,7 @@ namespace Shop.DAL
         }
         finally
         {
-            rd.Close();
+            if (rd != null) rd.Close();
         }
     }
     /// <summary>
@@ -843,7 +843,7 @@ namespace Shop.DAL
         }
         finally
         {
-            rd.Close();
+            if (rd != null) rd.Close();
         }
     }
     /// <summary>
@@ -886,7 +886,7 @@ namespace Shop.DAL
         }
         finally
         {
-            rd.Close();
+            if (rd != null) rd.Close();
         }
     }
     /// <summary>
@@ -933,7 +933,7 @@ namespace Shop.DAL
         }
         finally
         {
-            rd.Close();
+            if (rd != null) rd.Close();
         }
     }
     /// <summary>

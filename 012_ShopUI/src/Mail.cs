@@ -108,7 +108,7 @@ namespace Shop.UI
             mailMessage.IsBodyHtml = true;
             mailMessage.Priority = (MailPriority)iPriority;
             SmtpClient client = new SmtpClient();
-            client.Credentials = new NetworkCredential(SendMail, Pwd);
+            client.Credentials = new NetworkCredential(UserID, Pwd);
             client.Port = Port;
             client.Host = ServerMail;
             try
@@ -160,7 +160,7 @@ namespace Shop.UI
             mailMessage.IsBodyHtml = true;
             mailMessage.Priority = (MailPriority)iPriority;
             SmtpClient client = new SmtpClient();
-            client.Credentials = new NetworkCredential(SendMail, Pwd);
+            client.Credentials = new NetworkCredential(UserID, Pwd);
             client.Port = Port;
             client.Host = ServerMail;
             object userState = mailMessage;

@@ -154,7 +154,7 @@ namespace Shop.Tests
             smtp.Start();
             try
             {
-                Db.Exec("update shop_smtpSet set smptServer='127.0.0.1', smptPort=@p0", ((IPEndPoint)smtp.LocalEndpoint).Port.ToString());
+                Db.Exec("update shop_smtpSet set smptServer='127.0.0.1', smptPort=@p0, smptUser='mailer', smptPwd='pw'", ((IPEndPoint)smtp.LocalEndpoint).Port.ToString());
                 // the site restarts and reads its settings again
                 File.SetLastWriteTimeUtc(Path.Combine(site.SiteDir, "web.config"), DateTime.UtcNow);
                 Task<string> mail = Task.Run(() => ReceiveMail(smtp));
@@ -165,6 +165,7 @@ namespace Shop.Tests
                 Assert.Contains("Your password has sent to your email", b.Html);
                 Assert.True(mail.Wait(60000));
                 Assert.Contains("RCPT TO:<" + email + ">", mail.Result);
+                Assert.Contains("AUTH PLAIN " + Convert.ToBase64String(Encoding.UTF8.GetBytes("\0mailer\0pw")), mail.Result);
                 string body = Regex.Match(mail.Result, "base64\\s+([^.]*)").Groups[1].Value.Replace("\r", "").Replace("\n", "");
                 Assert.Contains("the password is   " + Db.Scalar("select memberPwd from shop_member where memberID=@p0", memberID),
                     Encoding.UTF8.GetString(Convert.FromBase64String(body)));
@@ -172,7 +173,7 @@ namespace Shop.Tests
             finally
             {
                 smtp.Stop();
-                Db.Exec("update shop_smtpSet set smptServer='localhost', smptPort='25'");
+                Db.Exec("update shop_smtpSet set smptServer='localhost', smptPort='25', smptUser='', smptPwd=''");
             }
         }
 
@@ -197,7 +198,7 @@ namespace Shop.Tests
                         return session.ToString();
                     }
                     data = line == "DATA";
-                    w.WriteLine(data ? "354 go on" : "250 ok");
+                    w.WriteLine(data ? "354 go on" : line.StartsWith("EHLO") ? "250-test\r\n250 AUTH PLAIN" : line.StartsWith("AUTH") ? "235 ok" : "250 ok");
                 }
                 return session.ToString();
             }

@@ -520,6 +520,7 @@ namespace Shop.UI
             ddlOrder.Items.Add(new ListItem("Date-Added Old to New", "3"));
             ddlOrder.Items.Add(new ListItem("Date-Added New to Old", "4"));
             ddlOrder.SelectedValue = strOrder;
+            this.ViewState["orderType"] = ddlOrder.SelectedValue.Trim();
         }
         /// <summary>
         /// 选择了排序方式

@@ -122,6 +122,9 @@ namespace Shop.Tests
             Assert.True(b.Html.IndexOf("Classic T-Shirt") < b.Html.IndexOf("Windbreaker Jacket"));
             b.Submit(null, "__EVENTTARGET", P + "ddlOrder", P + "ddlOrder", "1");
             Assert.True(b.Html.IndexOf("Windbreaker Jacket") < b.Html.IndexOf("Classic T-Shirt"));
+            // and by the order in the address
+            b.Open("/gallery.aspx?c=1-001&order=2");
+            Assert.True(b.Html.IndexOf("Classic T-Shirt") < b.Html.IndexOf("Windbreaker Jacket"));
 
             // paging: 20 to a page, the pager's link to page 2
             string cate = "9" + Guid.NewGuid().ToString("N").Substring(0, 8);

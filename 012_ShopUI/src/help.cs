@@ -39,6 +39,10 @@ namespace Shop.UI
         protected void submit_Click(object sender, EventArgs e)
         {
 
+            if (!checkData())
+            {
+                return;
+            }
             Shop.BLL.GuestBookBLL bll = new Shop.BLL.GuestBookBLL();
             string strMemberID = string.Empty;
             string strContact = string.Empty;

@@ -195,7 +195,14 @@ namespace Shop.UI.install
                 cmd.Parameters.AddWithValue("@userName", UserName);
                 try
                 {
-                    cmd.ExecuteNonQuery();
+                    try
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                    catch (SqlException)
+                    {
+                        //登录名不存在时删除失败，直接新建
+                    }
                     strSql = "sp_addlogin @userName, @passWord, @dbName";
                     cmd = new SqlCommand(strSql, conn);
                     cmd.Parameters.AddWithValue("@userName", UserName);

@@ -193,6 +193,8 @@ namespace Shop.UI.install
                         }
                         catch
                         {
+                            sr.Close();
+                            throw;
 
                         }                      
                     }
@@ -271,7 +273,7 @@ namespace Shop.UI.install
         {
             try
             {
-                System.IO.StreamReader sr = new System.IO.StreamReader(Server.MapPath("~/install/sql/mssql/view.txt"), System.Text.Encoding.UTF8);
+                System.IO.StreamReader sr = new System.IO.StreamReader(Server.MapPath("~/install/sql/mysql/view.txt"), System.Text.Encoding.UTF8);
                 string strSql = "";
                 strSql = sr.ReadToEnd();
                 sr.Close();
@@ -339,6 +341,8 @@ namespace Shop.UI.install
                         }
                         catch
                         {
+                            sr.Close();
+                            throw;
 
                         }
                     }

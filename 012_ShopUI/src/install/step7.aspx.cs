@@ -27,6 +27,7 @@ namespace Shop.UI.install
                     if (Request.UrlReferrer == null)
                     {
                         Response.Redirect("index.aspx", false);
+                        return;
                     }
                     else
                     {
@@ -34,6 +35,7 @@ namespace Shop.UI.install
                         if (!strCheckPage.Contains("install/step6.aspx") && !strCheckPage.Contains("install/step7.aspx"))
                         {
                             Response.Redirect("index.aspx", false);
+                            return;
                         }
                     }
                 }
@@ -57,6 +59,10 @@ namespace Shop.UI.install
             else
             {
                 strCon = Server.UrlDecode(Request.QueryString["con"]);
+                if (string.IsNullOrEmpty(strCon))
+                {
+                    return;
+                }
                 SetServerName();
             }
         }

@@ -115,6 +115,7 @@ namespace Shop.UI
             catch
             {
                 tran.Rollback();
+                throw;
             }
         }
 

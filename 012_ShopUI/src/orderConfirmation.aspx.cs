@@ -280,7 +280,7 @@ namespace Shop.UI
                 }
             }
 
-            if (dWeight - bWeight > 0)
+            if (dWeight - bWeight > 0 && dWeight2 > 0)
             {
                 dcCarriage = dcFirstFee + (decimal)Math.Ceiling((dWeight - bWeight) / dWeight2) * dcFee;
             }
@@ -427,7 +427,7 @@ namespace Shop.UI
 
             double dWeight = getWeight();
 
-            dcCarriageSum = getCarriage(addressBookObj.Country,dWeight);             //运费
+            dcCarriageSum = getCarriage(commonFunction.getCountry(addressBookObj.Country),dWeight);             //运费
             dcProductsSum = getTotal();             //产品总计
             dcAdjustSum = 0;
             dcTaxSum = 0;

@@ -131,6 +131,7 @@ namespace Shop.Tests
                 Assert.Equal(1, Db.Count("shop_orderLog where orderID=@p0 and logContent like N'收款%'", orderID));
                 Assert.NotEqual(0, Db.Scalar("select payStatus from shop_order where orderID=@p0", orderID));
                 Assert.Equal(true, Db.Scalar("select isSuccess from shop_payNotify where transID=@p0", trans));
+                if (mode == "bill99SZX") Assert.Equal(100m, Convert.ToDecimal(Db.Scalar("select receiptAmount from shop_receiptBill where orderID=@p0", orderID)));
                 if (mode == "tenpayAS")
                 {
                     // the payer's return page only tells the outcome
@@ -224,6 +225,7 @@ namespace Shop.Tests
                     foreach (string n in names) c[n] = f.ContainsKey(n) ? f[n] : "";
                     c["bankId"] = "ICBC"; c["dealId"] = "D" + trans; c["dealTime"] = c["billOrderTime"] = f["orderTime"];
                     c["payAmount"] = f["orderAmount"]; c["fee"] = "0"; c["payResult"] = "10"; c["cardNumber"] = "123"; c["cardPwd"] = "456";
+                    if (mode == "bill99SZX") c["payAmount"] = "10000"; // a 100 yuan card pays part of the order
                     c["signMsg"] = Md5(Joined(c, names, key), "utf-8").ToUpper();
                     return c;
                 case "IPSPay":

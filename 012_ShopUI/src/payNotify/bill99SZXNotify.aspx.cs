@@ -34,7 +34,7 @@ namespace Shop.UI.payNotify
             string cardNumber = Request["cardNumber"].ToString().Trim();
             string cardPwd = Request["cardPwd"].ToString().Trim();
             string orderAmount = Request["orderAmount"].ToString().Trim();
-            dePrice = orderAmount.ToDecimal();
+            dePrice = Request["payAmount"].ToString().Trim().ToDecimal();
             string dealId = Request["dealId"].ToString().Trim(); //快钱交易号
             string orderTime = Request["orderTime"].ToString().Trim();
             string ext1 = Request["ext1"].ToString().Trim();
@@ -203,8 +203,9 @@ namespace Shop.UI.payNotify
                     orderLogBLL.Insert(tranManager,orderLog);
                     commonFunction.setPayStatus(tranManager, payNotifyObj.OrderID, iNewStatus);
 
-                    sqlStr = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "'";
-                    receiptBLL.ExecuteNonQuery(tranManager,sqlStr); //更新
+                    sqlStr = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "' and isSuccess=0";
+                    if (receiptBLL.ExecuteNonQuery(tranManager,sqlStr) < 1) //更新
+                        throw new InvalidOperationException();
 
                     bool IsOrder = true; //真则订单，否则充值
 
@@ -220,11 +221,12 @@ namespace Shop.UI.payNotify
                     dePrice = dePrice / (decimal)(1 + (payObj.PayFee / 100));
                     dePrice = dePrice / 100;
                     //且状态不能再改变
-                    sqlStr = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "'";
+                    sqlStr = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "' and isSuccess=0";
 
                     //更新业务
                     commonFunction.updateBalance(tranManager, payNotifyObj.MemberID, dePrice, payNotifyObj.OrderID, "快钱充值");
-                    receiptBLL.ExecuteNonQuery(tranManager,sqlStr);
+                    if (receiptBLL.ExecuteNonQuery(tranManager,sqlStr) < 1)
+                        throw new InvalidOperationException();
 
 
                     string strOrderID = Server.UrlEncode(payNotifyObj.OrderID);

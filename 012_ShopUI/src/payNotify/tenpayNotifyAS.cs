@@ -112,6 +112,10 @@ namespace Shop.UI.payNotify
                                     decTmep = decTmep / 100;
                                     commonFunction.updateBalance(transManager, payNotifyObj.MemberID, -decTmep, payNotifyObj.OrderID, "财付通退款");
                                 }
+                                else
+                                {
+                                    decTmep = decTmep / 100;
+                                }
 
 
                                 //正的表示收款，负的表示退款

@@ -106,8 +106,8 @@ namespace Shop.UI.payNotify
                             orderLogBLL.Insert(tranManager,orderLog);
                             commonFunction.setPayStatus(tranManager, payNotifyObj.OrderID, 2);
 
-                            strSql = "update shop_payNotify set isSuccess=1 where transID='" + safeTransID + "'";
-                            payNotifyBLL.ExecuteNonQuery(tranManager,strSql); //更新
+                            strSql = "update shop_payNotify set isSuccess=1 where transID='" + safeTransID + "' and isSuccess=0";
+                            if (payNotifyBLL.ExecuteNonQuery(tranManager,strSql) < 1) { tranManager.Rollback(); return; } //更新
 
                             bool IsOrder = true; //真则订单，否则充值
 
@@ -121,9 +121,9 @@ namespace Shop.UI.payNotify
                             //退担保手续费
                             dPay_result = total_fee.ToDecimal() / (decimal)(1 + (payObj.PayFee / 100));
                             dPay_result = dPay_result / 100;
-                            strSql = "update shop_payNotify set isSuccess=1 where transID='" + safeTransID + "'";
+                            strSql = "update shop_payNotify set isSuccess=1 where transID='" + safeTransID + "' and isSuccess=0";
                             commonFunction.updateBalance(tranManager, payNotifyObj.MemberID, dPay_result, payNotifyObj.OrderID, "财付通充值");
-                            payNotifyBLL.ExecuteNonQuery(tranManager,strSql);
+                            if (payNotifyBLL.ExecuteNonQuery(tranManager,strSql) < 1) { tranManager.Rollback(); return; }
 
                             string strOrderID = Server.UrlEncode(payNotifyObj.OrderID);
                             int iStatus = 0;

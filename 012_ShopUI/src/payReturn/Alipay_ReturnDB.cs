@@ -46,7 +46,7 @@ namespace Shop.UI.payReturn
             StringBuilder sbResult = new StringBuilder();
             for (int i = 0; i < sortedItem.Length; i++)
             {
-                if (Request.Form[sortedItem[i]] != "" && sortedItem[i] != "sign" && sortedItem[i] != "sign_type")
+                if (Request.QueryString[sortedItem[i]] != "" && sortedItem[i] != "sign" && sortedItem[i] != "sign_type")
                 {
                     if (i == sortedItem.Length - 1)
                     {

@@ -48,7 +48,7 @@ namespace Shop.UI.payReturn
 			StringBuilder prestr = new StringBuilder();
 			for(i = 0; i < sortedSignKeyArray.Length; i++)
 			{
-				if(Request.Form[sortedSignKeyArray[i]] != "" && sortedSignKeyArray[i] != "sign" && sortedSignKeyArray[i] != "sign_type")
+				if(Request.QueryString[sortedSignKeyArray[i]] != "" && sortedSignKeyArray[i] != "sign" && sortedSignKeyArray[i] != "sign_type")
 				{
 					if(i == sortedSignKeyArray.Length-1)
 					{

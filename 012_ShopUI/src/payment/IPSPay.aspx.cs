@@ -21,6 +21,7 @@ namespace Shop.UI.payment
         private string strOrderID = string.Empty;
         private string strMemberID = string.Empty;
         private bool isOrder = true;
+        private bool loadFailed = false;
         private Shop.BLL.PaymentBLL payBLL = new Shop.BLL.PaymentBLL();
         private Shop.Model.Payment payObj = new Shop.Model.Payment();
         private Shop.BLL.OrderPayDelViewBLL orderBLL = new Shop.BLL.OrderPayDelViewBLL();
@@ -45,6 +46,7 @@ namespace Shop.UI.payment
             }
             catch (Exception)
             {
+                loadFailed = true;
                 Response.Write("sorry ,system error,please try again later.");
             }
         }
@@ -52,6 +54,10 @@ namespace Shop.UI.payment
         protected override void Render(HtmlTextWriter writer)
         {
             string strHtml = string.Empty;
+            if (loadFailed)
+            {
+                return;
+            }
             strHtml = createPayment();
             Session.Remove("orderMessage");
             if (strHtml != "")

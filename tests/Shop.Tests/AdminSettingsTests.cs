@@ -191,6 +191,8 @@ namespace Shop.Tests
             Assert.Contains("修改成功", admin.Html);
             admin.Open("/shopAdmin/payments/bill99.aspx?pid=bill99");
             Assert.Contains("value=\"P" + name + "\"", admin.Html);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbPaymentName", "快钱 " + name);
+            Assert.Contains("value=\"快钱 " + name + "\"", admin.Html);
 
             // PayPal and prepaid-account payments: added, edited, deleted from the list
             foreach (string page in new[] { "payPal", "deposit" })

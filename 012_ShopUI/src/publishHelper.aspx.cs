@@ -24,7 +24,7 @@ namespace Shop.UI
                 initPage();
 
             }
-            htmlFileName = "~/helpers/" + strID + ".htm";
+            htmlFileName = "~/helpers/" + strID.Replace("/", "").Replace("\\", "") + ".htm";
             strTemplate = Application["template"].ToString();
             //给模板中的占位符赋值
             phlLeft.Controls.Add(createTemplate.CreateControl(strTemplate, "help"));

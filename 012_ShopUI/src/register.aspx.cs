@@ -210,6 +210,7 @@ namespace Shop.UI
             if (!strMemberEmailReg.IsNullOrEmpty() && !strMemberEmailReg.IsEmail())
             {
                 this.lblEmailAddress.Text = "*E-Mail Address错误";
+                IsCheck = false;
             }
             if (strMemberPwdReg.IsNullOrEmpty())
             {
@@ -272,13 +273,10 @@ namespace Shop.UI
                 }
                 else
                 {
-                    if (MemberModel.MemberStatus == 2)
+                    if (MemberModel.MemberPwd.Trim() != this.tbMemberPwd1.Text.Trim())
                     {
-                        if (MemberModel.MemberPwd.Trim() != this.tbMemberPwd1.Text.Trim())
-                        {
-                            this.lblMemberPwd1.Text = "* Password error.";
-                            return;
-                        }
+                        this.lblMemberPwd1.Text = "* Password error.";
+                        return;
                     }
                     updateSession(MemberModel.MemberID);
                     string strSql1 = "update shop_member set LastLoginDate='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where memberEmail='" + MemberModel.MemberEmail.Trim().Replace("'", "''") + "'";

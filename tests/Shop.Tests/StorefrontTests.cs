@@ -308,6 +308,10 @@ namespace Shop.Tests
             b.Open("/register.aspx");
             b.Submit(P + "btnLogIn", P + "tbMemberEmail", email, P + "tbMemberPwd1", "wrong1");
             Assert.Contains("Password error", b.Html);
+            Db.Exec("update shop_member set memberStatus=0 where memberEmail=@p0", email); // inactive
+            b.Submit(P + "btnLogIn", P + "tbMemberEmail", email, P + "tbMemberPwd1", "wrong1");
+            Assert.Contains("Password error", b.Html);
+            Db.Exec("update shop_member set memberStatus=2 where memberEmail=@p0", email);
             b.Open("/signIn.aspx?rtn=memberCenter.aspx");
             b.Submit(P + "btnLogIn", P + "tbMemberEmail", email, P + "tbMemberPwd1", "secret1");
             b.Expect("memberCenter.aspx", b.Status);

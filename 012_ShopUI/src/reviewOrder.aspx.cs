@@ -387,7 +387,7 @@ namespace Shop.UI
                 baseFee = Extensions.ToDecimal(_selRows[0]["baseFee"].ToString());
                 relFee = Extensions.ToDecimal(_selRows[0]["relFee"].ToString());
                 baseWeight = Extensions.ToDouble(_selRows[0]["baseWeight"].ToString());
-                relWeight = Extensions.ToDouble(_selRows[0]["baseWeight"].ToString());
+                relWeight = Extensions.ToDouble(_selRows[0]["relWeight"].ToString());
             }
             else
             {
@@ -397,7 +397,7 @@ namespace Shop.UI
                     baseFee = Extensions.ToDecimal(_selRows[0]["baseFee"].ToString());
                     relFee = Extensions.ToDecimal(_selRows[0]["relFee"].ToString());
                     baseWeight = Extensions.ToDouble(_selRows[0]["baseWeight"].ToString());
-                    relWeight = Extensions.ToDouble(_selRows[0]["baseWeight"].ToString());
+                    relWeight = Extensions.ToDouble(_selRows[0]["relWeight"].ToString());
                 }
                 else
                 {
@@ -407,7 +407,7 @@ namespace Shop.UI
                         baseFee = Extensions.ToDecimal(_selRows[0]["baseFee"].ToString());
                         relFee = Extensions.ToDecimal(_selRows[0]["relFee"].ToString());
                         baseWeight = Extensions.ToDouble(_selRows[0]["baseWeight"].ToString());
-                        relWeight = Extensions.ToDouble(_selRows[0]["baseWeight"].ToString());
+                        relWeight = Extensions.ToDouble(_selRows[0]["relWeight"].ToString());
                     }
                     else
                     {
@@ -417,7 +417,7 @@ namespace Shop.UI
                             baseFee = Extensions.ToDecimal(_selRows[0]["baseFee"].ToString());
                             relFee = Extensions.ToDecimal(_selRows[0]["relFee"].ToString());
                             baseWeight = Extensions.ToDouble(_selRows[0]["baseWeight"].ToString());
-                            relWeight = Extensions.ToDouble(_selRows[0]["baseWeight"].ToString());
+                            relWeight = Extensions.ToDouble(_selRows[0]["relWeight"].ToString());
                         }
                         else
                         {
@@ -428,7 +428,7 @@ namespace Shop.UI
                 }
             }
 
-            if (dWeight - baseWeight > 0)
+            if (dWeight - baseWeight > 0 && relWeight > 0)
             {
                
                 // Extra weight above baseWeight is charged per started relWeight step. For
@@ -593,6 +593,7 @@ namespace Shop.UI
 
                 bool isRes = false;
                 TransactionManager _proTran = new TransactionManager();
+                PayNotify _paidNotify = null;
                 try
                 {
                     _proTran.BeginTransaction();
@@ -638,6 +639,7 @@ namespace Shop.UI
                         _noObj.TransID = d.DoExpressCheckoutPaymentResponseDetails.PaymentInfo.TransactionID;
                         _noObj.PaymentID = strPaymentID;
                         _noObj.DealFunction = "";
+                        _paidNotify = _noObj;
 
                         string strText = string.Empty;
                         if (d.DoExpressCheckoutPaymentResponseDetails.PaymentInfo.PaymentStatus == PaymentStatusCodeType.Completed)
@@ -719,9 +721,22 @@ namespace Shop.UI
                 {
                     // Any exception, including an empty cart from GetOrderList or a failed insert,
                     // rolls back every write made in this transaction and sends the user to the
-                    // cart.
+                    // cart; a payment already taken keeps its notification record.
                     _proTran.Rollback();
                     isRes = false;
+                    if (_paidNotify != null)
+                    {
+                        try
+                        {
+                            TransactionManager _payTran = new TransactionManager();
+                            _payTran.BeginTransaction();
+                            new PayNotifyBLL().Insert(_payTran, _paidNotify);
+                            _payTran.Commit();
+                        }
+                        catch
+                        {
+                        }
+                    }
                     Response.Redirect("cart.aspx", false);
                 }
 

@@ -63,6 +63,13 @@ namespace Shop.Tests
             Assert.StartsWith("./upload/brand/", img);
             Assert.True(File.Exists(Path.Combine(site.SiteDir, img.Substring(2))));
             Assert.Contains("<brandName>Brand" + u + "</brandName>", Post("BrandMgr", "getBrand", "strUserID", Admin, "strPwd", Pwd));
+
+            // names and details with markup characters come back as they were saved
+            string id2 = Soap("BrandMgr", "insertBand", "UserName", Admin, "PassWord", Pwd,
+                "strBrandName", "B&" + u, "strBrandDetails", "<p>d</p>", "ImgData", new byte[0], "strExtName", "");
+            XElement brand = XElement.Parse(Post("BrandMgr", "getBrand", "strUserID", Admin, "strPwd", Pwd)).Elements("brand").Single(e => e.Element("brandID").Value == id2);
+            Assert.Equal("B&" + u, brand.Element("brandName").Value);
+            Assert.Equal("<p>d</p>", brand.Element("brandDetails").Value);
         }
 
         [Fact]

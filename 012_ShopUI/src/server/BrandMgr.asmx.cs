@@ -12,6 +12,7 @@ using Shop.BLL;
 using Shop.Model;
 using System.Data.SqlClient;
 using System.IO;
+using System.Security;
 
 namespace Shop.UI.server
 {
@@ -51,13 +52,13 @@ namespace Shop.UI.server
                 {
                     sb.AppendLine("<brand>");
                     sb.AppendLine("<brandID>" + brandRow["brandID"] + "</brandID>");
-                    sb.AppendLine("<brandName>" + brandRow["brandName"] + "</brandName>");
-                    sb.AppendLine("<brandAlias>" + brandRow["brandAlias"] + "</brandAlias>");
-                    sb.AppendLine("<brandImg>" + brandRow["brandImg"] + "</brandImg>");
-                    sb.AppendLine("<brandImg2>" + brandRow["brandImg2"] + "</brandImg2>");
-                    sb.AppendLine("<brandWebsite>" + brandRow["brandWebsite"] + "</brandWebsite>");
+                    sb.AppendLine("<brandName>" + SecurityElement.Escape(brandRow["brandName"].ToString()) + "</brandName>");
+                    sb.AppendLine("<brandAlias>" + SecurityElement.Escape(brandRow["brandAlias"].ToString()) + "</brandAlias>");
+                    sb.AppendLine("<brandImg>" + SecurityElement.Escape(brandRow["brandImg"].ToString()) + "</brandImg>");
+                    sb.AppendLine("<brandImg2>" + SecurityElement.Escape(brandRow["brandImg2"].ToString()) + "</brandImg2>");
+                    sb.AppendLine("<brandWebsite>" + SecurityElement.Escape(brandRow["brandWebsite"].ToString()) + "</brandWebsite>");
                     sb.AppendLine("<isRecommend>" + brandRow["isRecommend"] + "</isRecommend>");
-                    sb.AppendLine("<brandDetails>" + brandRow["brandDetails"] + "</brandDetails>");
+                    sb.AppendLine("<brandDetails>" + SecurityElement.Escape(brandRow["brandDetails"].ToString()) + "</brandDetails>");
                     sb.AppendLine("<orderIndex>" + brandRow["orderIndex"] + "</orderIndex>");
                     sb.AppendLine("</brand>");
 
@@ -93,7 +94,8 @@ namespace Shop.UI.server
                 }
 
 
-                if ((strExtName ?? "").IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+                if ((strExtName ?? "").IndexOfAny(Path.GetInvalidFileNameChars()) >= 0
+                    || (ImgData.Length > 0 && !new[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp" }.Contains((strExtName ?? "").ToLowerInvariant())))
                 {
                     sReturn = "err:扩展名无效";
                     return sReturn;

@@ -81,6 +81,9 @@ namespace Shop.Tests
             Assert.Equal(top + "001", sub);
             string cates = Post("productCateMgr", "getProductCates", "strUserID", Admin, "strPwd", Pwd);
             Assert.Contains("<categoryID>" + sub + "</categoryID>\n<categoryName>Sub" + u + "</categoryName>\n<parentID>" + top + "</parentID>", cates);
+            string amp = Post("productCateMgr", "insertCate", "UserName", Admin, "PassWord", Pwd, "strParentID", top, "strCategoryName", "A&B" + u);
+            Assert.Contains(XElement.Parse(Post("productCateMgr", "getProductCates", "strUserID", Admin, "strPwd", Pwd)).Elements("productCate"),
+                e => e.Element("categoryID").Value == amp && e.Element("categoryName").Value == "A&B" + u);
 
             string tag = Post("productTagMgr", "insertTags", "UserName", Admin, "PassWord", Pwd, "strTagName", "Tag" + u);
             Assert.Matches("^\\d{6}$", tag);

@@ -47,9 +47,9 @@ namespace Shop.UI.server
                 foreach (DataRow cateRow in cateTable.Rows)
                 {
                     sb.AppendLine("<productCate>");
-                    sb.AppendLine("<categoryID>" + cateRow["categoryID"] + "</categoryID>");
-                    sb.AppendLine("<categoryName>" + cateRow["categoryName"] + "</categoryName>");
-                    sb.AppendLine("<parentID>" + cateRow["parentID"] + "</parentID>");
+                    sb.AppendLine("<categoryID>" + HttpUtility.HtmlEncode(Convert.ToString(cateRow["categoryID"])) + "</categoryID>");
+                    sb.AppendLine("<categoryName>" + HttpUtility.HtmlEncode(Convert.ToString(cateRow["categoryName"])) + "</categoryName>");
+                    sb.AppendLine("<parentID>" + HttpUtility.HtmlEncode(Convert.ToString(cateRow["parentID"])) + "</parentID>");
                     sb.AppendLine("<orderIndex>" + cateRow["orderIndex"] + "</orderIndex>");
                     sb.AppendLine("</productCate>");
                 }

@@ -88,6 +88,9 @@ namespace Shop.Tests
             string tag = Post("productTagMgr", "insertTags", "UserName", Admin, "PassWord", Pwd, "strTagName", "Tag" + u);
             Assert.Matches("^\\d{6}$", tag);
             Assert.Contains("<tagID>" + tag + "</tagID>\n<tagName>Tag" + u + "</tagName>", Post("productTagMgr", "getTags", "UserName", Admin, "PassWord", Pwd));
+            string tag2 = Post("productTagMgr", "insertTags", "UserName", Admin, "PassWord", Pwd, "strTagName", "T&" + u);
+            Assert.Contains(XElement.Parse(Post("productTagMgr", "getTags", "UserName", Admin, "PassWord", Pwd)).Elements("productTag"),
+                e => e.Element("tagID").Value == tag2 && e.Element("tagName").Value == "T&" + u);
         }
 
         [Fact]

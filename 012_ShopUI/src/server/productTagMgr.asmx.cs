@@ -53,8 +53,8 @@ namespace Shop.UI.server
                     foreach (DataRow tagRow in tagTable.Rows)
                     {
                         sb.AppendLine("<productTag>");
-                        sb.AppendLine("<tagID>" + tagRow["tagID"].ToString() + "</tagID>");
-                        sb.AppendLine("<tagName>" + tagRow["tagName"].ToString() + "</tagName>");
+                        sb.AppendLine("<tagID>" + HttpUtility.HtmlEncode(tagRow["tagID"].ToString()) + "</tagID>");
+                        sb.AppendLine("<tagName>" + HttpUtility.HtmlEncode(tagRow["tagName"].ToString()) + "</tagName>");
                         sb.AppendLine("</productTag>");
                     }
                     sb.Append("</productTags>");

@@ -198,6 +198,7 @@ namespace Shop.Tests
             Assert.Equal("ok", UpProduct("productsMgr2", id, "001", new byte[0]));
             Assert.Contains("<productList>\n<product>\n<productID>" + id + "</productID>\n<productName>Product+" + u + "</productName>",
                 Post("productsMgr", "getProduct", "UserName", Admin, "PassWord", Pwd, "strProductID", id));
+            Assert.Equal("access denied", Post("productsMgr", "getProduct", "UserName", Admin, "PassWord", "wrong", "strProductID", id));
             Assert.Contains("<productID>" + id + "</productID>",
                 Post("productsMgr", "getProductList", "UserName", Admin, "PassWord", Pwd, "iCurPage", "1", "IpageSize", "1000"));
 

@@ -89,6 +89,12 @@ namespace Shop.UI.server
         public string getProduct(string UserName,string PassWord,string strProductID)
         {
             string strResult = string.Empty;
+            PassWord = Server.UrlDecode(PassWord);
+            UserName = Server.UrlDecode(UserName);
+            if (!CheckUser.IsPermissions(UserName, PassWord))
+            {
+                return "access denied";
+            }
 
 
             StringBuilder builder = new StringBuilder();

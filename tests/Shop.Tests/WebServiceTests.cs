@@ -141,6 +141,11 @@ namespace Shop.Tests
             Assert.Contains("<tagID>" + tag + "</tagID>\n<tagName>Tag" + id + "</tagName>", item);
             Assert.Contains("<Fitting>\n<relaProductID>P0001</relaProductID>", item);
             Assert.Contains("<RelaProduct>\n<relaProductID>P0002</relaProductID>", item);
+
+            Db.Exec("update shop_productTag set tagName=@p0 where tagID=@p1", "Tag & " + id, tag);
+            list = Post("productsMgr2", "getProductList", "UserName", Admin, "PassWord", Pwd, "iCurPage", "1", "iPageSize", "1000");
+            XElement product = XElement.Parse(list).Elements("product").Single(e => e.Element("productID").Value == id);
+            Assert.Equal("Tag & " + id, product.Element("productTags").Element("productTag").Element("tagName").Value);
         }
 
         [Fact]

@@ -886,14 +886,14 @@ namespace Shop.UI.server
                             strBuilder.AppendLine("<stockQty>" + dr["stockQty"] + "</stockQty>");
                             strBuilder.AppendLine("<lowLimit>" + dr["lowLimit"] + "</lowLimit>");
                             strBuilder.AppendLine("<upperLimit>" + dr["upperLimit"] + "</upperLimit>");
-                            strBuilder.AppendLine("<priceUnit>" + dr["priceUnit"] + "</priceUnit>");
+                            strBuilder.AppendLine("<priceUnit>" + dr["priceUnit"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</priceUnit>");
                             strBuilder.AppendLine("<soldQty>" + dr["soldQty"] + "</soldQty>");
                             strBuilder.AppendLine("<quotePrice>" + dr["quotePrice"] + "</quotePrice>");
                             strBuilder.AppendLine("<salePrice>" + dr["salePrice"] + "</salePrice>");
                             strBuilder.AppendLine("<wholeSalePrice>" + dr["wholeSalePrice"] + "</wholeSalePrice>");
                             strBuilder.AppendLine("<costPrice>" + dr["costPrice"] + "</costPrice>");
-                            strBuilder.AppendLine("<productSize>" + dr["productSize"] + "</productSize>");
-                            strBuilder.AppendLine("<productColor>" + dr["productColor"] + "</productColor>");
+                            strBuilder.AppendLine("<productSize>" + dr["productSize"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productSize>");
+                            strBuilder.AppendLine("<productColor>" + dr["productColor"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productColor>");
                             strBuilder.AppendLine("<productWeight>" + dr["productWeight"] + "</productWeight>");
                             strBuilder.AppendLine("<productBrief>" + dr["productBrief"].ToString().Trim('"').Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productBrief>");
                             strBuilder.AppendLine("<productDetails>" + dr["productDetails"].ToString().Trim('"').Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productDetails>");
@@ -918,7 +918,7 @@ namespace Shop.UI.server
                             DataTable dtProductImgs = psBLL.FillDataTable(productImgsSql, new System.Data.SqlClient.SqlParameter("@productID", strTemProductID));
                             foreach (DataRow temDr in dtProductImgs.Rows)
                             {
-                                strBuilder.AppendLine("<productImg>" + temDr["rawImg"] + "</productImg>");
+                                strBuilder.AppendLine("<productImg>" + temDr["rawImg"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productImg>");
                             }
                             strBuilder.AppendLine("</productImgs>");
                             dtProductImgs.Dispose();
@@ -930,8 +930,8 @@ namespace Shop.UI.server
                             foreach (DataRow temDr in dtProductImgs.Rows)
                             {
                                 strBuilder.AppendLine("<productTag>");
-                                strBuilder.AppendLine("<tagID>" + temDr["tagID"].ToString() + "</tagID>");
-                                strBuilder.AppendLine("<tagName>" + temDr["tagName"].ToString() + "</tagName>");
+                                strBuilder.AppendLine("<tagID>" + temDr["tagID"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</tagID>");
+                                strBuilder.AppendLine("<tagName>" + temDr["tagName"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</tagName>");
                                 strBuilder.AppendLine("</productTag>");
                             }
                             strBuilder.Append("</productTags>");

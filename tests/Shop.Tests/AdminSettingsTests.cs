@@ -115,6 +115,8 @@ namespace Shop.Tests
             Assert.Contains("当前余额：100.00", admin.Html);
             admin.Submit(null, "__EVENTTARGET", "linkBtnAccount", "tbAccountBalanceAdd", "-30", "tbAccountRemark", "give back");
             Assert.Contains("当前余额：70.00", admin.Html);
+            // the refund is logged as a positive sum
+            Assert.Equal(30m, Db.Scalar("select top 1 refundSum from shop_payLog order by GUIDCode desc"));
 
             // the order paid from the account: the balance goes down by the receipt
             admin.Open("/shopAdmin/orderInfo.aspx?id=" + orderID);

@@ -142,7 +142,7 @@ namespace Shop.UI.shopAdmin
                 accountModel.Consume = -balanceAdd;
 
                 payLog.ReceiptSum = 0;
-                payLog.RefundSum = balanceAdd;
+                payLog.RefundSum = -balanceAdd;
                 payLog.Remark = "后台退款,操作人员(" + Session["adminID"].ToString() + ")";
             }
             accountModel.Remark = tbAccountRemark.Text; ;
@@ -161,6 +161,7 @@ namespace Shop.UI.shopAdmin
             catch
             {
                 tm.Rollback();
+                intResult = 0;
             }
             
             if (intResult > 0)

@@ -127,8 +127,12 @@ namespace Shop.Tests
 
             admin.Open("/shopAdmin/accountList.aspx?key=" + memberID);
             Assert.Contains(memberID, admin.Html);
+            // another member's movement stays out of this member's report
+            admin.Open("/shopAdmin/accountInfo.aspx?id=o" + memberID);
+            admin.Submit(null, "__EVENTTARGET", "linkBtnAccount", "tbAccountBalanceAdd", "5", "tbAccountRemark", "other " + name);
             admin.Open("/shopAdmin/accountReport.aspx?id=" + memberID);
             Assert.Contains("give back", admin.Html);
+            Assert.DoesNotContain("other " + name, admin.Html);
             admin.Open("/shopAdmin/printAccount.aspx?id=" + memberID);
             Assert.Contains("top up", admin.Html);
         }

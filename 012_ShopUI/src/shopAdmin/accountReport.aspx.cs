@@ -38,7 +38,7 @@ namespace Shop.UI.shopAdmin
             startDate = Request.QueryString["sdate"] ?? "";
             endDate = Request.QueryString["edate"] ?? "";
 
-            string where = "memberID ='" + strMemberID + "'";
+            string where = "memberID ='" + strMemberID.Replace("'", "''") + "'";
 
             string orderBy = " occurTime desc ";
 
@@ -63,7 +63,10 @@ namespace Shop.UI.shopAdmin
                 curIndex = 1;
             }
 
-            where = "1=1";
+            if (strMemberID == "")
+            {
+                where = "1=1";
+            }
             DateTime dtStart;
             if (startDate != "" && DateTime.TryParse(startDate, out dtStart))
             {

@@ -232,11 +232,15 @@ namespace Shop.Tests
             b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
             Assert.Contains("module " + tag, b.Html);
 
+            // a hidden custom module of another template, not in use
+            Db.Exec("insert into shop_webLayout (templateName,webName,modulePosition,moduleTitle,isDisplay,isSystem,isPublish) values ('faucet','index','L',@p0,0,0,0)", "Spare " + tag);
             b.Open("/shopAdmin/addModule.aspx?tpl=glass");
             b.Submit(null, "__EVENTTARGET", "lbtnSave", "hiddDeleModule", added, "hiddModuleOrder", left + ";" + right + ";" + footer);
             b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
             Assert.DoesNotContain("module " + tag, b.Html);
             Assert.Equal(right, ModuleOrder(b.Html, "id=\"indexRight\"", "id=\"siteFooter\""));
+            // removing a module of one template leaves the other template's modules
+            Assert.Equal(1, Db.Count("shop_webLayout where moduleTitle=@p0", "Spare " + tag));
         }
 
         [Fact]

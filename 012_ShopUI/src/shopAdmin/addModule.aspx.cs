@@ -151,13 +151,13 @@ namespace Shop.UI.shopAdmin
             string update3 = string.Empty;
             WebLayoutBLL layoutBLL = new WebLayoutBLL();
             WebLayout layoutObj = new WebLayout();
-            // Removed modules are hidden first. Then every hidden, non-system, unpublished row is
-            // deleted, so usable custom modules go too, while system modules stay and can be added
-            // back.
+            // Removed modules are hidden first. Then every hidden, non-system, unpublished row of
+            // this template is deleted, so usable custom modules go too, while system modules stay
+            // and can be added back.
             if (!strExistModule.IsNullOrEmpty())
             {
                 update = " update  shop_webLayout set isDisplay=0 where GUIDCode in(" + strExistModule + ")";
-                update2 = "delete shop_webLayout where isDisplay=0 and isSystem=0 and isPublish=0";
+                update2 = "delete shop_webLayout where isDisplay=0 and isSystem=0 and isPublish=0 and templateName='" + strTemplate + "'";
                 layoutBLL.ExecuteNonQuery(update);
                 layoutBLL.ExecuteNonQuery(update2);
             }

@@ -151,10 +151,14 @@ namespace Shop.Tests
             b.Submit(null, "__EVENTTARGET", "tbAdminID", "tbAdminID", adminID);
             Assert.Contains("*用户名已存在", b.Html);
 
+            string created = "select createDate from shop_admin where adminID=@p0";
+            object createDate = Db.Scalar(created, adminID);
             b.Open("/shopAdmin/adminUpdate.aspx?id=" + adminID);
             b.Submit(null, "__EVENTTARGET", "lbtnAdd", "tbAdminName", "Editor " + tag);
             Assert.Contains("保存成功", b.Html);
             Assert.Contains("Editor " + tag, b.Html);
+            // an edit keeps the creation date
+            Assert.Equal(createDate, Db.Scalar(created, adminID));
 
             Browser editor = SignIn(adminID, "pw" + tag);
             editor.Open("/shopAdmin/blogList.aspx");

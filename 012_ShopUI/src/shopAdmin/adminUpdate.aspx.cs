@@ -89,6 +89,7 @@ namespace Shop.UI.shopAdmin
             AdminBLL bll = new AdminBLL();
             Admin model = new Admin();
             bll.Find(model, "adminID='" + adminID.Replace("'", "''") + "'");
+            bool isNewRecord = model.AdminID == null;
             model.AdminID = adminID;
             model.RoleID = roleID;
             //如果为空证明不更改初始密码
@@ -99,10 +100,13 @@ namespace Shop.UI.shopAdmin
             model.AdminStatus = adminStatus;
             model.AdminName = adminName;
             model.Remark = remark;
-            model.CreateDate = DateTime.Now;
-            model.Creator = Session["adminID"].ToString();
-            model.CreatorIP = Request.UserHostAddress;
-            model.IPLocation = (new IPCategoryBLL()).GetIPLocation(Request.UserHostAddress);
+            if (isNewRecord)
+            {
+                model.CreateDate = DateTime.Now;
+                model.Creator = Session["adminID"].ToString();
+                model.CreatorIP = Request.UserHostAddress;
+                model.IPLocation = (new IPCategoryBLL()).GetIPLocation(Request.UserHostAddress);
+            }
             model.IsApiUser = this.chkApiUser.Checked;
             try
             {

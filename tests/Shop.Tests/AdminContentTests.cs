@@ -65,6 +65,9 @@ namespace Shop.Tests
             b.Submit(null, "__EVENTTARGET", "lbtnSaveBlogTitle2", CheckboxName(b.Html, blogID), "on",
                 "ddlCateID", OptionValue(b.Html, "∟d" + tag));
             Assert.Contains(">d" + tag + "<", b.Html);
+            // batch edit: a prefix alone is enough
+            b.Submit(null, "__EVENTTARGET", "lbtnSaveBlogTitle", CheckboxName(b.Html, blogID), "on", "hidvalue", "2", "tbBlogTitlePre", "Re");
+            Assert.Contains("ReEdited " + tag, b.Html);
 
             // a category is deleted only when no post and no sub-category uses it
             b.Open("/shopAdmin/blogCateList.aspx");

@@ -360,12 +360,12 @@ namespace Shop.UI.shopAdmin
         public bool checkData(TextBox tb1, TextBox tb2, Label lb, string strtip)
         {
             bool b = true;
-            if (tb1!=null&&tb1.Text.Trim() == "")
+            if (tb1!=null&&tb1.Text.Trim() == "" && tb2 == null)
             {
                 lb.Text = strtip;
                 b = false;
             }
-            if (tb2 != null && tb2.Text.Trim() == "")
+            if (tb2 != null && tb2.Text.Trim() == "" && (tb1 == null || tb1.Text.Trim() == ""))
             {
                 lb.Text = strtip;
                 b = false;

@@ -129,6 +129,9 @@ namespace Shop.UI.shopAdmin
                                 case "False":
                                     strColumnValues += "0,";
                                     break;
+                                case "":
+                                    strColumnValues += "NULL,";
+                                    break;
                                 default:
                                     strColumnValues += dr[dc.ColumnName] + ",";
                                     break;

@@ -283,6 +283,18 @@ namespace Shop.Tests
             Assert.True(del.Success, admin.Html);
             admin.Submit(null, "__EVENTTARGET", del.Groups[1].Value);
             Assert.Contains("删除成功", admin.Html);
+
+            // a mode by area with no area and no default fee yet opens for editing
+            admin.Open("/shopAdmin/deliveryAdd.aspx");
+            // PostWithFile posts only the given fields besides the hidden ones, so the second radio can be chosen
+            admin.PostWithFile("f", "f.txt", new byte[0], "__EVENTTARGET", "lbtnSave", "ddlExpress", "001", "tbDeliveryName", name + "a", "feeType", "rbtnAreaFee");
+            admin.Open("/shopAdmin/deliveryList.aspx");
+            del = Regex.Match(admin.Html, ">" + name + "a</td>.*?did=(\\w+)'>[^<]*</a>\\s*<a[^>]*__doPostBack\\(&#39;([^&]+)&#39;", RegexOptions.Singleline);
+            Assert.Equal(HttpStatusCode.OK, admin.Open("/shopAdmin/deliveryUpdate.aspx?did=" + del.Groups[1].Value));
+            Assert.Contains("value=\"" + name + "a\"", admin.Html);
+            admin.Open("/shopAdmin/deliveryList.aspx");
+            admin.Submit(null, "__EVENTTARGET", del.Groups[2].Value);
+            Assert.Contains("删除成功", admin.Html);
         }
 
         [Fact]

@@ -176,6 +176,11 @@ namespace Shop.UI.shopAdmin
             List<DeliveryFee> feeList = new List<DeliveryFee>();
 
             feeBLL.Find(feeList, strWhere, "subItem asc");
+            if (feeList.Count == 0)
+            {
+                this.rbtnAreaFee.Checked = true;
+                return;
+            }
 
             this.ddlBaseWeight.SelectedValue = feeList[0].BaseWeight.ToString();
             this.ddlRelWeight.SelectedValue = feeList[0].RelWeight.ToString();

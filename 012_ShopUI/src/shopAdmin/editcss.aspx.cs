@@ -22,8 +22,9 @@ namespace Shop.UI.shopAdmin
         protected void Page_Load(object sender, EventArgs e)
         {
             strTemplate = Request.QueryString["tpl"] ?? "";
-            // The back link uses the rtn query value and falls back to the template list.
-            hlrtn.NavigateUrl = Request.QueryString["rtn"] ?? "webTemplateList.aspx";
+            // The back link uses the rtn query value when it is a local path and falls back to the template list.
+            string rtn = Request.QueryString["rtn"];
+            hlrtn.NavigateUrl = (rtn != null && IsLocalUrl(rtn)) ? rtn : "webTemplateList.aspx";
             initPage();
         }
         protected override void OnPreInit(EventArgs e)
@@ -32,6 +33,23 @@ namespace Shop.UI.shopAdmin
             adminPowerID = "p5";
         }
         #region 私有方法
+        private static bool IsLocalUrl(string url)
+        {
+            if (url.Length == 0 || char.IsWhiteSpace(url[0]) || url.StartsWith("//"))
+            {
+                return false;
+            }
+            foreach (char c in url)
+            {
+                if (c < ' ' || c == '\\')
+                {
+                    return false;
+                }
+            }
+            int end = url.IndexOfAny(new char[] { '/', '?', '#' });
+            int colon = url.IndexOf(':');
+            return colon < 0 || (end >= 0 && colon > end);
+        }
         private void initPage()
         {
             SiteTemplatesBLL bll = new SiteTemplatesBLL();

@@ -216,6 +216,9 @@ namespace Shop.Tests
             Assert.Contains("example.com/" + tag, b.Html);
             string img = Regex.Match(b.Html, "flash/([\\w\\-]+\\.gif)").Groups[1].Value;
             Assert.True(File.Exists(Path.Combine(site.SiteDir, "flash", img)));
+            // a secure link is kept as typed
+            b.PostWithFile("fileImg", "banner.gif", Gif, "__EVENTTARGET", "lbtnSave", "tbLinkURL", "https://example.com/s" + tag);
+            Assert.Contains("<td>https://example.com/s" + tag + "</td>", b.Html);
         }
 
         [Fact]

@@ -199,7 +199,10 @@ namespace Shop.UI.shopAdmin
             //链接URL
             strLinkURL = tbLinkURL.Text.Trim();
             //验证并修改链接
-            strLinkURL = "http://" + strLinkURL.Replace("http://", "");
+            if (!strLinkURL.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+            {
+                strLinkURL = "http://" + strLinkURL.Replace("http://", "");
+            }
 
             //赋业务值
             flash.TemplateName = strTemplate;

@@ -85,6 +85,9 @@ namespace Shop.Tests
             Assert.Equal("1", admin.Html);
             admin.Open("/shopAdmin/expressBillContent.aspx?id=" + billID);
             Assert.DoesNotContain("<div id='" + other + "'", admin.Html);
+            // a bill with no labels shows an empty layout
+            Assert.Equal(HttpStatusCode.OK, admin.Open("/shopAdmin/expressBillContent.aspx?id=0"));
+            Assert.Contains("<div id='divContent'></div>", admin.Html);
 
             // the printout shows the custom label's content
             admin.Open("/shopAdmin/printExpress.aspx?id=" + orderID + "&from=" + sender);

@@ -61,14 +61,17 @@ namespace Shop.UI.shopAdmin
 
             litDiv.Text = strItems;
             //填充字体大小
-            ddlFontSize.SelectedIndex = ddlFontSize.Items.IndexOf(ddlFontSize.Items.FindByValue(rows[0]["fontSize"].ToString() + "pt"));
-            //填充是否加粗
-            chkFontWeight.Checked = bool.Parse(rows[0]["isBold"].ToString());
+            if (rows.Length > 0)
+            {
+                ddlFontSize.SelectedIndex = ddlFontSize.Items.IndexOf(ddlFontSize.Items.FindByValue(rows[0]["fontSize"].ToString() + "pt"));
+                //填充是否加粗
+                chkFontWeight.Checked = bool.Parse(rows[0]["isBold"].ToString());
+            }
             //获取快递单样式
             ExpressBillBLL bllExpress = new ExpressBillBLL();
             // The id is already parsed to an int, so nothing but digits reaches this SQL text.
             string strSql = "select cssStyle from shop_expressBill where expressBillID=" + intKdID;
-            string mename = bllExpress.ExecuteScalar(strSql).ToString();
+            string mename = Convert.ToString(bllExpress.ExecuteScalar(strSql));
             //设置快递单样式
             hidDivStyle.Value = mename;
         }
@@ -89,8 +92,8 @@ namespace Shop.UI.shopAdmin
                 sbDivs.Append("<div id='");
                 sbDivs.Append(strGuidCode + "' ");
                 sbDivs.Append("style='");
-                sbDivs.Append(strPointCoord + "'>");
-                sbDivs.Append(row["expressContName"].ToString());
+                sbDivs.Append(HttpUtility.HtmlEncode(strPointCoord) + "'>");
+                sbDivs.Append(HttpUtility.HtmlEncode(row["expressContName"].ToString()));
                 sbDivs.Append("<span class='contentspan' onclick=\"closeSpan('" + strGuidCode + "')\"></span></div>");
 
             }

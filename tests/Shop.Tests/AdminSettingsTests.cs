@@ -98,6 +98,8 @@ namespace Shop.Tests
             admin.Open("/shopAdmin/expressBillTemplateUpdate.aspx?id=" + billID);
             admin.Submit(null, "__EVENTTARGET", "linBtnSave", "tbName", name + "x", "chkEnable", "");
             Assert.Contains("value=\"" + name + "x\"", admin.Html);
+            // saved without a new image: the template keeps its background
+            Assert.EndsWith(".gif", (string)Db.Scalar("select exprexxBgImg from shop_expressBill where expressBillID=@p0", int.Parse(billID)));
             admin.Open("/shopAdmin/printExpress.aspx?id=" + orderID + "&from=" + sender);
             Assert.DoesNotContain(name + "x", admin.Html);
         }

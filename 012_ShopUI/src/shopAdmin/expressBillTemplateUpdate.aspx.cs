@@ -86,7 +86,11 @@ namespace Shop.UI.shopAdmin
                     if (bErrorCode)            //验证通过
                     {
 
-                        fileName = this.ViewState["fileName"].ToString();
+                        fileName = Convert.ToString(this.ViewState["fileName"]);
+                        if (fileName == string.Empty)
+                        {
+                            fileName = Guid.NewGuid().ToString("N") + extension;
+                        }
                     }
                     else        //验证不通过
                     {
@@ -108,7 +112,7 @@ namespace Shop.UI.shopAdmin
             model.CssStyle = tbCss.Text.Trim();
             model.IsEnable =chkEnable.Checked;
                                    
-            model.ExprexxBgImg = fileName;
+            model.ExprexxBgImg = fileName != string.Empty ? fileName : Convert.ToString(this.ViewState["fileName"]);
             
 
 

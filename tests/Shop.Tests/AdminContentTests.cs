@@ -326,6 +326,13 @@ namespace Shop.Tests
             Assert.Contains("修改成功！", b.Html);
             b.Open("/shopAdmin/friendsList.aspx");
             Assert.Contains("http://www.example.com", b.Html);
+            // an https address is kept as typed, and back again
+            foreach (string url in new[] { "https://www.example.com", "http://www.example.com" })
+            {
+                b.Open("/shopAdmin/" + link);
+                b.Submit(null, "__EVENTTARGET", "lbtnSave", "tbLinkURL", url);
+                Assert.Contains("value=\"" + url + "\"", b.Html);
+            }
         }
 
         [Fact]

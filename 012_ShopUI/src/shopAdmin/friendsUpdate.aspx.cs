@@ -121,7 +121,7 @@ namespace Shop.UI.shopAdmin
             linksBll.Find(links, strWhere);
             string strText = tbLinkText.Text.Trim();
             string strUrl = tbLinkURL.Text.Trim();
-            strUrl = "http://" + strUrl.Replace("http://", "");
+            strUrl = strUrl.StartsWith("https://", StringComparison.OrdinalIgnoreCase) ? strUrl : "http://" + strUrl.Replace("http://", "");
             string strDate = tbDate.Text.Trim();
 
             //判断是否有文件上传

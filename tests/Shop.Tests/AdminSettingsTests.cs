@@ -254,6 +254,10 @@ namespace Shop.Tests
             admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbWatermarkText", name);
             Assert.Contains("保存成功", admin.Html);
             Assert.Contains("value=\"" + name + "\"", admin.Html);
+            // saved without new images: the stored images and transparency stay
+            Assert.Equal("images/watermark.jpg", Db.Scalar("select markImg from shop_siteImageSet"));
+            Assert.Equal("images/default/smallDefault.jpg", Db.Scalar("select miniatureDefaultImg from shop_siteImageSet"));
+            Assert.Equal(50, Db.Scalar("select transparence from shop_siteImageSet"));
         }
 
         [Fact]

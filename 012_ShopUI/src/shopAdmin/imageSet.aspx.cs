@@ -70,6 +70,7 @@ namespace Shop.UI.shopAdmin
                 this.tbWatermarkText.Text = model.MarkText;
                 this.inputcolor.Text = model.MarkTextColor;
                 this.ddlFontSize.SelectedValue = model.MarkTextSize.ToString();
+                this.tbTransparence.Text = model.Transparence.ToString();
             }
 
 
@@ -91,12 +92,14 @@ namespace Shop.UI.shopAdmin
             int markTextPosition = 0;
             int markImgPosition = 0;
             int transparence = 0;
-            string miniatureDefaultImg = string.Empty;
-            string particularDefaultImg = string.Empty;
-            string albumDefaultImg = string.Empty;
+            SiteImageSet stored = new SiteImageSet();
+            bll.Find(stored, "1=1");
+            string miniatureDefaultImg = stored.MiniatureDefaultImg ?? string.Empty;
+            string particularDefaultImg = stored.ParticularDefaultImg ?? string.Empty;
+            string albumDefaultImg = stored.AlbumDefaultImg ?? string.Empty;
             string markText = string.Empty;
             string markTextColor = string.Empty;
-            string markImg = string.Empty;
+            string markImg = stored.MarkImg ?? string.Empty;
             string strPath = string.Empty;
             string strPaht2 = string.Empty;
             string strPath3 = string.Empty;
@@ -152,7 +155,7 @@ namespace Shop.UI.shopAdmin
                 if (this.markFileUpload.HasFile)
                 {
                     markImg = @"./images/watermark.jpg";
-                    this.markFileUpload.SaveAs(Server.MapPath(markImg));
+                    this.markFileUpload.SaveAs(Server.MapPath(@"../images/watermark.jpg"));
                 }
                 markText = this.tbWatermarkText.Text.Trim();
                 model.MiniatureWidth = miniatureWidth;

@@ -21,10 +21,19 @@ namespace Shop.UI.shopAdmin
 
             bindrepImgs();
 
-            hlrtn.NavigateUrl = Request.QueryString["rtn"] == null ? "webTemplateList.aspx" : Request.QueryString["rtn"].ToString();
+            string rtn = Request.QueryString["rtn"] == null ? "" : Request.QueryString["rtn"].ToString();
+            hlrtn.NavigateUrl = isLocalUrl(rtn) ? rtn : "webTemplateList.aspx";
 
 
 
+        }
+        private static bool isLocalUrl(string url)
+        {
+            if (string.IsNullOrEmpty(url)) return false;
+            string trimmed = url.Trim();
+            string head = trimmed.Split('?', '#')[0];
+            if (head.Contains(":") || head.Contains("\\")) return false;
+            return !trimmed.StartsWith("//");
         }
         protected override void OnPreInit(EventArgs e)
         {

@@ -52,7 +52,7 @@ namespace Shop.Tests
         public void OrderInfoReceiptsShipsAndCompletesAnOrderAndPrintsItsSlip()
         {
             string name = Unique("Ship");
-            string orderID = PlaceOrder(site, name);
+            string orderID = PlaceOrder(site, name, "P0002");
             Browser admin = Admin(site);
             string info = "/shopAdmin/orderInfo.aspx?id=" + orderID;
 
@@ -62,6 +62,9 @@ namespace Shop.Tests
             admin.Submit(null, "__EVENTTARGET", "lbtnSaveReceipt", "tbReceipt", sum, "ddlPayType", "线下支付");
             Assert.Contains("保存收款成功", admin.Html);
             Assert.Contains("id=\"lblPaidSum\">" + sum + "<", admin.Html);
+            // a further receipt would take more than the order's amount
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveReceipt", "tbReceipt", "1", "ddlPayType", "线下支付");
+            Assert.Contains("*收款金额必须大于0，小于订单金额", admin.Html);
             admin.Open("/shopAdmin/receiptList.aspx?kind=orderID&key=" + orderID);
             Assert.Contains(orderID, admin.Html);
 
@@ -70,6 +73,8 @@ namespace Shop.Tests
             admin.Submit(null, "__EVENTTARGET", "lbtnSaveShipp", "repOrderShipping$ctl00$tbShipCount", "2",
                 "tbDeliveryBillID", "SF" + name, "tbShippingDate", DateTime.Today.ToString("yyyy-MM-dd"));
             Assert.Contains("保存发货成功", admin.Html);
+            // the second product is not sent yet: the order is partly shipped
+            Assert.Equal(1, Db.Scalar("select shippingStatus from shop_order where orderID=@p0", orderID));
             admin.Open("/shopAdmin/shippingList.aspx?kind=0&key=" + orderID);
             Assert.Contains(orderID, admin.Html);
             Match sid = Regex.Match(admin.Html, "shippingInfo\\.aspx\\?id=[^&\"]*&(?:amp;)?sid=(\\w+)");
@@ -121,7 +126,7 @@ namespace Shop.Tests
         public void OrderInfoRefundsReturnsAndVoidsAnOrder()
         {
             string name = Unique("Void");
-            string orderID = PlaceOrder(site, name);
+            string orderID = PlaceOrder(site, name, "P0002");
             Browser admin = Admin(site);
             string info = "/shopAdmin/orderInfo.aspx?id=" + orderID;
 
@@ -149,6 +154,11 @@ namespace Shop.Tests
                 "ddlDeliveryIDRtn", DeliveryValue(admin, "ddlDeliveryIDRtn"), "tbReturner", name, "tbReturnTel", "5550000", "tbReturnAddress", "9 Shop Road",
                 "tbReturnReason", "too small", "tbReturnDate", DateTime.Today.ToString("yyyy-MM-dd"));
             Assert.Contains("保存退货成功", admin.Html);
+            // the first product all back, one of the second still out: the order is partly returned
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveShipp", "repOrderShipping$ctl00$tbShipCount", "1", "repOrderShipping$ctl01$tbShipCount", "1");
+            admin.Submit(null, "__EVENTTARGET", "lbtnSaveReturn", "RepShipping$ctl00$tbShipCount", "1",
+                "ddlDeliveryIDRtn", DeliveryValue(admin, "ddlDeliveryIDRtn"), "tbReturner", name, "tbReturnTel", "5550000", "tbReturnAddress", "9 Shop Road");
+            Assert.Equal(3, Db.Scalar("select shippingStatus from shop_order where orderID=@p0", orderID));
 
             // void: listed with the cancelled orders, no more actions
             admin.Submit(null, "__EVENTTARGET", "LinkButton1");
@@ -277,10 +287,10 @@ namespace Shop.Tests
 
         /// <summary>
         /// A new member registers, puts a demo product in the cart (as the product page's script posts it),
-        /// enters a shipping address with the default payment and delivery, and places the order;
+        /// and two of the second product given, enters a shipping address with the default payment and delivery, and places the order;
         /// the receiptor's first name is the given name. Returns the order ID the admin finds for it.
         /// </summary>
-        internal static string PlaceOrder(SiteFixture site, string firstName)
+        internal static string PlaceOrder(SiteFixture site, string firstName, string secondProductID = null)
         {
             Browser m = new Browser(site.BaseUrl);
             m.Open("/register.aspx");
@@ -290,6 +300,10 @@ namespace Shop.Tests
             // the cart handler, as the page script posts to it, with the browser's cookies
             Assert.StartsWith("1;1;", m.Post("/Handler/cartHandler.ashx", new Dictionary<string, string> {
                 { "PId", "P0001" }, { "PName", "Classic T-Shirt" }, { "PPrice", "49" }, { "Qty", "2" }, { "PSize", "M" }, { "PColor", "Red" } }));
+            if (secondProductID != null)
+            {
+                m.Post("/Handler/cartHandler.ashx", new Dictionary<string, string> { { "PId", secondProductID }, { "PName", secondProductID }, { "PPrice", "10" }, { "Qty", "2" } });
+            }
 
             m.Open("/shipping.aspx");
             m.Submit(null, Name(m, "tbFirstName"), firstName, Name(m, "tbLastName"), "Buyer", Name(m, "tbAddress"), "1 Main Street",

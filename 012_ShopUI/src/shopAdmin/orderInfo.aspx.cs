@@ -440,7 +440,7 @@ namespace Shop.UI.shopAdmin
                   lblReceipt.Text = "*格式不对";
                   flag = true;
               }
-              if (receiptAmount > orderSum || receiptAmount < 1)
+              if (receiptAmount + paidSum > orderSum || receiptAmount < 1)
               {
                   lblReceipt.Text = "*收款金额必须大于0，小于订单金额";
                   flag = true;
@@ -833,6 +833,10 @@ namespace Shop.UI.shopAdmin
                       }
                       sendDetail = false;
                   }
+                  else if (buyQty != sendQty)
+                  {
+                      shipStatus = 1;
+                  }
               }
               if (flag)//更改出错
               {
@@ -1106,6 +1110,10 @@ namespace Shop.UI.shopAdmin
                           shipStatus = 3;//部分退货
                       }
                       sendDetail = false;
+                  }
+                  else if (sentQty != returnQty)
+                  {
+                      shipStatus = 3;//部分退货
                   }
               }
               if (flag)//更改出错

@@ -70,6 +70,7 @@ namespace Shop.UI.shopAdmin.payments
             this.tbPaymentName.Text = model.PaymentName;
             this.tbPrivateKey.Text = model.PrivateKey;
             this.fckBrief.Text = model.PayBrief;
+            this.chkDefault.Checked = model.IsDefault;
         }
 
         protected void lbtnSave_Click(object sender, EventArgs e)
@@ -180,6 +181,7 @@ namespace Shop.UI.shopAdmin.payments
             model.PayAccount = this.tbPayAccount.Text.Trim();
             // The key comes from the query string, not the disabled textbox.
             model.PaymentID = paymentID;
+            model.PaymentName = strPayName;
             model.ParterID = stlPaterId;
             model.PrivateKey = strPrivateKey;
             model.PayFee = double.Parse(strPayFee);

@@ -218,11 +218,22 @@ namespace Shop.Tests
                 Assert.Contains("value=\"3.5\"", admin.Html);
                 admin.Open("/shopAdmin/paymentList.aspx");
                 Assert.Contains(pid + " pay", admin.Html);
+                // made the default, then renamed: it stays the default and takes the name
+                admin.Open("/shopAdmin/payments/" + page + ".aspx?pid=" + pid);
+                admin.Submit(null, "__EVENTTARGET", "lbtnSave", "chkDefault", "on");
+                admin.Open("/shopAdmin/payments/" + page + ".aspx?pid=" + pid);
+                admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbPaymentName", pid + " new");
+                Assert.Equal(true, Db.Scalar("select isDefault from shop_payment where paymentID=@p0", pid));
+                admin.Open("/shopAdmin/paymentList.aspx");
+                Assert.Contains(pid + " new", admin.Html);
                 Match delPay = Regex.Match(admin.Html, "pid=" + pid + "'>[^<]*</a>.*?__doPostBack\\(&#39;([^&]+)&#39;", RegexOptions.Singleline);
                 admin.Submit(null, "__EVENTTARGET", delPay.Groups[1].Value);
                 Assert.Contains("删除成功", admin.Html);
                 Assert.DoesNotContain(pid, admin.Html);
             }
+            // the base data's default again
+            string offline = CheckBoxName(admin, "offlinePay");
+            admin.Submit(null, "__EVENTTARGET", offline, offline, "on");
 
             // a delivery method for the express company (003) the base data leaves free; the company is required
             admin.Open("/shopAdmin/deliveryAdd.aspx");

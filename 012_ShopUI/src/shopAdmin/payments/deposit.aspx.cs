@@ -61,6 +61,7 @@ namespace Shop.UI.shopAdmin.payments
             lblpayCurrency.Text = paymentItem.PayCurrency.Trim();
             tbPayFee.Text = paymentItem.PayFee.ToString();
             fckBrief.Text = paymentItem.PayBrief;
+            chkDefault.Checked = paymentItem.IsDefault;
         }
 
         protected void lbtnSave_Click(object sender, EventArgs e)

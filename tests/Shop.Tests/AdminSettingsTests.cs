@@ -93,6 +93,10 @@ namespace Shop.Tests
             admin.Open("/shopAdmin/printExpress.aspx?id=" + orderID + "&from=" + sender);
             admin.Submit(null, "__EVENTTARGET", link.Groups[1].Value);
             Assert.Contains("FRAGILE " + name, admin.Html);
+            // an address with a unit number reaches the printout whole
+            admin.Open("/shopAdmin/printExpress.aspx?id=" + orderID + "&from=" + sender);
+            admin.Submit(null, "__EVENTTARGET", link.Groups[1].Value, "tbAddress", "1 Main Street #2");
+            Assert.Contains("1 Main Street #2", admin.Html);
 
             // the template renamed, disabled: no longer offered
             admin.Open("/shopAdmin/expressBillTemplateUpdate.aspx?id=" + billID);

@@ -323,17 +323,16 @@ namespace Shop.UI.shopAdmin
             // An empty remark is sent as "0" so the parameter is never blank.
             strRemark = this.tbRemark.Text.Trim() == "" ? "0" : this.tbRemark.Text.Trim();
 
-            // Values are concatenated without URL encoding, so '&', '=' or '#' typed in a field
-            // will split or cut the query string.
-            string url = "firstName=" + strFirstName + "&";
-            url += "lastName=" + strLastName + "&";
-            url += "city=" + strCity + "&";
-            url += "state=" + strState + "&";
-            url += "country=" + strCountry + "&";
-            url += "zip=" + strZip + "&";
-            url += "phone=" + strPhone + "&";
-            url += "remark=" + strRemark + "&";
-            url += "address=" + strAddress + "&";
+            // Values are URL encoded so characters such as '&', '=' or '#' stay inside their field.
+            string url = "firstName=" + HttpUtility.UrlEncode(strFirstName) + "&";
+            url += "lastName=" + HttpUtility.UrlEncode(strLastName) + "&";
+            url += "city=" + HttpUtility.UrlEncode(strCity) + "&";
+            url += "state=" + HttpUtility.UrlEncode(strState) + "&";
+            url += "country=" + HttpUtility.UrlEncode(strCountry) + "&";
+            url += "zip=" + HttpUtility.UrlEncode(strZip) + "&";
+            url += "phone=" + HttpUtility.UrlEncode(strPhone) + "&";
+            url += "remark=" + HttpUtility.UrlEncode(strRemark) + "&";
+            url += "address=" + HttpUtility.UrlEncode(strAddress) + "&";
             url += "id=" + ViewState["OrderId"].ToString();
             return url;
         }

@@ -40,6 +40,9 @@ namespace Shop.Tests
             Assert.Contains("value=\"" + name + "\"", admin.Html);
             admin.Submit(null, "__EVENTTARGET", "linBtnSave", "tbAddress", "8 New Road " + name, "proCity$Province", "浙江省", "proCity$City", "杭州市");
             Assert.Contains("保存成功", admin.Html);
+            // the name stays required on update
+            admin.Submit(null, "__EVENTTARGET", "linBtnSave", "tbName", "");
+            Assert.Contains("id=\"lblName\" class=\"tip\">*", admin.Html);
             admin.Open("/shopAdmin/senderInfoList.aspx");
             Assert.Contains("8 New Road " + name, admin.Html);
             Assert.Contains("杭州市", admin.Html);

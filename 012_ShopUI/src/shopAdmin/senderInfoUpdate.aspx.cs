@@ -96,6 +96,10 @@ namespace Shop.UI.shopAdmin
         /// </summary>
         protected void linBtnSave_Click(object sender, EventArgs e)
         {
+            if (checkData())
+            {
+                return;
+            }
             SenderInfoBLL siMgr = new SenderInfoBLL();
             SenderInfo siModel = new SenderInfo();
 

@@ -51,12 +51,12 @@ namespace Shop.UI.shopAdmin
             Literal2.Text = shippBillObj.ShippingDate.ToString("yyyy-MM-dd");
             Literal3.Text = shippBillObj.OrderID;
             Literal4.Text = shippBillObj.MemberID;
-            Literal5.Text = shippBillObj.Receiptor;
-            Literal6.Text = shippBillObj.ReceiptorTell;
-            Literal7.Text = shippBillObj.ReceiptorMobi;
-            Literal8.Text = shippBillObj.ReceiptorZip;
-            Literal9.Text = shippBillObj.ReceiptorAdd;
-            Literal10.Text = shippBillObj.Remark;
+            Literal5.Text = HttpUtility.HtmlEncode(shippBillObj.Receiptor);
+            Literal6.Text = HttpUtility.HtmlEncode(shippBillObj.ReceiptorTell);
+            Literal7.Text = HttpUtility.HtmlEncode(shippBillObj.ReceiptorMobi);
+            Literal8.Text = HttpUtility.HtmlEncode(shippBillObj.ReceiptorZip);
+            Literal9.Text = HttpUtility.HtmlEncode(shippBillObj.ReceiptorAdd);
+            Literal10.Text = HttpUtility.HtmlEncode(shippBillObj.Remark);
         }
 
         /// <summary>

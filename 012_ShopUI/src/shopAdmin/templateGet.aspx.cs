@@ -134,7 +134,7 @@ namespace Shop.UI.shopAdmin
                                     sqlValue += "0,";
                                     break;
                                 default:
-                                    sqlValue += dr[col.ColumnName] + ",";
+                                    sqlValue += (dr.IsNull(col.ColumnName) ? "null" : dr[col.ColumnName].ToString()) + ",";
                                     break;
 
                             }

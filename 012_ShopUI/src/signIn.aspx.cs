@@ -119,6 +119,7 @@ namespace Shop.UI
 
 
                 string rt = Request.QueryString["rt"] ?? "";
+                if (!isLocalUrl(rt)) rt = "";
                 if (rt.Trim() == "")
                 {
                     Session["isNewMember"] = true;
@@ -231,6 +232,7 @@ namespace Shop.UI
             if (!strEmailAddress.IsNullOrEmpty() && !strEmailAddress.IsEmail())
             {
                 lblEmailAddress.Text = "*E-Mail Address错误";
+                isCheck = false;
             }
 
 
@@ -283,6 +285,7 @@ namespace Shop.UI
                 string rtn = string.Empty;
                 rtn = Request.QueryString["rtn"] ?? "index.htm";
                 if (rtn.Contains("memberCenter.aspx")) rtn = "memberCenter.aspx";
+                if (!isLocalUrl(rtn)) rtn = "index.htm";
 
                 SqlParameter parm = new SqlParameter("@memberEmail", tbMemberEmail.Text.Trim());
                 MemberBLL bll = new MemberBLL();
@@ -513,6 +516,18 @@ namespace Shop.UI
             }
 
             return isCheck;
+        }
+
+        /// <summary>
+        /// 判断是否为本站相对地址
+        /// </summary>
+        private static bool isLocalUrl(string url)
+        {
+            if (string.IsNullOrEmpty(url)) return false;
+            url = url.Trim();
+            if (url.Any(char.IsControl) || url.Contains("\\") || url.StartsWith("//")) return false;
+            Uri u;
+            return Uri.TryCreate(url, UriKind.Relative, out u);
         }
 
         /// <summary>

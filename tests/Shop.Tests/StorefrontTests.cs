@@ -285,6 +285,10 @@ namespace Shop.Tests
             string email = "m" + Guid.NewGuid().ToString("N").Substring(0, 10) + "@example.com";
             Browser b = new Browser(site.BaseUrl);
             Assert.Equal("0", Get(b, "/Handler/checkEmail.ashx?email=" + email));
+            b.Open("/signIn.aspx");
+            b.Submit(P + "btnReg", P + "tbFirstName", "Ann", P + "tbLastName", "Lee", P + "tbEmailAddress", email.Replace("@", "."),
+                P + "tbMemberPwd", "secret1", P + "tbMemberPwd2", "secret1");
+            Assert.Equal(0, Db.Count("shop_member where memberEmail=@p0", email.Replace("@", ".")));
             b.Open("/register.aspx");
             b.Submit(P + "btnReg", P + "tbFirstName", "Ann", P + "tbLastName", "Lee", P + "tbEmailAddress", email,
                 P + "tbMemberPwd", "secret1", P + "tbMemberPwd2", "secret1");

@@ -41,6 +41,8 @@ namespace Shop.UI
             }
             try
             {
+                password = HttpContext.Current.Server.UrlEncode(password);
+                phone = HttpContext.Current.Server.UrlEncode(phone);
                 message = HttpContext.Current.Server.UrlEncode(text + SaleServiceTel);
                 string posturl = "http://sms.example/send/index.aspx?userid=" + userID + "&password=" + password + "&phonenumber=" + phone + "&text=" + message + "&charset=" + charset;
                 HttpWebRequest RequestFromMobile = (HttpWebRequest)WebRequest.Create(posturl);

@@ -57,7 +57,7 @@ namespace zencart
                 strCount = dr["displayCount"].ToString().Trim();
 
                 if(strContent!=""){
-                       strContent += "and (isOnsale=1) and (isTemplate=0) and ( isTrash=0)";
+                       strContent += " and (isOnsale=1) and (isTemplate=0) and ( isTrash=0)";
                    }
                     if(strCol==""){
                        strCol="5";

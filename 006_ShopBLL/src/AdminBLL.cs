@@ -437,8 +437,8 @@ namespace Shop.BLL
 		/// <returns>数据表对象集合</returns>
 		public DataTable GetDataTable(DataTable p_dt ,string p_strWhere ,string p_strOrderBy ,params SqlParameter[] paras)
 		{
-			DataTable rValue = new DataTable();
-			// The new table filled here is the one returned to the caller.
+			DataTable rValue = p_dt ?? new DataTable();
+			// The caller's table (or a new one when none is given) is filled and returned.
 			dal.GetDataTable(rValue ,p_strWhere ,p_strOrderBy ,paras );	
 			return rValue;
 		}

@@ -457,9 +457,9 @@ namespace Shop.BLL
 		/// <returns>数据表对象集合</returns>
 		public DataTable GetDataTable(DataTable p_dt ,string p_strWhere ,string p_strOrderBy ,params SqlParameter[] paras)
 		{
-			// The result is a new table filled by the data layer, and that new table is what is
+			// The caller's table, or a new one when none is given, is filled by the data layer and
 			// returned.
-			DataTable rValue = new DataTable();
+			DataTable rValue = p_dt ?? new DataTable();
 			dal.GetDataTable(rValue ,p_strWhere ,p_strOrderBy ,paras );	
 			return rValue;
 		}

@@ -384,9 +384,8 @@ namespace Shop.BLL{
 		/// </summary>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-			// Only the new local table is filled and returned. The p_dt argument plays no part in
-			// the result.
-			DataTable dt = new DataTable();
+			// The caller's table, or a new one when none is given, is filled and returned.
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt,p_strWhere,p_strOrderBy,paras);
 			return dt;
 		}

@@ -525,8 +525,8 @@ namespace Shop.BLL
         /// <returns>DataTable</returns>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
-            // The table returned is the one created here.
+            DataTable dt = p_dt ?? new DataTable();
+            // The table returned is p_dt, or one created here when p_dt is null.
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

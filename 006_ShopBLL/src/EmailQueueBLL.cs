@@ -491,7 +491,7 @@ namespace Shop.BLL
         /// <param name="paras">参数数组</param>
         public System.Data.DataTable GetDataTable(System.Data.DataTable p_dt, string p_strWhere, string p_strOrderBy, params System.Data.SqlClient.SqlParameter[] paras)
         {
-            System.Data.DataTable entityTable = new System.Data.DataTable();
+            System.Data.DataTable entityTable = p_dt ?? new System.Data.DataTable();
             dal.GetDataTable(entityTable, p_strWhere, p_strOrderBy, paras);
             return entityTable;
         }

@@ -289,9 +289,9 @@ namespace Shop.BLL
 
 		public System.Data.DataTable GetDataTable(System.Data.DataTable p_dt, string p_strWhere, string p_strOrderBy, params System.Data.SqlClient.SqlParameter[] paras)
 		{
-			// The table that is returned is a new one created here. Only that table is handed to
-			// the data layer to fill.
-			System.Data.DataTable result = new System.Data.DataTable();
+			// The caller's table, or a new one when none is given, is handed to the data layer to
+			// fill and is returned.
+			System.Data.DataTable result = p_dt ?? new System.Data.DataTable();
 			this.dal.GetDataTable( result, p_strWhere, p_strOrderBy, paras );
 			return result;
 		}

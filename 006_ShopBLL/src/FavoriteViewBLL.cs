@@ -137,12 +137,11 @@ namespace Shop.BLL
             return dt;
         }
         /// <summary>
-        /// The rows end up in a newly created table, which is what comes back. Use the return
-        /// value, not p_dt.
+        /// The rows end up in p_dt, or in a new table when p_dt is null, and that table comes back.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params System.Data.SqlClient.SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

@@ -521,17 +521,16 @@ namespace Shop.BLL
         }
 
         /// <summary>
-        /// GetDataTable 返回新的DataTable
+        /// GetDataTable 返回填充后的DataTable
         /// </summary>
-        /// <param name="p_dt">数据集表（不会被填充）</param>
+        /// <param name="p_dt">数据表, 为空将创建新的数据表</param>
         /// <param name="p_strWhere">条件字符串，与<paramref name="paras"/>相对应</param>
         /// <param name="p_strOrderBy">orderby语句块</param>
         /// <param name="paras">参数的集合，是与查询条件字符串内的值对应的参数集合</param>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The p_dt argument is never used. Rows go into p_newdt, and only the returned table
-            // holds the result.
-            DataTable p_newdt = new DataTable();
+            // The rows go into p_dt, or a new table when p_dt is null, and that table is returned.
+            DataTable p_newdt = p_dt ?? new DataTable();
             dal.GetDataTable(p_newdt, p_strWhere, p_strOrderBy, paras);
             return p_newdt;
         }

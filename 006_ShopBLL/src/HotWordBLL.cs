@@ -363,11 +363,11 @@ namespace Shop.BLL
         }
 
         /// <summary>
-        /// The table that is filled and returned is the one created here.
+        /// The table that is filled and returned is p_dt, or one created here when p_dt is null.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable retDt = new DataTable();
+            DataTable retDt = p_dt ?? new DataTable();
             dal.GetDataTable(retDt, p_strWhere, p_strOrderBy, paras);
             return retDt;
         }

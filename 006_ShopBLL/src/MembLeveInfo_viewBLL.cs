@@ -143,12 +143,12 @@ namespace Shop.BLL
             return dt;
         }
         /// <summary>
-        /// The result is built in a fresh table and that table is returned. Read the return value
-        /// rather than p_dt.
+        /// The result is built in p_dt, or in a fresh table when p_dt is null, and that table is
+        /// returned.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params System.Data.SqlClient.SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

@@ -406,8 +406,8 @@ namespace Shop.BLL
 		/// </summary>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy,params SqlParameter[] paras)											
 		{
-			// Fills a table created here and returns that table.
-			DataTable dt = new DataTable();
+			// Fills p_dt, or a table created here when p_dt is null, and returns that table.
+			DataTable dt = p_dt ?? new DataTable();
 		    dal.GetDataTable(dt, p_strWhere, p_strOrderBy,paras);
 			return dt;
 		}		

@@ -148,12 +148,13 @@ namespace Shop.BLL
 		}
 
 		/// <summary>
-		/// The table the data layer fills is the one created here, and that is the table returned.
+		/// The table the data layer fills is p_dt, or one created here when p_dt is null, and that
+		/// is the table returned.
 		/// </summary>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy,
 						params SqlParameter[] paras)
 		{
-			DataTable dt = new DataTable();
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
 			return dt;
 		}

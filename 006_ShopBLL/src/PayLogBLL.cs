@@ -411,9 +411,9 @@ namespace Shop.BLL
 		/// </summary>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy,params SqlParameter[] paras)											
 		{
-			// The result is written into a newly created table, and that table is what this method
-			// returns.
-			DataTable dt = new DataTable();
+			// The result is written into p_dt, or a new table when p_dt is null, and that table is
+			// what this method returns.
+			DataTable dt = p_dt ?? new DataTable();
 		    dal.GetDataTable(dt, p_strWhere, p_strOrderBy,paras);
 			return dt;
 		}		

@@ -325,11 +325,11 @@ namespace Shop.BLL
         }
 
         /// <summary>
-        /// The returned table is the one created in this method, not p_dt.
+        /// The returned table is p_dt, or one created in this method when p_dt is null.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

@@ -421,8 +421,8 @@ namespace Shop.BLL
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt,string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable result = new DataTable();
-            // Results are filled into the table created here and returned.
+            DataTable result = p_dt ?? new DataTable();
+            // Results are filled into p_dt, or a table created here when p_dt is null, and returned.
             dal.GetDataTable(result, p_strWhere, p_strOrderBy, paras);
             return result;
         }

@@ -127,8 +127,8 @@ namespace Shop.BLL
         }
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
-            // The data layer fills the local table, and that table is returned.
+            DataTable dt = p_dt ?? new DataTable();
+            // The data layer fills p_dt (or a new table when p_dt is null), and it is returned.
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
 
             return dt;

@@ -470,8 +470,8 @@ namespace Shop.BLL
 		/// <returns>a datatable</returns>
 	  public DataTable GetDataTable(DataTable p_dt, string p_strWhere ,string p_strOrderBy,params SqlParameter[] paras)
         {		
-			// Rows are written to a table created here, which is then returned.
-			DataTable dt = new  DataTable();
+			// Rows are written to p_dt, or a table created here when p_dt is null, and it is returned.
+			DataTable dt = p_dt ?? new  DataTable();
 			dal.GetDataTable(dt, p_strWhere,p_strOrderBy,paras);
 		   return dt;
         }

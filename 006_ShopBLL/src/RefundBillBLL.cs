@@ -467,9 +467,8 @@ namespace Shop.BLL
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The p_dt argument is never read or filled; a fresh table is built and returned, so
-            // callers must use the return value and not the table they passed in.
-            DataTable result = new DataTable();
+            // The rows go into p_dt, or a fresh table when p_dt is null, and that table is returned.
+            DataTable result = p_dt ?? new DataTable();
             dal.GetDataTable(result, p_strWhere, p_strOrderBy, paras);
             return result;
         }

@@ -279,7 +279,7 @@ namespace Shop.BLL
 		
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere , string p_strOrderBy, params SqlParameter[] paras)
 		{
-			DataTable dt = new DataTable();
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt, p_strWhere , p_strOrderBy, paras);
 			return dt;
 		}

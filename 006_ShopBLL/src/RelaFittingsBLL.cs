@@ -475,8 +475,8 @@ namespace  Shop.BLL
 		/// <param name="paras">SqlParameter参数值</param>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-			// The table filled and returned here is the one made inside this method.
-			DataTable dt = new DataTable();
+			// The table filled and returned here is p_dt, or one made here when p_dt is null.
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras );
 			return dt;
 		}

@@ -460,13 +460,14 @@ namespace Shop.BLL
 		///<summary>
 		/// 通过类名和查询条件排序
 		///</summary>
-        ///<param name="p_dt">未使用，结果通过返回值提供</param>
+        ///<param name="p_dt">数据表, 为空将创建新的数据表</param>
         ///<param name="p_strWhere">指定查询的条件</param>
         ///<param name="p_strOrderBy">以某字段排序的SQL表达式</param>
         ///<param name="paras">查询参数数组</param>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras) {
-			DataTable dt=new DataTable();
-            // Filling happens into a table built locally, and that table is the one returned.
+			DataTable dt=p_dt ?? new DataTable();
+            // Filling happens into p_dt, or a table built locally when p_dt is null, and that table
+            // is the one returned.
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy,paras);
 		    return dt;
 		}

@@ -127,12 +127,11 @@ namespace Shop.BLL
         }
 
         /// <summary>
-        /// The method returns the table it creates and fills, and callers should take the return
-        /// value.
+        /// The method fills and returns p_dt, or a table it creates when p_dt is null.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

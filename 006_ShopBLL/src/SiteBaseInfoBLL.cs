@@ -517,8 +517,8 @@ namespace Shop.BLL
 		/// <returns>DataTable数据表对象</returns>
 		public DataTable GetDataTable(DataTable p_dt,string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-			// The p_dt argument is not filled or returned; the new table made here is.
-			DataTable dt = new DataTable();
+			// The p_dt argument is filled and returned; a new table is made here when it is null.
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt,p_strWhere, p_strOrderBy,paras);
 			return dt;
 		}		

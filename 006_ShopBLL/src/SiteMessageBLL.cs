@@ -286,11 +286,12 @@ namespace Shop.BLL
         }
         
         /// <summary>
-        /// The table handed back is the one created here and filled by the data layer.
+        /// The table handed back is p_dt, or one created here when p_dt is null, filled by the data
+        /// layer.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dt = new DataTable();
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

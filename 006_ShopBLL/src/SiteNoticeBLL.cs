@@ -500,9 +500,8 @@ namespace Shop.BLL
 		/// <returns></returns>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-            // p_dt is not used. A new table is filled and returned, and the caller's table is left
-            // as it was.
-            DataTable dt = new DataTable();
+            // p_dt is filled and returned; a new table is used when it is null.
+            DataTable dt = p_dt ?? new DataTable();
 
             this.dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;

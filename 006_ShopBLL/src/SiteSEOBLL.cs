@@ -468,9 +468,8 @@ namespace Shop.BLL
 		/// <param name="paras">參數</param>
 		public System.Data.DataTable GetDataTable(System.Data.DataTable p_dt, string p_strWhere, string p_strOrderBy,params  SqlParameter[] paras)
 		{
-			// The p_dt argument is not the one that gets filled. A new table is filled and
-			// returned, so use the return value.
-			DataTable p_dt1 = new DataTable();
+			// The p_dt argument is filled and returned; a new table is used when it is null.
+			DataTable p_dt1 = p_dt ?? new DataTable();
 			dal.GetDataTable(p_dt1, p_strWhere, p_strOrderBy, paras);
 			return p_dt1;
 		}

@@ -379,8 +379,8 @@ namespace Shop.BLL
 		/// </summary>
 		public DataTable GetDataTable(System.Data.DataTable p_dt,string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-			// The data layer fills the newly made dt; this is the table returned.
-			DataTable dt = new DataTable();
+			// The data layer fills p_dt, or a new table when p_dt is null; this is the table returned.
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt,p_strWhere,p_strOrderBy,paras);
 			return dt;
 		}		

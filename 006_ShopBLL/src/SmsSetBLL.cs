@@ -326,9 +326,8 @@ namespace Shop.BLL
 		/// <returns>DataTable</returns>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-			// The table filled and returned is the new one created here, and p_dt is not passed
-			// on. Callers should use the return value.
-			DataTable dt = new DataTable();
+			// The table filled and returned is p_dt, or a new one when p_dt is null.
+			DataTable dt = p_dt ?? new DataTable();
 			dal.GetDataTable(dt, p_strWhere, p_strOrderBy,paras);
 			return dt;
 		}

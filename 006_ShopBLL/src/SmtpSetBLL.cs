@@ -320,11 +320,12 @@ namespace Shop.BLL
         }
 
         /// <summary>
-        /// The table returned is always the newly created one that the data-access layer fills.
+        /// The table returned is p_dt, or a newly created one when p_dt is null, filled by the
+        /// data-access layer.
         /// </summary>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            DataTable dtReturn = new DataTable();
+            DataTable dtReturn = p_dt ?? new DataTable();
             dal.GetDataTable(dtReturn, p_strWhere, p_strOrderBy, paras);
             return dtReturn;
         }

@@ -524,9 +524,8 @@ namespace Shop.BLL
 		/// <returns></returns>
 		public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
 		{
-            // The p_dt argument is not used. A new table is filled and returned in its place, so
-            // the caller's table stays unchanged.
-            DataTable dt = new DataTable();
+            // The p_dt argument is filled and returned; a new table is used when it is null.
+            DataTable dt = p_dt ?? new DataTable();
 
             this.dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;

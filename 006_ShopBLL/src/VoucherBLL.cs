@@ -480,8 +480,9 @@ namespace Shop.BLL
 		/// <returns>a datatable</returns>
 	  public DataTable GetDataTable(DataTable p_dt, string p_strWhere ,string p_strOrderBy,params SqlParameter[] paras)
         {		
-			// The rows go into a new table created here, and that new table is what gets returned.
-			DataTable dt = new  DataTable();
+			// The rows go into p_dt, or a new table created here when p_dt is null, and that table is
+			// what gets returned.
+			DataTable dt = p_dt ?? new  DataTable();
 			dal.GetDataTable(dt, p_strWhere,p_strOrderBy,paras);
 		   return dt;
         }

@@ -534,9 +534,9 @@ namespace Shop.BLL
         /// <returns>DataTable数据表对象</returns>
         public DataTable GetDataTable(DataTable p_dt, string p_strWhere, string p_strOrderBy, params SqlParameter[] paras)
         {
-            // The table passed in as p_dt is not the one filled or returned; the result is always
-            // the new table made here.
-            DataTable dt = new DataTable();
+            // The table passed in as p_dt is filled and returned; a new table is made here only when
+            // p_dt is null.
+            DataTable dt = p_dt ?? new DataTable();
             dal.GetDataTable(dt, p_strWhere, p_strOrderBy, paras);
             return dt;
         }

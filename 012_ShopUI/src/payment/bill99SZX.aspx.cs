@@ -41,7 +41,7 @@ namespace Shop.UI.payment
                 payBLL.Find(payObj, "paymentID='" + strPaymentID + "'");
 
             }
-            catch (Exception) { Response.Write("sorry ,system error,please try again later."); }
+            catch (Exception) { Response.Write("sorry ,system error,please try again later."); Response.End(); }
         }
 
         protected override void Render(HtmlTextWriter writer)

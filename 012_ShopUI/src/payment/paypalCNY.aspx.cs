@@ -39,6 +39,7 @@ namespace Shop.UI.payment
             catch (Exception)
             {
                 Response.Write("sorry ,system error,please try again later.");
+                Response.End();
             }
         }
         protected override void Render(System.Web.UI.HtmlTextWriter writer)

@@ -54,6 +54,7 @@ namespace Shop.UI.payment
             catch (Exception)
             {
                 Response.Write("sorry ,system error,please try again later.");
+                Response.End();
             }
 
 

@@ -198,8 +198,9 @@ namespace Shop.UI.payNotify
                     payLogBLL.Insert(tm, PayLogObj);
                     orderLogBLL.Insert(tm, orderLogObj);
                     commonFunction.setPayStatus(tm, payNotifyObj.OrderID, iNewStatus);//更新订单支付状态
-                    strWhere = "update shop_payNotify set isSuccess=1 where transID='" + (payNotifyObj.TransID ?? "").Replace("'", "''") + "'";
-                    Approductinfo.ExecuteNonQuery(tm, strWhere);
+                    strWhere = "update shop_payNotify set isSuccess=1 where transID='" + (payNotifyObj.TransID ?? "").Replace("'", "''") + "' and isSuccess=0";
+                    if (Approductinfo.ExecuteNonQuery(tm, strWhere) < 1)
+                        throw new InvalidOperationException();
                     bool isUpdateStatus = true;
                     string orderId = Server.UrlEncode(payNotifyObj.OrderID);
                     string paymentId = payNotifyObj.PaymentID;
@@ -210,10 +211,11 @@ namespace Shop.UI.payNotify
                 {
                     dePrice = dePrice / (decimal)(double)(1 + (payObj.PayFee / 100));
                     dePrice = dePrice / 100;
-                    strWhere = "update shop_payNotify set isSuccess=1 where transID='" + (payNotifyObj.TransID ?? "").Replace("'", "''") + "'";
+                    strWhere = "update shop_payNotify set isSuccess=1 where transID='" + (payNotifyObj.TransID ?? "").Replace("'", "''") + "' and isSuccess=0";
                     commonFunction.updateBalance(tm, payNotifyObj.MemberID, dePrice, payNotifyObj.OrderID, "快钱充值");
 
-                    Approductinfo.ExecuteNonQuery(tm, strWhere);
+                    if (Approductinfo.ExecuteNonQuery(tm, strWhere) < 1)
+                        throw new InvalidOperationException();
 
                     //添加预收款单及收款单
                     string addOrderId = Server.UrlEncode(payNotifyObj.OrderID);

@@ -235,8 +235,9 @@ namespace Shop.UI.payNotify
                     commonFunction.setPayStatus(transManager, payNotifyObj.OrderID, iNewStatus);
 
                     //标记通知对象已处理
-                    strSql = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "'";
-                    rbbll.ExecuteNonQuery(transManager, strSql);
+                    strSql = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "' and isSuccess=0";
+                    if (rbbll.ExecuteNonQuery(transManager, strSql) < 1)
+                        throw new InvalidOperationException();
                     bool success = true;
                     string orderID = Server.UrlEncode(payNotifyObj.OrderID);
                     string paymentID = payNotifyObj.PaymentID;
@@ -253,11 +254,12 @@ namespace Shop.UI.payNotify
                     decTmep = decTmep / 100;
 
                     //标记通知对象已处理
-                    strSql = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "'";
+                    strSql = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "' and isSuccess=0";
                     commonFunction.updateBalance(transManager, payNotifyObj.MemberID, decTmep, payNotifyObj.OrderID, "财付通充值");
 
                     //标记通知对象已处理
-                    rbbll.ExecuteNonQuery(transManager, strSql);
+                    if (rbbll.ExecuteNonQuery(transManager, strSql) < 1)
+                        throw new InvalidOperationException();
 
                     string urlorderid = Server.UrlEncode(payNotifyObj.OrderID);
 

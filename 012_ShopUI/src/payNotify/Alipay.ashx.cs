@@ -132,8 +132,9 @@ namespace Shop.UI.payNotify
                     orderBll.Insert(tm, orderObj);
 
                     commonFunction.setPayStatus(tm, payNotifyObj.OrderID, 2);
-                    Sql = "update shop_payNotify set isSuccess=1 where transID='" + sqlEscape(strOrderNO) + "'";
-                    billBll.ExecuteNonQuery(tm, Sql);
+                    Sql = "update shop_payNotify set isSuccess=1 where transID='" + sqlEscape(strOrderNO) + "' and isSuccess=0";
+                    if (billBll.ExecuteNonQuery(tm, Sql) < 1)
+                        throw new InvalidOperationException();
 
                     bool isFinished = true;
                     string orderID = Server.UrlEncode(payNotifyObj.OrderID);//订单号
@@ -147,11 +148,12 @@ namespace Shop.UI.payNotify
                 {
                     #region 账户充值
 
-                    Sql = "update shop_payNotify set isSuccess=1 where transID='" + sqlEscape(strOrderNO) + "'";
+                    Sql = "update shop_payNotify set isSuccess=1 where transID='" + sqlEscape(strOrderNO) + "' and isSuccess=0";
                     //更新账户余额
                     commonFunction.updateBalance(tm, payNotifyObj.MemberID, dePrice, payNotifyObj.OrderID, "支付宝充值");
 
-                    billBll.ExecuteNonQuery(tm, Sql);
+                    if (billBll.ExecuteNonQuery(tm, Sql) < 1)
+                        throw new InvalidOperationException();
 
                     string orderID = Server.UrlEncode(payNotifyObj.OrderID);
                     string preRecID = "";

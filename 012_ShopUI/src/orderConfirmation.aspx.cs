@@ -238,7 +238,7 @@ namespace Shop.UI
                 dcFee = Convert.ToString(drs[0]["relFee"]).ToDecimal();
 
                 bWeight = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
-                dWeight2 = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
+                dWeight2 = Convert.ToString(drs[0]["relWeight"]).ToDouble();
             }
             else
             {
@@ -249,7 +249,7 @@ namespace Shop.UI
                     dcFee = Convert.ToString(drs[0]["relFee"]).ToDecimal();
 
                     bWeight = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
-                    dWeight2 = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
+                    dWeight2 = Convert.ToString(drs[0]["relWeight"]).ToDouble();
                 }
                 else
                 {
@@ -260,7 +260,7 @@ namespace Shop.UI
                         dcFee = Convert.ToString(drs[0]["relFee"]).ToDecimal();
 
                         bWeight = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
-                        dWeight2 = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
+                        dWeight2 = Convert.ToString(drs[0]["relWeight"]).ToDouble();
                     }
                     else
                     {
@@ -271,7 +271,7 @@ namespace Shop.UI
                             dcFee = Convert.ToString(drs[0]["relFee"]).ToDecimal();
 
                             bWeight = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
-                            dWeight2 = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
+                            dWeight2 = Convert.ToString(drs[0]["relWeight"]).ToDouble();
                         }
                         else {
                             dcCarriage = 0;

@@ -90,6 +90,18 @@ namespace Shop.Tests
             b.Submit(null, Choose(b.Html, "Chinabank", "__EVENTTARGET", P + "lbtnPay"));
             Assert.Contains("pay3.chinabank.com.cn", b.Html);
             Assert.Equal("Chinabank", Db.Scalar("select paymentID from shop_order where orderID=@p0", orderID));
+
+            // 2000 g: base data charges 10 for the first 1000 g, then 5 for each started 500 g step
+            Db.Exec("update shop_deliveryFee set relWeight=500 where deliveryID='00001'");
+            try
+            {
+                Post("/Handler/cartHandler.ashx", new Dictionary<string, string> { { "PId", "P0003" }, { "PName", "P0003" }, { "PPrice", Price("P0003").ToString() }, { "Qty", "2" } }, b);
+                Assert.Equal((decimal.Parse(amount) + 2 * Price("P0003") + 2 * 5m).ToString("0.00"), Fields(Order(b, "Chinabank"))["v_amount"]);
+            }
+            finally
+            {
+                Db.Exec("update shop_deliveryFee set relWeight=1000 where deliveryID='00001'");
+            }
         }
 
         [Fact]

@@ -268,6 +268,7 @@ namespace Shop.UI
             {
                 tran.Rollback();
                 purchaseInfo.Remove("AddressBook");
+                throw;
             }
 
 

@@ -141,6 +141,7 @@ namespace Shop.UI.shopAdmin.payments
                 string where = "paymentId='" + id.Replace("'", "''") + "'";
                 payBLL.Find(pay, where);
                 pay.PaymentID = id;
+                pay.PaymentName = PaymentName;
                 pay.PayAccount = PayAccount;
                 pay.ParterID = ParterID;
                 pay.PrivateKey = PrivateKey;

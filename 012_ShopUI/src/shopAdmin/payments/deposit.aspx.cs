@@ -144,6 +144,7 @@ namespace Shop.UI.shopAdmin.payments
                     string _paymentID = Request.QueryString["pid"] ?? "00005";
                     string _strWhere = "paymentID='" + _paymentID.Replace("'", "''") + "'";
                     paymentBLL.Find(paymentItem, _strWhere);
+                    paymentItem.PaymentName = paraName;
                     paymentItem.PayFee = Double.Parse(paraFee);
                     paymentItem.PayBrief = paraBrief;
                     if (chkDefault.Checked)

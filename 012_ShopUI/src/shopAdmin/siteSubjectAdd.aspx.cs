@@ -74,7 +74,7 @@ namespace Shop.UI.shopAdmin
                 strPageTarget = "_self";
             }
             strSiteSubjURL = this.tbURL.Text.Trim().ToLower();
-            if (!strSiteSubjURL.IsNullOrEmpty())
+            if (!strSiteSubjURL.IsNullOrEmpty() && !strSiteSubjURL.StartsWith("https://"))
             {
                 strSiteSubjURL = "http://" + strSiteSubjURL.Replace("http://", "");
             }

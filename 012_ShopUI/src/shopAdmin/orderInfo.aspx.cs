@@ -267,22 +267,22 @@ namespace Shop.UI.shopAdmin
               DataTable productTable= new DataTable();
               productTable = productBll.GetDataTable("orderID='" + strOrderID + "'");
 
-              litFirstName.Text = m.FirstName.Trim();
-              litLastName.Text = m.LastName.Trim();
-              litAddress.Text = m.Address;
-              litCity.Text = m.City.Trim();
-              litState.Text = m.State.Trim();
+              litFirstName.Text = HttpUtility.HtmlEncode(m.FirstName.Trim());
+              litLastName.Text = HttpUtility.HtmlEncode(m.LastName.Trim());
+              litAddress.Text = HttpUtility.HtmlEncode(m.Address);
+              litCity.Text = HttpUtility.HtmlEncode(m.City.Trim());
+              litState.Text = HttpUtility.HtmlEncode(m.State.Trim());
               litCountry1.SelectedValue = m.Country.Trim();
               litCountry.Text = litCountry1.SelectedItem.Text;
-              litZip.Text = m.Zip.Trim();
-              litPhone.Text = m.Phone.Trim();
+              litZip.Text = HttpUtility.HtmlEncode(m.Zip.Trim());
+              litPhone.Text = HttpUtility.HtmlEncode(m.Phone.Trim());
               litDelivery.Text = m.DeliveryName;
               litPayment.Text = m.PaymentName;
               litOrderDate.Text = m.OrderDate.ToString();
               litIP.Text = m.OrderIP + "(" + m.OrderIPLocation + ")";
               litAppoint.Text = m.AppointDate.ToString();
               litGrossAmount.Text = m.GrossAmount.ToString("0.00");
-              litRemark.Text = m.Remark;
+              litRemark.Text = HttpUtility.HtmlEncode(m.Remark);
               repOrderProduct.DataSource = productTable;
               repOrderProduct.DataBind();
 

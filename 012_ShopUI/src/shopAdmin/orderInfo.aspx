@@ -472,7 +472,7 @@
                             <td><%# Eval("deliveryName") %></td>
                             <td><%# Eval("deliveryBillID") %></td>
                             <td><%# Eval("shippingDate", "{0:yyyy-MM-dd}") %></td>
-                            <td><%# Eval("receiptor") %></td>
+                            <td><%# HttpUtility.HtmlEncode(Eval("receiptor").ToString()) %></td>
                             <td><%# Eval("shippingFee", "{0:0.00}") %></td>
                         </tr>
                     </ItemTemplate>

@@ -94,16 +94,16 @@ namespace Shop.UI.shopAdmin
             this.HandlingCharge.Text = order.HandlingCharge.ToString("####0.#0");
             this.DiscountSum.Text = order.CouponSum.ToString("####0.#0");
 
-            this.Remark.Text = order.Remark;
+            this.Remark.Text = HttpUtility.HtmlEncode(order.Remark);
 
             //配送方式
             this.DeliveryName.Text = order.DeliveryName.Trim();
             // Trim throws if any of these columns comes back null, so Find must fill them even
             // when no order matches.
-            this.Receiptor1.Text = order.FirstName.Trim() + "." + order.LastName.Trim();
-            this.ReceiptorMobi.Text = order.Phone.Trim();
-            this.ReceiptorAdd.Text = order.Address.Trim();
-            this.ReceiptorZip.Text = order.Zip;
+            this.Receiptor1.Text = HttpUtility.HtmlEncode(order.FirstName.Trim() + "." + order.LastName.Trim());
+            this.ReceiptorMobi.Text = HttpUtility.HtmlEncode(order.Phone.Trim());
+            this.ReceiptorAdd.Text = HttpUtility.HtmlEncode(order.Address.Trim());
+            this.ReceiptorZip.Text = HttpUtility.HtmlEncode(order.Zip);
 
             //客户备注信息
             this.Receiptor.Text = this.Receiptor1.Text;

@@ -38,8 +38,8 @@
                     <td><a href='orderInfo.aspx?id=<%# Server.UrlEncode(Eval("orderID").ToString()) %>'><%# Eval("orderID") %></a></td>
                     <td><%# Eval("deliveryName") %></td>
                     <td><%# Eval("deliveryBillID") %></td>
-                    <td><%# Eval("receiptor") %></td>
-                    <td><%# Eval("receiptorAdd") %></td>
+                    <td><%# HttpUtility.HtmlEncode(Eval("receiptor").ToString()) %></td>
+                    <td><%# HttpUtility.HtmlEncode(Eval("receiptorAdd").ToString()) %></td>
                     <td><%# Eval("shippingFee", "{0:0.00}") %></td>
                     <td><%# Eval("shippingDate", "{0:yyyy-MM-dd}") %></td>
                 </tr>

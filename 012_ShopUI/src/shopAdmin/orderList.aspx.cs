@@ -289,6 +289,9 @@ namespace Shop.UI.shopAdmin
                         case "shippingStatus":
                             tempitem = tempitem + "<td>" + ((shippingStatus)row[dc].ToString().ToInt()).ToString() + "</td>";
                             break;
+                        case "firstName":
+                            tempitem = tempitem + "<td>" + HttpUtility.HtmlEncode(row[dc].ToString()) + "</td>";
+                            break;
                         case "productsSum":
                         case "grossAmount":
                         case "carriageSum":

@@ -953,15 +953,15 @@ namespace Shop.UI.server
                             sb.AppendLine("<stockQty>" + dr["stockQty"] + "</stockQty>");
                             sb.AppendLine("<lowLimit>" + dr["lowLimit"] + "</lowLimit>");
                             sb.AppendLine("<upperLimit>" + dr["upperLimit"] + "</upperLimit>");
-                            sb.AppendLine("<priceUnit>" + dr["priceUnit"] + "</priceUnit>");
+                            sb.AppendLine("<priceUnit>" + dr["priceUnit"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</priceUnit>");
                             sb.AppendLine("<soldQty>" + dr["soldQty"] + "</soldQty>");
                             sb.AppendLine("<quotePrice>" + dr["quotePrice"] + "</quotePrice>");
                             sb.AppendLine("<salePrice>" + dr["salePrice"] + "</salePrice>");
                             sb.AppendLine("<wholeSalePrice>" + dr["wholeSalePrice"] + "</wholeSalePrice>");
                             sb.AppendLine("<costPrice>" + dr["costPrice"] + "</costPrice>");
                             sb.AppendLine("<integral>" + dr["integral"] + "</integral>");
-                            sb.AppendLine("<productSize>" + dr["productSize"] + "</productSize>");
-                            sb.AppendLine("<productColor>" + dr["productColor"] + "</productColor>");
+                            sb.AppendLine("<productSize>" + dr["productSize"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productSize>");
+                            sb.AppendLine("<productColor>" + dr["productColor"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productColor>");
                             sb.AppendLine("<productWeight>" + dr["productWeight"] + "</productWeight>");
                             sb.AppendLine("<productBrief>" + dr["productBrief"].ToString().Trim('"').Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productBrief>");
                             sb.AppendLine("<productDetails>" + dr["productDetails"].ToString().Trim('"').Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productDetails>");
@@ -989,7 +989,7 @@ namespace Shop.UI.server
                             {
                                 // These are the raw image paths exactly as stored, with their
                                 // leading "./".
-                                sb.AppendLine("<productImg>" + dr2["rawImg"] + "</productImg>");
+                                sb.AppendLine("<productImg>" + dr2["rawImg"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;") + "</productImg>");
                             }
                             sb.AppendLine("</productImgs>");
 

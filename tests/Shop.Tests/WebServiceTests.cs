@@ -224,6 +224,9 @@ namespace Shop.Tests
             string one = Post("ordersMgr2", "getOrder", "UserName", Admin, "PassWord", Pwd, "strOrderID", order);
             Assert.Contains("<product>\n<productID>O" + u + "</productID>\n<productName>Product " + u + "</productName>", one);
 
+            Db.Exec("update shop_order set firstName=@p0 where orderID=@p1", "Tom & Ann", order);
+            Assert.Equal("Tom & Ann", XElement.Parse(Post("ordersMgr2", "getOrder", "UserName", Admin, "PassWord", Pwd, "strOrderID", order)).Element("firstName").Value);
+
             Assert.Equal("保存成功", Post("ordersMgr2", "SaveOrderTag", "UserName", Admin, "PassWord", Pwd, "strOrderID", order, "StrTag", "tag" + u));
             Assert.Equal("ok", Post("ordersMgr", "updateShippingStatus", "UserName", Admin, "PassWord", Pwd, "strOrderID", order, "iShippingStatus", "2"));
             Assert.Equal("ok", Post("ordersMgr", "updateRecStatus", "UserName", Admin, "PassWord", Pwd, "strOrderID", order, "iRecStatus", "2"));

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Services;
 using System.Text;
+using System.Security;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using Shop.BLL;
@@ -129,7 +130,7 @@ namespace Shop.UI.server
                             }
                             else
                             {
-                                strBuilder.AppendLine("<" + col.ColumnName + ">" + dr[col].ToString() + "</" + col.ColumnName + ">");
+                                strBuilder.AppendLine("<" + col.ColumnName + ">" + SecurityElement.Escape(dr[col].ToString()) + "</" + col.ColumnName + ">");
                             }
                         }
                         strBuilder.AppendLine("</order>");
@@ -177,7 +178,7 @@ namespace Shop.UI.server
 
                         foreach (DataColumn col in dt.Columns)
                         {                     
-                                strBuilder.AppendLine("<" + col.ColumnName + ">" + dr[col].ToString() + "</" + col.ColumnName + ">");
+                                strBuilder.AppendLine("<" + col.ColumnName + ">" + SecurityElement.Escape(dr[col].ToString()) + "</" + col.ColumnName + ">");
                         }
                         strBuilder.AppendLine("<products>");
                         string strText = "select * from orderProductsView where orderID=@orderID";
@@ -187,15 +188,15 @@ namespace Shop.UI.server
                             strBuilder.AppendLine("<product>");                           
         
                             strBuilder.AppendLine("<productID>" + drItem["productID"] + "</productID>");                           
-                            strBuilder.AppendLine("<productName>" + drItem["productName"] + "</productName>");
+                            strBuilder.AppendLine("<productName>" + SecurityElement.Escape(drItem["productName"].ToString()) + "</productName>");
                             strBuilder.AppendLine("<htmlID>" + drItem["htmlID"] + "</htmlID>");
                             strBuilder.AppendLine("<buyPrice>" + drItem["buyPrice"] + "</buyPrice>");
                             strBuilder.AppendLine("<buyQty>" + drItem["buyQty"] + "</buyQty>");
                             strBuilder.AppendLine("<sentQty>" + drItem["sentQty"] + "</sentQty>");
                             strBuilder.AppendLine("<returnQty>" + drItem["returnQty"] + "</returnQty>");
-                            strBuilder.AppendLine("<productSize>" + drItem["productSize"] + "</productSize>");
-                            strBuilder.AppendLine("<productColor>" + drItem["productColor"] + "</productColor>");
-                            strBuilder.AppendLine("<imageSmall>" + drItem["imageSmall"] + "</imageSmall>");
+                            strBuilder.AppendLine("<productSize>" + SecurityElement.Escape(drItem["productSize"].ToString()) + "</productSize>");
+                            strBuilder.AppendLine("<productColor>" + SecurityElement.Escape(drItem["productColor"].ToString()) + "</productColor>");
+                            strBuilder.AppendLine("<imageSmall>" + SecurityElement.Escape(drItem["imageSmall"].ToString()) + "</imageSmall>");
                     
                             strBuilder.AppendLine("</product>");
                         }

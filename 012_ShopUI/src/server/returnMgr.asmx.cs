@@ -12,6 +12,7 @@ using Shop.Model;
 using System.Data.SqlClient;
 using Common.Utility;
 using System.Text;
+using System.Security;
 using System.Text.RegularExpressions;
 
 namespace Shop.UI.server
@@ -204,12 +205,12 @@ namespace Shop.UI.server
                         sb.AppendLine ("<product>");
                         sb.AppendLine("<productID>" + row["productID"].ToString().Trim() + "</productID>");
                         sb.AppendLine("<outProductID>" + row["outProductID"].ToString().Trim() + "</outProductID>");
-                        sb.AppendLine("<productColor>" + row["productColor"].ToString().Trim() + "</productColor>");
-                        sb.AppendLine("<productSize>" + row["productSize"].ToString().Trim() + "</productSize>");
-                        sb.AppendLine("<productName>" + row["productName"].ToString().Trim() + "</productName>");
+                        sb.AppendLine("<productColor>" + SecurityElement.Escape(row["productColor"].ToString().Trim()) + "</productColor>");
+                        sb.AppendLine("<productSize>" + SecurityElement.Escape(row["productSize"].ToString().Trim()) + "</productSize>");
+                        sb.AppendLine("<productName>" + SecurityElement.Escape(row["productName"].ToString().Trim()) + "</productName>");
                         sb.AppendLine("<buyPrice>" + row["buyPrice"].ToString().Trim () + "</buyPrice>");
                         sb.AppendLine("<returnQty>" + row["returnQty"].ToString().Trim() + "</returnQty>");
-                        sb.AppendLine("<imageSmall>" + row["imageSmall"].ToString().Trim() + "</imageSmall>");
+                        sb.AppendLine("<imageSmall>" + SecurityElement.Escape(row["imageSmall"].ToString().Trim()) + "</imageSmall>");
                         sb.AppendLine("<htmlID>" + row["htmlID"].ToString().Trim() + "</htmlID>");
                         sb.AppendLine("</product>");
                     }
@@ -290,7 +291,7 @@ namespace Shop.UI.server
                         sb.AppendLine("<bill>");
                        foreach (DataColumn col in dt.Columns)
                        {
-                           sb.AppendLine("<" + col.ColumnName + ">" + row[col] + "</" + col.ColumnName + ">");
+                           sb.AppendLine("<" + col.ColumnName + ">" + SecurityElement.Escape(row[col].ToString()) + "</" + col.ColumnName + ">");
                        }
                        sb.AppendLine("</bill>");
                     }

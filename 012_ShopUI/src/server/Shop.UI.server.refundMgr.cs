@@ -5,6 +5,7 @@ using System.Web;
 using System.Web.Services;
 using System.Xml.Serialization;
 using System.Text;
+using System.Security;
 using System.Text.RegularExpressions;
 using ICSharpCode.SharpZipLib.Zip;
 using Shop.BLL;
@@ -133,7 +134,7 @@ namespace Shop.UI.server
                         strXML.AppendLine("<refundType>" + refundModel.RefundType.ToString().Trim() + "</refundType>");
                         strXML.AppendLine("<refunder>" + refundModel.Refunder.ToString().Trim() + "</refunder>");
                         strXML.AppendLine("<refundDate>" + refundModel.RefundDate.ToString().Trim() + "</refundDate>");
-                        strXML.AppendLine("<remark>" + refundModel.Remark.ToString().Trim() + "</remark>");
+                        strXML.AppendLine("<remark>" + SecurityElement.Escape(refundModel.Remark.ToString().Trim()) + "</remark>");
 
                         strXML.AppendLine("</bill>");
                         strReturn = strXML.ToString();
@@ -192,7 +193,7 @@ namespace Shop.UI.server
                             strXML.AppendLine("<orderID>" + dr["orderID"].ToString().Trim() + "</orderID>");
                             strXML.AppendLine("<refundType>" + dr["refundType"].ToString().Trim() + "</refundType>");
                             strXML.AppendLine("<refundSum>" + dr["refundSum"].ToString() + "</refundSum>");
-                            strXML.AppendLine("<remark>" + dr["remark"].ToString().Trim() + "</remark>");
+                            strXML.AppendLine("<remark>" + SecurityElement.Escape(dr["remark"].ToString().Trim()) + "</remark>");
 
                             strXML.AppendLine("</bill>");
                         }

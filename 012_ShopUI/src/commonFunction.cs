@@ -360,13 +360,17 @@ namespace Shop.UI
         public static void updatePayNotify(Common.Utility.TransactionManager trans, string strTransID)
         {
             //流水表更新
-            string sql = "update shop_payNotify set IsSuccess=1 where transID='" + sqlEscape(strTransID) + "'";
-            // Marks every notification row with this transaction ID as successful. When trans is
-            // null the update runs on its own.
+            string sql = "update shop_payNotify set IsSuccess=1 where transID='" + sqlEscape(strTransID) + "' and IsSuccess=0";
+            // Marks the notification rows with this transaction ID that are not yet successful. Within
+            // trans, none such means another copy of the notification booked it: throw, so the caller
+            // rolls back. When trans is null the update runs on its own.
             Shop.BLL.PayNotifyBLL bllPayNotify = new Shop.BLL.PayNotifyBLL();
 
             if (trans != null) //有用户登录账户余额时
-                bllPayNotify.ExecuteNonQuery(trans, sql);
+            {
+                if (bllPayNotify.ExecuteNonQuery(trans, sql) < 1)
+                    throw new InvalidOperationException();
+            }
             else//无用户登录账户余额，无处理
                 bllPayNotify.ExecuteNonQuery(sql);
       

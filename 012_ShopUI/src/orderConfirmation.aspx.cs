@@ -238,7 +238,7 @@ namespace Shop.UI
                 dcFee = Convert.ToString(drs[0]["relFee"]).ToDecimal();
 
                 bWeight = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
-                dWeight2 = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
+                dWeight2 = Convert.ToString(drs[0]["relWeight"]).ToDouble();
             }
             else
             {
@@ -249,7 +249,7 @@ namespace Shop.UI
                     dcFee = Convert.ToString(drs[0]["relFee"]).ToDecimal();
 
                     bWeight = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
-                    dWeight2 = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
+                    dWeight2 = Convert.ToString(drs[0]["relWeight"]).ToDouble();
                 }
                 else
                 {
@@ -260,7 +260,7 @@ namespace Shop.UI
                         dcFee = Convert.ToString(drs[0]["relFee"]).ToDecimal();
 
                         bWeight = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
-                        dWeight2 = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
+                        dWeight2 = Convert.ToString(drs[0]["relWeight"]).ToDouble();
                     }
                     else
                     {
@@ -271,7 +271,7 @@ namespace Shop.UI
                             dcFee = Convert.ToString(drs[0]["relFee"]).ToDecimal();
 
                             bWeight = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
-                            dWeight2 = Convert.ToString(drs[0]["baseWeight"]).ToDouble();
+                            dWeight2 = Convert.ToString(drs[0]["relWeight"]).ToDouble();
                         }
                         else {
                             dcCarriage = 0;
@@ -280,7 +280,7 @@ namespace Shop.UI
                 }
             }
 
-            if (dWeight - bWeight > 0)
+            if (dWeight - bWeight > 0 && dWeight2 > 0)
             {
                 dcCarriage = dcFirstFee + (decimal)Math.Ceiling((dWeight - bWeight) / dWeight2) * dcFee;
             }
@@ -427,7 +427,7 @@ namespace Shop.UI
 
             double dWeight = getWeight();
 
-            dcCarriageSum = getCarriage(addressBookObj.Country,dWeight);             //运费
+            dcCarriageSum = getCarriage(commonFunction.getCountry(addressBookObj.Country),dWeight);             //运费
             dcProductsSum = getTotal();             //产品总计
             dcAdjustSum = 0;
             dcTaxSum = 0;

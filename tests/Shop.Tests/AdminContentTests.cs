@@ -65,6 +65,9 @@ namespace Shop.Tests
             b.Submit(null, "__EVENTTARGET", "lbtnSaveBlogTitle2", CheckboxName(b.Html, blogID), "on",
                 "ddlCateID", OptionValue(b.Html, "∟d" + tag));
             Assert.Contains(">d" + tag + "<", b.Html);
+            // batch edit: a prefix alone is enough
+            b.Submit(null, "__EVENTTARGET", "lbtnSaveBlogTitle", CheckboxName(b.Html, blogID), "on", "hidvalue", "2", "tbBlogTitlePre", "Re");
+            Assert.Contains("ReEdited " + tag, b.Html);
 
             // a category is deleted only when no post and no sub-category uses it
             b.Open("/shopAdmin/blogCateList.aspx");
@@ -151,10 +154,14 @@ namespace Shop.Tests
             b.Submit(null, "__EVENTTARGET", "tbAdminID", "tbAdminID", adminID);
             Assert.Contains("*用户名已存在", b.Html);
 
+            string created = "select createDate from shop_admin where adminID=@p0";
+            object createDate = Db.Scalar(created, adminID);
             b.Open("/shopAdmin/adminUpdate.aspx?id=" + adminID);
             b.Submit(null, "__EVENTTARGET", "lbtnAdd", "tbAdminName", "Editor " + tag);
             Assert.Contains("保存成功", b.Html);
             Assert.Contains("Editor " + tag, b.Html);
+            // an edit keeps the creation date
+            Assert.Equal(createDate, Db.Scalar(created, adminID));
 
             Browser editor = SignIn(adminID, "pw" + tag);
             editor.Open("/shopAdmin/blogList.aspx");
@@ -209,6 +216,9 @@ namespace Shop.Tests
             Assert.Contains("example.com/" + tag, b.Html);
             string img = Regex.Match(b.Html, "flash/([\\w\\-]+\\.gif)").Groups[1].Value;
             Assert.True(File.Exists(Path.Combine(site.SiteDir, "flash", img)));
+            // a secure link is kept as typed
+            b.PostWithFile("fileImg", "banner.gif", Gif, "__EVENTTARGET", "lbtnSave", "tbLinkURL", "https://example.com/s" + tag);
+            Assert.Contains("<td>https://example.com/s" + tag + "</td>", b.Html);
         }
 
         [Fact]
@@ -232,11 +242,15 @@ namespace Shop.Tests
             b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
             Assert.Contains("module " + tag, b.Html);
 
+            // a hidden custom module of another template, not in use
+            Db.Exec("insert into shop_webLayout (templateName,webName,modulePosition,moduleTitle,isDisplay,isSystem,isPublish) values ('faucet','index','L',@p0,0,0,0)", "Spare " + tag);
             b.Open("/shopAdmin/addModule.aspx?tpl=glass");
             b.Submit(null, "__EVENTTARGET", "lbtnSave", "hiddDeleModule", added, "hiddModuleOrder", left + ";" + right + ";" + footer);
             b.Open("/shopAdmin/editIndex.aspx?tpl=glass");
             Assert.DoesNotContain("module " + tag, b.Html);
             Assert.Equal(right, ModuleOrder(b.Html, "id=\"indexRight\"", "id=\"siteFooter\""));
+            // removing a module of one template leaves the other template's modules
+            Assert.Equal(1, Db.Count("shop_webLayout where moduleTitle=@p0", "Spare " + tag));
         }
 
         [Fact]
@@ -312,6 +326,13 @@ namespace Shop.Tests
             Assert.Contains("修改成功！", b.Html);
             b.Open("/shopAdmin/friendsList.aspx");
             Assert.Contains("http://www.example.com", b.Html);
+            // an https address is kept as typed, and back again
+            foreach (string url in new[] { "https://www.example.com", "http://www.example.com" })
+            {
+                b.Open("/shopAdmin/" + link);
+                b.Submit(null, "__EVENTTARGET", "lbtnSave", "tbLinkURL", url);
+                Assert.Contains("value=\"" + url + "\"", b.Html);
+            }
         }
 
         [Fact]

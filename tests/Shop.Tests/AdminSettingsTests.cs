@@ -40,6 +40,9 @@ namespace Shop.Tests
             Assert.Contains("value=\"" + name + "\"", admin.Html);
             admin.Submit(null, "__EVENTTARGET", "linBtnSave", "tbAddress", "8 New Road " + name, "proCity$Province", "浙江省", "proCity$City", "杭州市");
             Assert.Contains("保存成功", admin.Html);
+            // the name stays required on update
+            admin.Submit(null, "__EVENTTARGET", "linBtnSave", "tbName", "");
+            Assert.Contains("id=\"lblName\" class=\"tip\">*", admin.Html);
             admin.Open("/shopAdmin/senderInfoList.aspx");
             Assert.Contains("8 New Road " + name, admin.Html);
             Assert.Contains("杭州市", admin.Html);
@@ -85,16 +88,25 @@ namespace Shop.Tests
             Assert.Equal("1", admin.Html);
             admin.Open("/shopAdmin/expressBillContent.aspx?id=" + billID);
             Assert.DoesNotContain("<div id='" + other + "'", admin.Html);
+            // a bill with no labels shows an empty layout
+            Assert.Equal(HttpStatusCode.OK, admin.Open("/shopAdmin/expressBillContent.aspx?id=0"));
+            Assert.Contains("<div id='divContent'></div>", admin.Html);
 
             // the printout shows the custom label's content
             admin.Open("/shopAdmin/printExpress.aspx?id=" + orderID + "&from=" + sender);
             admin.Submit(null, "__EVENTTARGET", link.Groups[1].Value);
             Assert.Contains("FRAGILE " + name, admin.Html);
+            // an address with a unit number reaches the printout whole
+            admin.Open("/shopAdmin/printExpress.aspx?id=" + orderID + "&from=" + sender);
+            admin.Submit(null, "__EVENTTARGET", link.Groups[1].Value, "tbAddress", "1 Main Street #2");
+            Assert.Contains("1 Main Street #2", admin.Html);
 
             // the template renamed, disabled: no longer offered
             admin.Open("/shopAdmin/expressBillTemplateUpdate.aspx?id=" + billID);
             admin.Submit(null, "__EVENTTARGET", "linBtnSave", "tbName", name + "x", "chkEnable", "");
             Assert.Contains("value=\"" + name + "x\"", admin.Html);
+            // saved without a new image: the template keeps its background
+            Assert.EndsWith(".gif", (string)Db.Scalar("select exprexxBgImg from shop_expressBill where expressBillID=@p0", int.Parse(billID)));
             admin.Open("/shopAdmin/printExpress.aspx?id=" + orderID + "&from=" + sender);
             Assert.DoesNotContain(name + "x", admin.Html);
         }
@@ -115,6 +127,8 @@ namespace Shop.Tests
             Assert.Contains("当前余额：100.00", admin.Html);
             admin.Submit(null, "__EVENTTARGET", "linkBtnAccount", "tbAccountBalanceAdd", "-30", "tbAccountRemark", "give back");
             Assert.Contains("当前余额：70.00", admin.Html);
+            // the refund is logged as a positive sum
+            Assert.Equal(30m, Db.Scalar("select top 1 refundSum from shop_payLog order by GUIDCode desc"));
 
             // the order paid from the account: the balance goes down by the receipt
             admin.Open("/shopAdmin/orderInfo.aspx?id=" + orderID);
@@ -125,8 +139,12 @@ namespace Shop.Tests
 
             admin.Open("/shopAdmin/accountList.aspx?key=" + memberID);
             Assert.Contains(memberID, admin.Html);
+            // another member's movement stays out of this member's report
+            admin.Open("/shopAdmin/accountInfo.aspx?id=o" + memberID);
+            admin.Submit(null, "__EVENTTARGET", "linkBtnAccount", "tbAccountBalanceAdd", "5", "tbAccountRemark", "other " + name);
             admin.Open("/shopAdmin/accountReport.aspx?id=" + memberID);
             Assert.Contains("give back", admin.Html);
+            Assert.DoesNotContain("other " + name, admin.Html);
             admin.Open("/shopAdmin/printAccount.aspx?id=" + memberID);
             Assert.Contains("top up", admin.Html);
         }
@@ -191,6 +209,8 @@ namespace Shop.Tests
             Assert.Contains("修改成功", admin.Html);
             admin.Open("/shopAdmin/payments/bill99.aspx?pid=bill99");
             Assert.Contains("value=\"P" + name + "\"", admin.Html);
+            admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbPaymentName", "快钱 " + name);
+            Assert.Contains("value=\"快钱 " + name + "\"", admin.Html);
 
             // PayPal and prepaid-account payments: added, edited, deleted from the list
             foreach (string page in new[] { "payPal", "deposit" })
@@ -205,11 +225,22 @@ namespace Shop.Tests
                 Assert.Contains("value=\"3.5\"", admin.Html);
                 admin.Open("/shopAdmin/paymentList.aspx");
                 Assert.Contains(pid + " pay", admin.Html);
+                // made the default, then renamed: it stays the default and takes the name
+                admin.Open("/shopAdmin/payments/" + page + ".aspx?pid=" + pid);
+                admin.Submit(null, "__EVENTTARGET", "lbtnSave", "chkDefault", "on");
+                admin.Open("/shopAdmin/payments/" + page + ".aspx?pid=" + pid);
+                admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbPaymentName", pid + " new");
+                Assert.Equal(true, Db.Scalar("select isDefault from shop_payment where paymentID=@p0", pid));
+                admin.Open("/shopAdmin/paymentList.aspx");
+                Assert.Contains(pid + " new", admin.Html);
                 Match delPay = Regex.Match(admin.Html, "pid=" + pid + "'>[^<]*</a>.*?__doPostBack\\(&#39;([^&]+)&#39;", RegexOptions.Singleline);
                 admin.Submit(null, "__EVENTTARGET", delPay.Groups[1].Value);
                 Assert.Contains("删除成功", admin.Html);
                 Assert.DoesNotContain(pid, admin.Html);
             }
+            // the base data's default again
+            string offline = CheckBoxName(admin, "offlinePay");
+            admin.Submit(null, "__EVENTTARGET", offline, offline, "on");
 
             // a delivery method for the express company (003) the base data leaves free; the company is required
             admin.Open("/shopAdmin/deliveryAdd.aspx");
@@ -241,6 +272,10 @@ namespace Shop.Tests
             admin.Submit(null, "__EVENTTARGET", "lbtnSave", "tbWatermarkText", name);
             Assert.Contains("保存成功", admin.Html);
             Assert.Contains("value=\"" + name + "\"", admin.Html);
+            // saved without new images: the stored images and transparency stay
+            Assert.Equal("images/watermark.jpg", Db.Scalar("select markImg from shop_siteImageSet"));
+            Assert.Equal("images/default/smallDefault.jpg", Db.Scalar("select miniatureDefaultImg from shop_siteImageSet"));
+            Assert.Equal(50, Db.Scalar("select transparence from shop_siteImageSet"));
         }
 
         [Fact]
@@ -274,6 +309,18 @@ namespace Shop.Tests
             Match del = Regex.Match(admin.Html, ">" + name + "</td>.*?did=\\w+'>[^<]*</a>\\s*<a[^>]*__doPostBack\\(&#39;([^&]+)&#39;", RegexOptions.Singleline);
             Assert.True(del.Success, admin.Html);
             admin.Submit(null, "__EVENTTARGET", del.Groups[1].Value);
+            Assert.Contains("删除成功", admin.Html);
+
+            // a mode by area with no area and no default fee yet opens for editing
+            admin.Open("/shopAdmin/deliveryAdd.aspx");
+            // PostWithFile posts only the given fields besides the hidden ones, so the second radio can be chosen
+            admin.PostWithFile("f", "f.txt", new byte[0], "__EVENTTARGET", "lbtnSave", "ddlExpress", "001", "tbDeliveryName", name + "a", "feeType", "rbtnAreaFee");
+            admin.Open("/shopAdmin/deliveryList.aspx");
+            del = Regex.Match(admin.Html, ">" + name + "a</td>.*?did=(\\w+)'>[^<]*</a>\\s*<a[^>]*__doPostBack\\(&#39;([^&]+)&#39;", RegexOptions.Singleline);
+            Assert.Equal(HttpStatusCode.OK, admin.Open("/shopAdmin/deliveryUpdate.aspx?did=" + del.Groups[1].Value));
+            Assert.Contains("value=\"" + name + "a\"", admin.Html);
+            admin.Open("/shopAdmin/deliveryList.aspx");
+            admin.Submit(null, "__EVENTTARGET", del.Groups[2].Value);
             Assert.Contains("删除成功", admin.Html);
         }
 

@@ -90,6 +90,18 @@ namespace Shop.Tests
             b.Submit(null, Choose(b.Html, "Chinabank", "__EVENTTARGET", P + "lbtnPay"));
             Assert.Contains("pay3.chinabank.com.cn", b.Html);
             Assert.Equal("Chinabank", Db.Scalar("select paymentID from shop_order where orderID=@p0", orderID));
+
+            // 2000 g: base data charges 10 for the first 1000 g, then 5 for each started 500 g step
+            Db.Exec("update shop_deliveryFee set relWeight=500 where deliveryID='00001'");
+            try
+            {
+                Post("/Handler/cartHandler.ashx", new Dictionary<string, string> { { "PId", "P0003" }, { "PName", "P0003" }, { "PPrice", Price("P0003").ToString() }, { "Qty", "2" } }, b);
+                Assert.Equal((decimal.Parse(amount) + 2 * Price("P0003") + 2 * 5m).ToString("0.00"), Fields(Order(b, "Chinabank"))["v_amount"]);
+            }
+            finally
+            {
+                Db.Exec("update shop_deliveryFee set relWeight=1000 where deliveryID='00001'");
+            }
         }
 
         [Fact]
@@ -131,6 +143,7 @@ namespace Shop.Tests
                 Assert.Equal(1, Db.Count("shop_orderLog where orderID=@p0 and logContent like N'收款%'", orderID));
                 Assert.NotEqual(0, Db.Scalar("select payStatus from shop_order where orderID=@p0", orderID));
                 Assert.Equal(true, Db.Scalar("select isSuccess from shop_payNotify where transID=@p0", trans));
+                if (mode == "bill99SZX") Assert.Equal(100m, Convert.ToDecimal(Db.Scalar("select receiptAmount from shop_receiptBill where orderID=@p0", orderID)));
                 if (mode == "tenpayAS")
                 {
                     // the payer's return page only tells the outcome
@@ -224,6 +237,7 @@ namespace Shop.Tests
                     foreach (string n in names) c[n] = f.ContainsKey(n) ? f[n] : "";
                     c["bankId"] = "ICBC"; c["dealId"] = "D" + trans; c["dealTime"] = c["billOrderTime"] = f["orderTime"];
                     c["payAmount"] = f["orderAmount"]; c["fee"] = "0"; c["payResult"] = "10"; c["cardNumber"] = "123"; c["cardPwd"] = "456";
+                    if (mode == "bill99SZX") c["payAmount"] = "10000"; // a 100 yuan card pays part of the order
                     c["signMsg"] = Md5(Joined(c, names, key), "utf-8").ToUpper();
                     return c;
                 case "IPSPay":

@@ -122,6 +122,9 @@ namespace Shop.Tests
             Assert.True(b.Html.IndexOf("Classic T-Shirt") < b.Html.IndexOf("Windbreaker Jacket"));
             b.Submit(null, "__EVENTTARGET", P + "ddlOrder", P + "ddlOrder", "1");
             Assert.True(b.Html.IndexOf("Windbreaker Jacket") < b.Html.IndexOf("Classic T-Shirt"));
+            // and by the order in the address
+            b.Open("/gallery.aspx?c=1-001&order=2");
+            Assert.True(b.Html.IndexOf("Classic T-Shirt") < b.Html.IndexOf("Windbreaker Jacket"));
 
             // paging: 20 to a page, the pager's link to page 2
             string cate = "9" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -154,7 +157,7 @@ namespace Shop.Tests
             smtp.Start();
             try
             {
-                Db.Exec("update shop_smtpSet set smptServer='127.0.0.1', smptPort=@p0", ((IPEndPoint)smtp.LocalEndpoint).Port.ToString());
+                Db.Exec("update shop_smtpSet set smptServer='127.0.0.1', smptPort=@p0, smptUser='mailer', smptPwd='pw'", ((IPEndPoint)smtp.LocalEndpoint).Port.ToString());
                 // the site restarts and reads its settings again
                 File.SetLastWriteTimeUtc(Path.Combine(site.SiteDir, "web.config"), DateTime.UtcNow);
                 Task<string> mail = Task.Run(() => ReceiveMail(smtp));
@@ -165,6 +168,7 @@ namespace Shop.Tests
                 Assert.Contains("Your password has sent to your email", b.Html);
                 Assert.True(mail.Wait(60000));
                 Assert.Contains("RCPT TO:<" + email + ">", mail.Result);
+                Assert.Contains("AUTH PLAIN " + Convert.ToBase64String(Encoding.UTF8.GetBytes("\0mailer\0pw")), mail.Result);
                 string body = Regex.Match(mail.Result, "base64\\s+([^.]*)").Groups[1].Value.Replace("\r", "").Replace("\n", "");
                 Assert.Contains("the password is   " + Db.Scalar("select memberPwd from shop_member where memberID=@p0", memberID),
                     Encoding.UTF8.GetString(Convert.FromBase64String(body)));
@@ -172,7 +176,7 @@ namespace Shop.Tests
             finally
             {
                 smtp.Stop();
-                Db.Exec("update shop_smtpSet set smptServer='localhost', smptPort='25'");
+                Db.Exec("update shop_smtpSet set smptServer='localhost', smptPort='25', smptUser='', smptPwd=''");
             }
         }
 
@@ -197,7 +201,7 @@ namespace Shop.Tests
                         return session.ToString();
                     }
                     data = line == "DATA";
-                    w.WriteLine(data ? "354 go on" : "250 ok");
+                    w.WriteLine(data ? "354 go on" : line.StartsWith("EHLO") ? "250-test\r\n250 AUTH PLAIN" : line.StartsWith("AUTH") ? "235 ok" : "250 ok");
                 }
                 return session.ToString();
             }
@@ -281,6 +285,10 @@ namespace Shop.Tests
             string email = "m" + Guid.NewGuid().ToString("N").Substring(0, 10) + "@example.com";
             Browser b = new Browser(site.BaseUrl);
             Assert.Equal("0", Get(b, "/Handler/checkEmail.ashx?email=" + email));
+            b.Open("/signIn.aspx");
+            b.Submit(P + "btnReg", P + "tbFirstName", "Ann", P + "tbLastName", "Lee", P + "tbEmailAddress", email.Replace("@", "."),
+                P + "tbMemberPwd", "secret1", P + "tbMemberPwd2", "secret1");
+            Assert.Equal(0, Db.Count("shop_member where memberEmail=@p0", email.Replace("@", ".")));
             b.Open("/register.aspx");
             b.Submit(P + "btnReg", P + "tbFirstName", "Ann", P + "tbLastName", "Lee", P + "tbEmailAddress", email,
                 P + "tbMemberPwd", "secret1", P + "tbMemberPwd2", "secret1");
@@ -304,6 +312,10 @@ namespace Shop.Tests
             b.Open("/register.aspx");
             b.Submit(P + "btnLogIn", P + "tbMemberEmail", email, P + "tbMemberPwd1", "wrong1");
             Assert.Contains("Password error", b.Html);
+            Db.Exec("update shop_member set memberStatus=0 where memberEmail=@p0", email); // inactive
+            b.Submit(P + "btnLogIn", P + "tbMemberEmail", email, P + "tbMemberPwd1", "wrong1");
+            Assert.Contains("Password error", b.Html);
+            Db.Exec("update shop_member set memberStatus=2 where memberEmail=@p0", email);
             b.Open("/signIn.aspx?rtn=memberCenter.aspx");
             b.Submit(P + "btnLogIn", P + "tbMemberEmail", email, P + "tbMemberPwd1", "secret1");
             b.Expect("memberCenter.aspx", b.Status);

@@ -63,6 +63,13 @@ namespace Shop.Tests
             Assert.StartsWith("./upload/brand/", img);
             Assert.True(File.Exists(Path.Combine(site.SiteDir, img.Substring(2))));
             Assert.Contains("<brandName>Brand" + u + "</brandName>", Post("BrandMgr", "getBrand", "strUserID", Admin, "strPwd", Pwd));
+
+            // names and details with markup characters come back as they were saved
+            string id2 = Soap("BrandMgr", "insertBand", "UserName", Admin, "PassWord", Pwd,
+                "strBrandName", "B&" + u, "strBrandDetails", "<p>d</p>", "ImgData", new byte[0], "strExtName", "");
+            XElement brand = XElement.Parse(Post("BrandMgr", "getBrand", "strUserID", Admin, "strPwd", Pwd)).Elements("brand").Single(e => e.Element("brandID").Value == id2);
+            Assert.Equal("B&" + u, brand.Element("brandName").Value);
+            Assert.Equal("<p>d</p>", brand.Element("brandDetails").Value);
         }
 
         [Fact]
@@ -74,10 +81,16 @@ namespace Shop.Tests
             Assert.Equal(top + "001", sub);
             string cates = Post("productCateMgr", "getProductCates", "strUserID", Admin, "strPwd", Pwd);
             Assert.Contains("<categoryID>" + sub + "</categoryID>\n<categoryName>Sub" + u + "</categoryName>\n<parentID>" + top + "</parentID>", cates);
+            string amp = Post("productCateMgr", "insertCate", "UserName", Admin, "PassWord", Pwd, "strParentID", top, "strCategoryName", "A&B" + u);
+            Assert.Contains(XElement.Parse(Post("productCateMgr", "getProductCates", "strUserID", Admin, "strPwd", Pwd)).Elements("productCate"),
+                e => e.Element("categoryID").Value == amp && e.Element("categoryName").Value == "A&B" + u);
 
             string tag = Post("productTagMgr", "insertTags", "UserName", Admin, "PassWord", Pwd, "strTagName", "Tag" + u);
             Assert.Matches("^\\d{6}$", tag);
             Assert.Contains("<tagID>" + tag + "</tagID>\n<tagName>Tag" + u + "</tagName>", Post("productTagMgr", "getTags", "UserName", Admin, "PassWord", Pwd));
+            string tag2 = Post("productTagMgr", "insertTags", "UserName", Admin, "PassWord", Pwd, "strTagName", "T&" + u);
+            Assert.Contains(XElement.Parse(Post("productTagMgr", "getTags", "UserName", Admin, "PassWord", Pwd)).Elements("productTag"),
+                e => e.Element("tagID").Value == tag2 && e.Element("tagName").Value == "T&" + u);
         }
 
         [Fact]
@@ -128,6 +141,11 @@ namespace Shop.Tests
             Assert.Contains("<tagID>" + tag + "</tagID>\n<tagName>Tag" + id + "</tagName>", item);
             Assert.Contains("<Fitting>\n<relaProductID>P0001</relaProductID>", item);
             Assert.Contains("<RelaProduct>\n<relaProductID>P0002</relaProductID>", item);
+
+            Db.Exec("update shop_productTag set tagName=@p0 where tagID=@p1", "Tag & " + id, tag);
+            list = Post("productsMgr2", "getProductList", "UserName", Admin, "PassWord", Pwd, "iCurPage", "1", "iPageSize", "1000");
+            XElement product = XElement.Parse(list).Elements("product").Single(e => e.Element("productID").Value == id);
+            Assert.Equal("Tag & " + id, product.Element("productTags").Element("productTag").Element("tagName").Value);
         }
 
         [Fact]
@@ -185,6 +203,7 @@ namespace Shop.Tests
             Assert.Equal("ok", UpProduct("productsMgr2", id, "001", new byte[0]));
             Assert.Contains("<productList>\n<product>\n<productID>" + id + "</productID>\n<productName>Product+" + u + "</productName>",
                 Post("productsMgr", "getProduct", "UserName", Admin, "PassWord", Pwd, "strProductID", id));
+            Assert.Equal("access denied", Post("productsMgr", "getProduct", "UserName", Admin, "PassWord", "wrong", "strProductID", id));
             Assert.Contains("<productID>" + id + "</productID>",
                 Post("productsMgr", "getProductList", "UserName", Admin, "PassWord", Pwd, "iCurPage", "1", "IpageSize", "1000"));
 
@@ -204,6 +223,9 @@ namespace Shop.Tests
             Assert.Contains("<resultCount>1</resultCount>\n<order>\n<orderID>" + order + "</orderID>", list);
             string one = Post("ordersMgr2", "getOrder", "UserName", Admin, "PassWord", Pwd, "strOrderID", order);
             Assert.Contains("<product>\n<productID>O" + u + "</productID>\n<productName>Product " + u + "</productName>", one);
+
+            Db.Exec("update shop_order set firstName=@p0 where orderID=@p1", "Tom & Ann", order);
+            Assert.Equal("Tom & Ann", XElement.Parse(Post("ordersMgr2", "getOrder", "UserName", Admin, "PassWord", Pwd, "strOrderID", order)).Element("firstName").Value);
 
             Assert.Equal("保存成功", Post("ordersMgr2", "SaveOrderTag", "UserName", Admin, "PassWord", Pwd, "strOrderID", order, "StrTag", "tag" + u));
             Assert.Equal("ok", Post("ordersMgr", "updateShippingStatus", "UserName", Admin, "PassWord", Pwd, "strOrderID", order, "iShippingStatus", "2"));

@@ -267,22 +267,22 @@ namespace Shop.UI.shopAdmin
               DataTable productTable= new DataTable();
               productTable = productBll.GetDataTable("orderID='" + strOrderID + "'");
 
-              litFirstName.Text = m.FirstName.Trim();
-              litLastName.Text = m.LastName.Trim();
-              litAddress.Text = m.Address;
-              litCity.Text = m.City.Trim();
-              litState.Text = m.State.Trim();
+              litFirstName.Text = HttpUtility.HtmlEncode(m.FirstName.Trim());
+              litLastName.Text = HttpUtility.HtmlEncode(m.LastName.Trim());
+              litAddress.Text = HttpUtility.HtmlEncode(m.Address);
+              litCity.Text = HttpUtility.HtmlEncode(m.City.Trim());
+              litState.Text = HttpUtility.HtmlEncode(m.State.Trim());
               litCountry1.SelectedValue = m.Country.Trim();
               litCountry.Text = litCountry1.SelectedItem.Text;
-              litZip.Text = m.Zip.Trim();
-              litPhone.Text = m.Phone.Trim();
+              litZip.Text = HttpUtility.HtmlEncode(m.Zip.Trim());
+              litPhone.Text = HttpUtility.HtmlEncode(m.Phone.Trim());
               litDelivery.Text = m.DeliveryName;
               litPayment.Text = m.PaymentName;
               litOrderDate.Text = m.OrderDate.ToString();
               litIP.Text = m.OrderIP + "(" + m.OrderIPLocation + ")";
               litAppoint.Text = m.AppointDate.ToString();
               litGrossAmount.Text = m.GrossAmount.ToString("0.00");
-              litRemark.Text = m.Remark;
+              litRemark.Text = HttpUtility.HtmlEncode(m.Remark);
               repOrderProduct.DataSource = productTable;
               repOrderProduct.DataBind();
 
@@ -440,7 +440,7 @@ namespace Shop.UI.shopAdmin
                   lblReceipt.Text = "*格式不对";
                   flag = true;
               }
-              if (receiptAmount > orderSum || receiptAmount < 1)
+              if (receiptAmount + paidSum > orderSum || receiptAmount < 1)
               {
                   lblReceipt.Text = "*收款金额必须大于0，小于订单金额";
                   flag = true;
@@ -833,6 +833,10 @@ namespace Shop.UI.shopAdmin
                       }
                       sendDetail = false;
                   }
+                  else if (buyQty != sendQty)
+                  {
+                      shipStatus = 1;
+                  }
               }
               if (flag)//更改出错
               {
@@ -1106,6 +1110,10 @@ namespace Shop.UI.shopAdmin
                           shipStatus = 3;//部分退货
                       }
                       sendDetail = false;
+                  }
+                  else if (sentQty != returnQty)
+                  {
+                      shipStatus = 3;//部分退货
                   }
               }
               if (flag)//更改出错

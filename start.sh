@@ -4,7 +4,7 @@
 #   2. starts the SQL Server stand-in (stubs/SqlServer) on 127.0.0.1,
 #   3. lays the built site out in a run folder (markup, web.config, Global.asax, App_Themes,
 #      scripts, install scripts and bin/; no C# sources),
-#   4. lays 001_AgentWeb/src out the same way in the run folder (agent/),
+#   4. lays AgentWeb/src out the same way in the run folder (agent/),
 #   5. serves both with one fastcgi-mono-server4 behind nginx on 127.0.0.1, the shop at / and
 #      AgentWeb at /agent, and prints the URLs.
 # A new site starts with the installer: open /install/index.aspx. AgentWeb's example page is
@@ -36,12 +36,12 @@ for arg in "$@"; do
   esac
 done
 
-SRC="$ROOT/012_ShopUI/src"
+SRC="$ROOT/Shop.UI/src"
 STANDIN="$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll"
 mkdir -p "$RUN_DIR"
 RUN_DIR="$(cd "$RUN_DIR" && pwd)"
 SITE="$RUN_DIR/site"
-AGENT_SRC="$ROOT/001_AgentWeb/src"
+AGENT_SRC="$ROOT/AgentWeb/src"
 AGENT="$RUN_DIR/agent"
 NGINX_DIR="$RUN_DIR/nginx"
 

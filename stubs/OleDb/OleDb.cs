@@ -1,5 +1,5 @@
 // Stand-in for System.Data.OleDb on an Access database (Provider=Microsoft.Jet.OLEDB.4.0), which
-// Mono does not implement ("OleDb is not implemented"). Compiled into 001_AgentWeb and declared in
+// Mono does not implement ("OleDb is not implemented"). Compiled into AgentWeb and declared in
 // its namespace, so these types take the place of System.Data.OleDb there. The database is a SQLite
 // file (Mono.Data.Sqlite) at the connection string's Data Source; when it is missing, Open creates
 // it from the .sql file beside it. Only the members AgentWeb calls: SQL as Jet takes it, `?`

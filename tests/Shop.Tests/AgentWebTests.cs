@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Shop.Tests
 {
-    // 001_AgentWeb: each job through its example page /agent/admin/index.aspx, which start.sh serves
+    // AgentWeb: each job through its example page /agent/admin/index.aspx, which start.sh serves
     // beside the shop, on its SQLite database and the registrar stand-in. It needs no shop install.
     [Collection("Site")]
     public class AgentWebTests

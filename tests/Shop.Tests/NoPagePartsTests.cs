@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Shop.Tests
 {
-    // 009 (supplier-delivery records) and 010 (config values), the parts with no page, through their
+    // Shop.SQLDataAccess (supplier-delivery records) and Shop.AlroRen (config values), the parts with no page, through their
     // public calls on a database installed from the install scripts. Both read connStr from the
     // configuration file, so each test runs its calls in an AppDomain whose .config holds connStr
     // (as web.config does for the site): in this process Mono's System.Web configuration takes over
@@ -37,7 +37,7 @@ namespace Shop.Tests
                 // As install/step4.aspx.cs runs them: each file split on " go ".
                 DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
                 while (!File.Exists(Path.Combine(root.FullName, "Shop.sln"))) root = root.Parent;
-                string dir = Path.Combine(root.FullName, "012_ShopUI", "src", "install", "sql", "mssql");
+                string dir = Path.Combine(root.FullName, "Shop.UI", "src", "install", "sql", "mssql");
                 using (SqlConnection conn = new SqlConnection(connStr))
                 {
                     conn.Open();

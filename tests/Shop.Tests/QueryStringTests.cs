@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Shop.Tests
 {
-    // 002: the value of one parameter out of a query string.
+    // com.ralvatec.bank: the value of one parameter out of a query string.
     public class QueryStringTests
     {
         [Fact]

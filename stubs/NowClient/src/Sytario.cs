@@ -1,5 +1,5 @@
 // Stand-in for the registrar client com.sytario.NowClient (assembly NowClient), which no package
-// registry serves; used by 001_AgentWeb DomainClient.cs. See RequestXml.cs: each call builds its
+// registry serves; used by AgentWeb DomainClient.cs. See RequestXml.cs: each call builds its
 // request XML from the Hashtables it is given, and the registrar in Provider.cs answers it.
 using System.Collections;
 

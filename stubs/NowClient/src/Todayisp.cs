@@ -1,5 +1,5 @@
 // Stand-in for the mail provider client com.todayisp.NowClient (assembly NowClient), which no
-// package registry serves; used by 001_AgentWeb EmailClient.cs. See RequestXml.cs: each call builds
+// package registry serves; used by AgentWeb EmailClient.cs. See RequestXml.cs: each call builds
 // its request XML from the Hashtable it is given, and the mail provider in Provider.cs answers it.
 using System.Collections;
 using com.sytario.NowClient;

@@ -3,7 +3,7 @@ using System;
 namespace Shop.Model
 {
 	/// <summary>
-	/// Norritec_Supplier_Delivery (009_ShopSQLDataAccess reads and writes it)
+	/// Norritec_Supplier_Delivery (Shop.SQLDataAccess reads and writes it)
 	/// </summary>
 	[Serializable]
 	public class Norritec_Supplier_Delivery

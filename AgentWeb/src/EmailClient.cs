@@ -44,7 +44,7 @@ namespace AgentWeb
                 emailinfo.Add("product", prod);
 				emailinfo.Add("period", period);
 				email.createEmail(emailinfo);
-				ReceiveXML receiveXML1 = new ReceiveXML((string)(email.getresponseXML()));
+				ReceiveXML receiveXML1 = new ReceiveXML(email.getresponseXML());
 				sendXML = email.getsendXML();
 				isSuccess = receiveXML1.isSuccess();
 				receiveXML = receiveXML1.getXML(email.getresponseXML());
@@ -168,7 +168,7 @@ namespace AgentWeb
 
 				}
 				email.renewEmail(emailinfo);
-				ReceiveXML receiveXML1 = new ReceiveXML((string) (email.getresponseXML()));
+				ReceiveXML receiveXML1 = new ReceiveXML(email.getresponseXML());
 				sendXML = email.getsendXML();
 				isSuccess = receiveXML1.isSuccess();
                 if (isSuccess) { rds.Close(); conn.Close(); cmd.Dispose(); RenewEmail(period, ID); }
@@ -262,7 +262,7 @@ namespace AgentWeb
 					idEmail = rds[0].ToString();
 				}
 				email.emailInfo(idEmail);
-				ReceiveXML receiveXML1 = new ReceiveXML((string) (email.getresponseXML()));
+				ReceiveXML receiveXML1 = new ReceiveXML(email.getresponseXML());
                 conn.Close();
 				return receiveXML1.getResData();
 			}

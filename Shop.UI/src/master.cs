@@ -91,9 +91,9 @@ namespace Shop.UI
         protected void repFooter_ItemDataBound(Object sender, RepeaterItemEventArgs e)
         {
             string strGUID = string.Empty; ;
-            HiddenField hid = (HiddenField)e.Item.FindControl("hidGUIDCode") as HiddenField;
+            HiddenField hid = e.Item.FindControl("hidGUIDCode") as HiddenField;
             strGUID = hid.Value;
-            PlaceHolder ph = (PlaceHolder)e.Item.FindControl("ph") as PlaceHolder;
+            PlaceHolder ph = e.Item.FindControl("ph") as PlaceHolder;
             WebLayoutBLL layoutBLL = new WebLayoutBLL();
             DataTable dt = layoutBLL.GetDataTable("GUIDCode=" + strGUID);
             foreach (DataRow dr in dt.Rows)

@@ -49,7 +49,7 @@ namespace Shop.UI
 
             // The session cart amount is formatted with two decimal places. This is the amount
             // used when starting the checkout, before carriage is added.
-            strAccount=Extensions.ToDecimal(((object)Session["cartAmount"] ?? "").ToString()).ToString("0.00");
+            strAccount=Extensions.ToDecimal((Session["cartAmount"] ?? "").ToString()).ToString("0.00");
             payPalLib.SetProfile.Is3token = true;
             string strUser = username;
             string Strliang = password;
@@ -299,7 +299,7 @@ namespace Shop.UI
 
             orderID = _strOrderID;
             // A missing member ID becomes an empty string.
-            memberID = ((object)Session["memberID"] ?? "").ToString();
+            memberID = (Session["memberID"] ?? "").ToString();
             decCarriageSum = dePostage;
             decProductsSum = deTotal;
             decAdjustSum = 0 - 0;
@@ -613,7 +613,7 @@ namespace Shop.UI
                     _orderLogObj.OrderID = strOrderID;
                     _orderLogObj.LogDate = DateTime.Now;
                     _orderLogObj.LogContent = "订单创建";
-                    _orderLogObj.Handler = ((object)Session["memberID"] ?? "").ToString().Trim();
+                    _orderLogObj.Handler = (Session["memberID"] ?? "").ToString().Trim();
 
                     GetOrderList(orderProductList, strOrderID);
                     GetOrder(OrderObj, strOrderID, deliveryID, decFee, decTotal);

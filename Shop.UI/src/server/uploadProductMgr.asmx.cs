@@ -848,7 +848,7 @@ namespace Shop.UI.server
             string sql = string.Empty;
             sql = "select isnull(max(orderIndex),0) from shop_products";
             ProductsBLL productBLL = new ProductsBLL();
-            orderindex = (((Object)productBLL.ExecuteScalar(sql)).ToString()).ToInt();
+            orderindex = productBLL.ExecuteScalar(sql).ToString().ToInt();
             orderindex = orderindex + 1;
             return orderindex;
         }
@@ -865,7 +865,7 @@ namespace Shop.UI.server
             sql = "select isnull(max(htmlID),0) from shop_products";
             // The maximum is read back as text and parsed to an integer. This assumes the stored
             // htmlID values are numeric strings.
-            iRet = (((Object)productBLL.ExecuteScalar(sql)).ToString()).ToInt();
+            iRet = productBLL.ExecuteScalar(sql).ToString().ToInt();
             iRet = iRet + 1;
             return iRet.ToString("00000000");
         }

@@ -82,7 +82,7 @@ namespace Shop.UI.shopAdmin
             strWebKeyWords = tbWebKeyWord.Text.Trim();
             strWebDescript = tbWebDescript.Text.Trim();
             // The editor control is cast to TextBox to read the submitted HTML.
-            strPageContent = ((TextBox)fckPageContent).Text.Trim();
+            strPageContent = fckPageContent.Text.Trim();
 
             CustomPage cp = new CustomPage();
             cp.PageID = strPageID;

@@ -39,8 +39,8 @@ namespace Shop.UI.shopAdmin
                 // Filled after weekSaleReport has already charted the same query values, so the
                 // boxes show the range that was drawn; the defaults must match those in
                 // weekSaleReport.
-                tbStarTime.Text = (string)Request["statrtime"] ?? DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");
-                tbEndTime.Text = (string)Request["endtime"] ?? DateTime.Now.ToString("yyyy-MM-dd");
+                tbStarTime.Text = Request["statrtime"] ?? DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");
+                tbEndTime.Text = Request["endtime"] ?? DateTime.Now.ToString("yyyy-MM-dd");
                 ChartDataHref();
             }
             // Set on every request because attributes are not kept in view state; dates can then
@@ -80,7 +80,7 @@ namespace Shop.UI.shopAdmin
             string endTime = Request["endtime"] ?? DateTime.Now.ToString("yyyy-MM-dd");
             
             // A type that is not 1, 2 or 3 leaves the series type from the markup unchanged.
-            ChartData(((string)type).ToInt(), DateTime.Parse(startTime), DateTime.Parse(endTime));//调用统计图表方法,显示销售统计图表
+            ChartData(type.ToInt(), DateTime.Parse(startTime), DateTime.Parse(endTime));//调用统计图表方法,显示销售统计图表
 
            
         }

@@ -149,7 +149,7 @@ namespace Shop.UI.payNotify
         public bool updateAlipayDB(int iNewStatus)
         {
             TransactionManager tm = new TransactionManager();//事务
-            Shop.BLL.ReceiptBillBLL Approductinfo = new Shop.BLL.ReceiptBillBLL();
+            Shop.BLL.ReceiptBillBLL receiptBLL = new Shop.BLL.ReceiptBillBLL();
             string strWhere = string.Empty;
             try
             {
@@ -194,12 +194,12 @@ namespace Shop.UI.payNotify
                     orderLogObj.LogContent = "收款，收款单号：" + receiptObj.ReceiptBillID;//日志内容
 
                     #endregion
-                    Approductinfo.Insert(tm, receiptObj);
+                    receiptBLL.Insert(tm, receiptObj);
                     payLogBLL.Insert(tm, PayLogObj);
                     orderLogBLL.Insert(tm, orderLogObj);
                     commonFunction.setPayStatus(tm, payNotifyObj.OrderID, iNewStatus);//更新订单支付状态
                     strWhere = "update shop_payNotify set isSuccess=1 where transID='" + (payNotifyObj.TransID ?? "").Replace("'", "''") + "' and isSuccess=0";
-                    if (Approductinfo.ExecuteNonQuery(tm, strWhere) < 1)
+                    if (receiptBLL.ExecuteNonQuery(tm, strWhere) < 1)
                         throw new InvalidOperationException();
                     bool isUpdateStatus = true;
                     string orderId = Server.UrlEncode(payNotifyObj.OrderID);
@@ -214,7 +214,7 @@ namespace Shop.UI.payNotify
                     strWhere = "update shop_payNotify set isSuccess=1 where transID='" + (payNotifyObj.TransID ?? "").Replace("'", "''") + "' and isSuccess=0";
                     commonFunction.updateBalance(tm, payNotifyObj.MemberID, dePrice, payNotifyObj.OrderID, "快钱充值");
 
-                    if (Approductinfo.ExecuteNonQuery(tm, strWhere) < 1)
+                    if (receiptBLL.ExecuteNonQuery(tm, strWhere) < 1)
                         throw new InvalidOperationException();
 
                     //添加预收款单及收款单

@@ -174,7 +174,7 @@
                 dbGlobal s = Table(Q("table"));
                 if (id != null) s.init(Conn(), id);
                 foreach (string k in Request.QueryString)
-                    if (k != "job" && k != "table" && k != "id") { s.unsetKeys(k); s.setKeys(k, Q(k)); }
+                    if (k != "job" && k != "table" && k != "id") s.setKeys(k, Q(k));
                 s.savehash(Conn());
                 Line("saved", Q("table"));
                 break;

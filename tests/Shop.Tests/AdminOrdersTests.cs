@@ -286,8 +286,9 @@ namespace Shop.Tests
         }
 
         /// <summary>
-        /// A new member registers, puts a demo product in the cart (as the product page's script posts it),
-        /// and two of the second product given, enters a shipping address with the default payment and delivery, and places the order;
+        /// A new member registers, puts a demo product in the cart (as the product page's script posts it)
+        /// and, when a second product is given, two of that one, enters a shipping address with the default
+        /// payment and delivery, and places the order;
         /// the receiptor's first name is the given name. Returns the order ID the admin finds for it.
         /// </summary>
         internal static string PlaceOrder(SiteFixture site, string firstName, string secondProductID = null)

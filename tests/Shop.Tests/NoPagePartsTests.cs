@@ -11,11 +11,12 @@ using Xunit;
 
 namespace Shop.Tests
 {
-    // Shop.SQLDataAccess (supplier-delivery records) and Shop.AlroRen (config values), the parts with no page, through their
-    // public calls on a database installed from the install scripts. Both read connStr from the
-    // configuration file, so each test runs its calls in an AppDomain whose .config holds connStr
-    // (as web.config does for the site): in this process Mono's System.Web configuration takes over
-    // ConfigurationManager as soon as any test touches System.Web, and the port is the fixture's.
+    // Shop.SQLDataAccess (supplier-delivery records) and Shop.AlroRen (config values), the parts with
+    // no page, through their public calls on a database installed from the install scripts. Both read
+    // connStr from the configuration file, so each test runs its calls in an AppDomain whose .config
+    // holds connStr (as web.config does for the site): in this process Mono's System.Web configuration
+    // takes over ConfigurationManager as soon as any test touches System.Web, and the port is the
+    // fixture's.
     [Collection("SqlServer")]
     public class NoPagePartsTests
     {

@@ -150,7 +150,6 @@ namespace Shop.UI.payNotify
         {
             TransactionManager tm = new TransactionManager();//事务
             Shop.BLL.ReceiptBillBLL receiptBLL = new Shop.BLL.ReceiptBillBLL();
-            string strWhere = string.Empty;
             try
             {
                 tm.BeginTransaction();
@@ -198,9 +197,7 @@ namespace Shop.UI.payNotify
                     payLogBLL.Insert(tm, PayLogObj);
                     orderLogBLL.Insert(tm, orderLogObj);
                     commonFunction.setPayStatus(tm, payNotifyObj.OrderID, iNewStatus);//更新订单支付状态
-                    strWhere = "update shop_payNotify set isSuccess=1 where transID='" + (payNotifyObj.TransID ?? "").Replace("'", "''") + "' and isSuccess=0";
-                    if (receiptBLL.ExecuteNonQuery(tm, strWhere) < 1)
-                        throw new InvalidOperationException();
+                    commonFunction.updatePayNotify(tm, payNotifyObj.TransID);
                     bool isUpdateStatus = true;
                     string orderId = Server.UrlEncode(payNotifyObj.OrderID);
                     string paymentId = payNotifyObj.PaymentID;
@@ -211,11 +208,9 @@ namespace Shop.UI.payNotify
                 {
                     dePrice = dePrice / (decimal)(double)(1 + (payObj.PayFee / 100));
                     dePrice = dePrice / 100;
-                    strWhere = "update shop_payNotify set isSuccess=1 where transID='" + (payNotifyObj.TransID ?? "").Replace("'", "''") + "' and isSuccess=0";
                     commonFunction.updateBalance(tm, payNotifyObj.MemberID, dePrice, payNotifyObj.OrderID, "快钱充值");
 
-                    if (receiptBLL.ExecuteNonQuery(tm, strWhere) < 1)
-                        throw new InvalidOperationException();
+                    commonFunction.updatePayNotify(tm, payNotifyObj.TransID);
 
                     //添加预收款单及收款单
                     string addOrderId = Server.UrlEncode(payNotifyObj.OrderID);

@@ -88,7 +88,6 @@ namespace Shop.UI.payNotify
             try
             {
                 Shop.BLL.ReceiptBillBLL billBll = new ReceiptBillBLL();
-                string Sql = string.Empty;
                 tm.BeginTransaction();
 
                 if (payNotifyObj.IsOrder)
@@ -132,9 +131,7 @@ namespace Shop.UI.payNotify
                     orderBll.Insert(tm, orderObj);
 
                     commonFunction.setPayStatus(tm, payNotifyObj.OrderID, 2);
-                    Sql = "update shop_payNotify set isSuccess=1 where transID='" + sqlEscape(strOrderNO) + "' and isSuccess=0";
-                    if (billBll.ExecuteNonQuery(tm, Sql) < 1)
-                        throw new InvalidOperationException();
+                    commonFunction.updatePayNotify(tm, strOrderNO);
 
                     bool isFinished = true;
                     string orderID = Server.UrlEncode(payNotifyObj.OrderID);//订单号
@@ -148,12 +145,10 @@ namespace Shop.UI.payNotify
                 {
                     #region 账户充值
 
-                    Sql = "update shop_payNotify set isSuccess=1 where transID='" + sqlEscape(strOrderNO) + "' and isSuccess=0";
                     //更新账户余额
                     commonFunction.updateBalance(tm, payNotifyObj.MemberID, dePrice, payNotifyObj.OrderID, "支付宝充值");
 
-                    if (billBll.ExecuteNonQuery(tm, Sql) < 1)
-                        throw new InvalidOperationException();
+                    commonFunction.updatePayNotify(tm, strOrderNO);
 
                     string orderID = Server.UrlEncode(payNotifyObj.OrderID);
                     string preRecID = "";
@@ -179,12 +174,5 @@ namespace Shop.UI.payNotify
             }
         }
 
-        /// <summary>
-        /// 转义SQL字符串中的特殊字符
-        /// </summary>
-        private static string sqlEscape(string value)
-        {
-            return (value ?? "").Replace("\\", "\\\\").Replace("'", "''");
-        }
     }
 }

@@ -153,7 +153,6 @@ namespace Shop.UI.payNotify
             try
             {
                 Shop.BLL.ReceiptBillBLL receiptBLL = new Shop.BLL.ReceiptBillBLL();
-                string sqlStr = string.Empty;
                 tranManager.BeginTransaction();
                 if (payNotifyObj.IsOrder)
                 {
@@ -203,9 +202,7 @@ namespace Shop.UI.payNotify
                     orderLogBLL.Insert(tranManager,orderLog);
                     commonFunction.setPayStatus(tranManager, payNotifyObj.OrderID, iNewStatus);
 
-                    sqlStr = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "' and isSuccess=0";
-                    if (receiptBLL.ExecuteNonQuery(tranManager,sqlStr) < 1) //更新
-                        throw new InvalidOperationException();
+                    commonFunction.updatePayNotify(tranManager, payNotifyObj.TransID); //更新
 
                     bool IsOrder = true; //真则订单，否则充值
 
@@ -220,13 +217,9 @@ namespace Shop.UI.payNotify
                     //退担保手续费
                     dePrice = dePrice / (decimal)(1 + (payObj.PayFee / 100));
                     dePrice = dePrice / 100;
-                    //且状态不能再改变
-                    sqlStr = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "' and isSuccess=0";
-
                     //更新业务
                     commonFunction.updateBalance(tranManager, payNotifyObj.MemberID, dePrice, payNotifyObj.OrderID, "快钱充值");
-                    if (receiptBLL.ExecuteNonQuery(tranManager,sqlStr) < 1)
-                        throw new InvalidOperationException();
+                    commonFunction.updatePayNotify(tranManager, payNotifyObj.TransID);
 
 
                     string strOrderID = Server.UrlEncode(payNotifyObj.OrderID);

@@ -183,7 +183,6 @@ namespace Shop.UI.payNotify
             try
             {
                 ReceiptBillBLL rbbll = new ReceiptBillBLL();
-                string strSql = string.Empty;
                 transManager.BeginTransaction();
 
                 //修改系统方式
@@ -235,9 +234,7 @@ namespace Shop.UI.payNotify
                     commonFunction.setPayStatus(transManager, payNotifyObj.OrderID, iNewStatus);
 
                     //标记通知对象已处理
-                    strSql = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "' and isSuccess=0";
-                    if (rbbll.ExecuteNonQuery(transManager, strSql) < 1)
-                        throw new InvalidOperationException();
+                    commonFunction.updatePayNotify(transManager, payNotifyObj.TransID);
                     bool success = true;
                     string orderID = Server.UrlEncode(payNotifyObj.OrderID);
                     string paymentID = payNotifyObj.PaymentID;
@@ -253,13 +250,10 @@ namespace Shop.UI.payNotify
                     decTmep = total_fee.ToDecimal() / ((decimal)(1 + payObj.PayFee / 100));
                     decTmep = decTmep / 100;
 
-                    //标记通知对象已处理
-                    strSql = "update shop_payNotify set isSuccess=1 where transID='" + payNotifyObj.TransID + "' and isSuccess=0";
                     commonFunction.updateBalance(transManager, payNotifyObj.MemberID, decTmep, payNotifyObj.OrderID, "财付通充值");
 
                     //标记通知对象已处理
-                    if (rbbll.ExecuteNonQuery(transManager, strSql) < 1)
-                        throw new InvalidOperationException();
+                    commonFunction.updatePayNotify(transManager, payNotifyObj.TransID);
 
                     string urlorderid = Server.UrlEncode(payNotifyObj.OrderID);
 

@@ -728,10 +728,7 @@ namespace Shop.UI
                     {
                         try
                         {
-                            TransactionManager _payTran = new TransactionManager();
-                            _payTran.BeginTransaction();
-                            new PayNotifyBLL().Insert(_payTran, _paidNotify);
-                            _payTran.Commit();
+                            new PayNotifyBLL().Insert(_paidNotify);
                         }
                         catch
                         {

@@ -21,7 +21,6 @@ namespace Shop.UI.payment
         private string strOrderID = string.Empty;
         private string strMemberID = string.Empty;
         private bool isOrder = true;
-        private bool loadFailed = false;
         private Shop.BLL.PaymentBLL payBLL = new Shop.BLL.PaymentBLL();
         private Shop.Model.Payment payObj = new Shop.Model.Payment();
         private Shop.BLL.OrderPayDelViewBLL orderBLL = new Shop.BLL.OrderPayDelViewBLL();
@@ -46,18 +45,14 @@ namespace Shop.UI.payment
             }
             catch (Exception)
             {
-                loadFailed = true;
                 Response.Write("sorry ,system error,please try again later.");
+                Response.End();
             }
         }
 
         protected override void Render(HtmlTextWriter writer)
         {
             string strHtml = string.Empty;
-            if (loadFailed)
-            {
-                return;
-            }
             strHtml = createPayment();
             Session.Remove("orderMessage");
             if (strHtml != "")

@@ -160,6 +160,16 @@ namespace Shop.Tests
                 Db.Exec("update shop_smtpSet set smptServer='127.0.0.1', smptPort=@p0, smptUser='mailer', smptPwd='pw'", ((IPEndPoint)smtp.LocalEndpoint).Port.ToString());
                 // the site restarts and reads its settings again
                 File.SetLastWriteTimeUtc(Path.Combine(site.SiteDir, "web.config"), DateTime.UtcNow);
+                // a request that meets the unloading of the old site can go unanswered under Mono's
+                // FastCGI server: let the restart begin, then ask until the restarted site answers
+                System.Threading.Thread.Sleep(3000);
+                for (int i = 0; i < 10; i++)
+                {
+                    HttpWebRequest ping = (HttpWebRequest)WebRequest.Create(site.BaseUrl + "/signIn.aspx");
+                    ping.Timeout = 20000;
+                    try { ping.GetResponse().Close(); break; }
+                    catch (WebException) { }
+                }
                 Task<string> mail = Task.Run(() => ReceiveMail(smtp));
 
                 Browser b = new Browser(site.BaseUrl);

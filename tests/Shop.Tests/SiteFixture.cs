@@ -120,7 +120,9 @@ namespace Shop.Tests
             b.Expect("install/step4.aspx", b.Submit("btCreate",
                 "ddlDbType", "MSSQL", "tbServer", "127.0.0.1", "chkCreate", "on", "tbSa", "sa", "tbPwd", "sa",
                 "tbDBName", DbName, "tbDBUser", "shopuser", "tbDBPwd", "shop123", "tbDBPwdTow", "shop123"));
+            Assert.DoesNotContain("shop123", b.Url); // the connection strings stay out of the wizard's URLs
             b.Expect("install/step5.aspx", b.Submit("btnNext"));
+            Assert.DoesNotContain("shop123", b.Url);
             b.Expect("install/step6.aspx", b.Submit(null));
             b.Expect("install/step7.aspx?write=1", b.Submit("btnNext"));
             b.Expect("shopAdmin/index.aspx", b.Submit("btnNext"));

@@ -120,7 +120,10 @@ namespace Shop.UI.install
 
                 return;
             }
-            Response.Redirect("step4.aspx?dbtype=" + Server.UrlEncode(ddlDbType.SelectedValue.Trim()) + "&con=" + Server.UrlEncode(strConn) + "&host=" + Server.UrlEncode(strDbHost));
+            // the connection strings go on in the session, not in the URL
+            Session["con"] = strConn;
+            Session["host"] = strDbHost;
+            Response.Redirect("step4.aspx?dbtype=" + Server.UrlEncode(ddlDbType.SelectedValue.Trim()));
 
         }
 

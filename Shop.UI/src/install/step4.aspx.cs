@@ -11,8 +11,8 @@ namespace Shop.UI.install
         string strDbType = string.Empty;
         protected void Page_Load(object sender, EventArgs e)
         {
-            strConn = Server.UrlDecode(Request.QueryString["con"]);
-            strDbHostConn = Server.UrlDecode(Request.QueryString["host"]);
+            strConn = Convert.ToString(Session["con"]);
+            strDbHostConn = Convert.ToString(Session["host"]);
             strDbType = Server.UrlDecode(Request.QueryString["dbtype"]);
 
             if (!IsPostBack)
@@ -360,7 +360,7 @@ namespace Shop.UI.install
 
         protected void btnNext_Click(object sender, EventArgs e)
         {
-            Response.Redirect("step5.aspx?dbtype=" + Server.UrlEncode(strDbType) + "&con=" + Server.UrlEncode(strConn) + "&host=" + Server.UrlEncode(strDbHostConn));
+            Response.Redirect("step5.aspx?dbtype=" + Server.UrlEncode(strDbType));
         }
     }
 }

@@ -39,8 +39,8 @@ namespace Shop.UI.install
             }
 
 
-            strConn = Server.UrlDecode(Request.QueryString["con"]);
-            strDbHostConn = Server.UrlDecode(Request.QueryString["host"]);
+            strConn = Convert.ToString(Session["con"]);
+            strDbHostConn = Convert.ToString(Session["host"]);
             strDbType = Server.UrlDecode(Request.QueryString["dbtype"]);
         }
 
@@ -184,7 +184,7 @@ namespace Shop.UI.install
             System.IO.Directory.CreateDirectory(Server.MapPath("~/blogs"));
             System.IO.Directory.CreateDirectory(Server.MapPath("~/helpers"));
 
-            Response.Redirect("step7.aspx?dbtype=" + Server.UrlEncode(strDbType) + "&con=" + Server.UrlEncode(strConn));
+            Response.Redirect("step7.aspx?dbtype=" + Server.UrlEncode(strDbType));
 
         }
 
@@ -222,7 +222,7 @@ namespace Shop.UI.install
 
         protected void btnSkip_Click(object sender, EventArgs e)
         {
-            Response.Redirect("step7.aspx?dbtype=" + Server.UrlEncode(strDbType) + "&con=" + Server.UrlEncode(strConn));
+            Response.Redirect("step7.aspx?dbtype=" + Server.UrlEncode(strDbType));
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Shop.UI.install
             }
             else
             {
-                strCon = Server.UrlDecode(Request.QueryString["con"]);
+                strCon = Convert.ToString(Session["con"]);
                 if (string.IsNullOrEmpty(strCon))
                 {
                     return;

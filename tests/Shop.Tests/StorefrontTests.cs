@@ -351,7 +351,8 @@ namespace Shop.Tests
             Assert.Contains("Now your cart is empty.", b.Html); // the check-out button only says so
 
             Assert.Equal("1;1;", Post(b, "P0001", "Classic T-Shirt", "49").Substring(0, 4));
-            Assert.Equal("1;2;", Post(b, "P0003", "Windbreaker Jacket", "259").Substring(0, 4));
+            // a page published before a price change posts the old price; the cart takes the product's (259)
+            Assert.Equal("1;2;", Post(b, "P0003", "Windbreaker Jacket", "199").Substring(0, 4));
             Assert.Equal("2;2;", Post(b, "P0001", "Classic T-Shirt", "49").Substring(0, 4));
             Assert.EndsWith("308.00", Get(b, "/Handler/cartCountHandler.ashx"));
 

@@ -66,7 +66,14 @@ namespace Shop.UI.Handler
             dtExpireDate = DateTime.Now.AddDays(30);
             strProductID = context.Request.Form["PId"] ?? "";
             strProductName = context.Server.HtmlDecode(context.Request.Form["PName"] ?? "");
-            decBuyPrice = decimal.Parse(context.Request.Form["PPrice"]??"0");
+            // the product's own price, by the cart page's rule (cart.aspx.cs updateCart), not the posted one
+            bool isWholesalers = context.Session["IsWholesalers"] != null && (bool)context.Session["IsWholesalers"];
+            decBuyPrice = Convert.ToString(cartBLL.ExecuteScalar("select " + (isWholesalers ? "wholeSalePrice" : "salePrice") + " from shop_products where productID=@productID",
+                new SqlParameter("@productID", strProductID))).ToDecimal();
+            if (!isWholesalers && context.Session["discountRate"] != null && (bool)context.Application["isDiscount"])
+            {
+                decBuyPrice = Math.Round(decBuyPrice * context.Session["discountRate"].ToString().ToInt() / 100m, MidpointRounding.AwayFromZero);
+            }
             dbProductQuantity = int.Parse(context.Request.Form["Qty"] ?? "1");
             strProductSize = context.Server.HtmlDecode(context.Request.Form["PSize"] ?? "");
             strProductColor = context.Server.HtmlDecode(context.Request.Form["PColor"] ?? "");

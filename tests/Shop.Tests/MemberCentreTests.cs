@@ -90,6 +90,10 @@ namespace Shop.Tests
             b.Open("/shopMember/memberSentMessage.aspx");
             Assert.Contains("Where is my parcel", b.Html);
             Assert.DoesNotContain("Draft one", b.Html);
+            Browser visitor = new Browser(site.BaseUrl); // for anyone but its sender and receiver, nothing
+            visitor.Open("/Handler/memberInbox.ashx?status=1&id=" + id);
+            Assert.Equal("", visitor.Html);
+            Assert.Equal(1, Db.Scalar("select messageStatus from shop_siteMessage where GUIDCode=@p0", id));
             b.Open("/Handler/memberInbox.ashx?status=1&id=" + id);
             Assert.Equal("Order 1 is late", b.Html);
             Assert.Equal(2, Db.Scalar("select messageStatus from shop_siteMessage where GUIDCode=@p0", id));

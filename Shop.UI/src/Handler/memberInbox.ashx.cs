@@ -2,9 +2,10 @@ using System;
 using System.Web;
 using Shop.BLL;
 using Common.Utility;
+using System.Data.SqlClient;
 namespace Shop.UI.Handler
 {
-    public class memberInbox : IHttpHandler
+    public class memberInbox : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
         public void ProcessRequest(HttpContext context)
         {
@@ -20,12 +21,13 @@ namespace Shop.UI.Handler
                 return;
             }
 
-            string strSql = " select messageContent from shop_siteMessage where GUIDCode=" + lngID;
+            // only a message that the signed-in member sent or received
+            string strSql = " select messageContent from shop_siteMessage where GUIDCode=" + lngID + " and (sender=@memberID or receiver=@memberID)";
             TransactionManager tran = new TransactionManager();
             tran.BeginTransaction();
             try
             {
-                strContent = bll.ExecuteScalar(tran, strSql).ToString();
+                strContent = bll.ExecuteScalar(tran, strSql, new SqlParameter("@memberID", context.Session["memberID"] ?? DBNull.Value)).ToString();
                 //标记为已读
                 if (strStatus == "1")
                 {

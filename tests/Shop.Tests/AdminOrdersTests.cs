@@ -31,7 +31,10 @@ namespace Shop.Tests
             Assert.Contains("key=" + name, admin.Url);
             Assert.Contains(orderID, admin.Html);
 
-            // tag it, as the tag box does
+            // tag it, as the tag box does; the handler takes no tag from a visitor
+            Browser visitor = new Browser(site.BaseUrl);
+            visitor.Open("/shopAdmin/Handler/insertOrderTag.ashx?tagname=" + name + "&oids=" + orderID);
+            Assert.Equal("", visitor.Html);
             admin.Open("/shopAdmin/Handler/insertOrderTag.ashx?tagname=" + name + "&oids=" + orderID);
             Assert.Equal("1", admin.Html);
             admin.Open("/shopAdmin/orderList.aspx?kind=0&key=" + orderID);

@@ -10,10 +10,15 @@ namespace Shop.UI.shopAdmin.Handler
     /// </summary>
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    public class closeMiddleName1 : IHttpHandler
+    public class closeMiddleName1 : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
         public void ProcessRequest(HttpContext context)
         {
+            // for a signed-in admin only, as the pages that call it
+            if (context.Session["adminID"] == null)
+            {
+                return;
+            }
             try
             {
                 WebLayoutBLL bll = new WebLayoutBLL();

@@ -16,10 +16,15 @@ namespace Shop.UI.shopAdmin.Handler
 {
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    public class insertOrderTag : IHttpHandler
+    public class insertOrderTag : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
         public void ProcessRequest(HttpContext context)
         {
+            // for a signed-in admin only, as the pages that call it
+            if (context.Session["adminID"] == null)
+            {
+                return;
+            }
             string sql = string.Empty;
             string sqlSelect = string.Empty;
 

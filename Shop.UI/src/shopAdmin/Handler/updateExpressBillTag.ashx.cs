@@ -9,10 +9,15 @@ namespace Shop.UI.shopAdmin.Handler
 {
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    public class updateExpressBillTag : IHttpHandler
+    public class updateExpressBillTag : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
         public void ProcessRequest(HttpContext context)
         {
+            // for a signed-in admin only, as the pages that call it
+            if (context.Session["adminID"] == null)
+            {
+                return;
+            }
             if (context.Request["tagid"] != null)
             {
                 string strSql = "update shop_expressBillPosition set isShow=0 where GUIDCode=" + Extensions.ToInt(context.Request["tagid"].Trim());

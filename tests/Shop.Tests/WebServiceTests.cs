@@ -273,7 +273,7 @@ namespace Shop.Tests
             Assert.Equal("5.0000", Scalar("select recharge from shop_account where memberID=@p0 and orderID=@p1", "m" + u, order));
 
             string list = Post("refundMgr", "getRefundList", "UserName", Admin, "PassWord", Pwd, "strKind", "orderID", "strKey", order,
-                "starDate", today, "endDate", today, "strStatus", "", "strOrderBy", "", "iCurPage", "1", "iPageSize", "10");
+                "starDate", today, "endDate", today, "strStatus", "", "strOrderBy", "refundDate desc", "iCurPage", "1", "iPageSize", "10");
             Assert.Contains("<resultCount>1</resultCount>", list);
             string id = XElement.Parse(list).Element("bill").Element("refundBillID").Value;
             Assert.Contains("<remark>r" + u + "</remark>", Post("refundMgr", "getRefundBill", "UserName", Admin, "PassWord", Pwd, "strRefundBillID", id));

@@ -22,7 +22,7 @@ namespace Shop.UI.server
             @"^\s*(\[?\w+\]?\.)?\[?\w+\]?(\s+(asc|desc))?\s*(,\s*(\[?\w+\]?\.)?\[?\w+\]?(\s+(asc|desc))?\s*)*$",
             RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
 
-        private static bool IsOrderByClause(string strOrderBy)
+        internal static bool IsOrderByClause(string strOrderBy)
         {
             return string.IsNullOrEmpty(strOrderBy) || OrderByPattern.IsMatch(strOrderBy);
         }

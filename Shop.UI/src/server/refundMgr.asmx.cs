@@ -179,6 +179,10 @@ namespace Shop.UI.server
                         {
                             strWhere += " and refundDate < '" + Convert.ToDateTime(endDate).AddDays(1).ToString("yyyy-MM-dd") + " 00:00:00'";
                         }
+                        if (!ordersMgr2.IsOrderByClause(strOrderBy))
+                        {
+                            throw new ArgumentException("invalid order by", "strOrderBy");
+                        }
                         dt = refundBLL.GetPageDataTable(strWhere, iPageSize, iCurPage, out totalCount, strOrderBy);
 
 

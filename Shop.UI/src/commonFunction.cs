@@ -187,9 +187,13 @@ namespace Shop.UI
             Shop.Model.Order modOrder = new Shop.Model.Order();
 
             // The status is an int, so it is concatenated unquoted. Only the order ID goes through
-            // quote doubling. The update runs inside the caller's transaction.
+            // quote doubling. The update runs inside the caller's transaction, or on its own when
+            // trans is null.
             string sql = "update shop_order set payStatus=" + iNewStatus + " where orderID='" + sqlEscape(strOrderID) + "'";
-            bllOrder.ExecuteNonQuery(trans, sql);
+            if (trans != null)
+                bllOrder.ExecuteNonQuery(trans, sql);
+            else
+                bllOrder.ExecuteNonQuery(sql);
             Shop.Model.AdminLog modAdminLog = new Shop.Model.AdminLog();
             Shop.BLL.AdminLogBLL bllAdminLog = new Shop.BLL.AdminLogBLL();
             modAdminLog.AdminID = "sysop";

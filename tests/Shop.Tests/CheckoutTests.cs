@@ -149,6 +149,15 @@ namespace Shop.Tests
                     // the payer's return page only tells the outcome
                     Assert.Contains("认证签名失败", Post("/payReturn/tenpayReturnAS.aspx", forged));
                     Assert.Contains("/payMessage.aspx?msg=", Post("/payReturn/tenpayReturnAS.aspx", call));
+
+                    // a failed refund leaves the order paid; a refunded one is marked so
+                    foreach (string status in new[] { "10", "5" })
+                    {
+                        call["status"] = status;
+                        call["sign"] = TenpaySign(call, "key-" + mode);
+                        Post(page, call);
+                        Assert.Equal(status == "10" ? 8 : 11, Db.Scalar("select payStatus from shop_order where orderID=@p0", orderID));
+                    }
                 }
             }
         }
@@ -169,6 +178,19 @@ namespace Shop.Tests
             Assert.Equal(25m, Db.Scalar("select sum(recharge) from shop_account where memberID=@p0", memberID));
             b.Open("/shopMember/myAccount.aspx");
             Assert.Contains("25.00", b.Html);
+
+            // a tenpay escrow top-up is taken back only when the gateway reports the refund made
+            b.Open("/shopMember/memberDeposit.aspx");
+            Post("/shopMember/memberDeposit.aspx", Form(b.Html, "tbAccount", "25", "rbtnList", "tenpayAS"), b);
+            call = Callback("tenpayAS", Fields(Post("/payment/tenpayAS.aspx", null, b)), "key-tenpayAS", out trans, out page);
+            Post(page, call);
+            foreach (string status in new[] { "10", "5" })
+            {
+                call["status"] = status;
+                call["sign"] = TenpaySign(call, "key-tenpayAS");
+                Post(page, call);
+                Assert.Equal(status == "10" ? 50m : 25m, Db.Scalar("select balance from account_view where memberID=@p0", memberID));
+            }
         }
 
         [Fact]

@@ -92,16 +92,16 @@ namespace Shop.UI.payNotify
                             commonFunction.setPayStatus(null, payNotifyObj.OrderID, 7);
 
                             break;
-                        //退款
-                        case (int)PayConstant.PayResult.isReturnSuccess:
+                        //已付款退款失败
+                        case (int)PayConstant.PayResult.isReturnFail:
                             commonFunction.setPayStatus(null, payNotifyObj.OrderID, 8);
                             break;
                         //退款中
                         case (int)PayConstant.PayResult.isReturning:
                             commonFunction.setPayStatus(null, payNotifyObj.OrderID, 9);
                             break;
-                        //已付款退款失败
-                        case (int)PayConstant.PayResult.isReturnFail:
+                        //退款
+                        case (int)PayConstant.PayResult.isReturnSuccess:
                             TransactionManager transManager = new TransactionManager();
                             try
                             {

@@ -20,10 +20,10 @@ namespace Shop.UI.payNotify
         {
             strOrderNO = Request.Form["out_trade_no"];
             strPrice = Request.Form["price"];
-            dePrice = strPrice.ToDecimal() * (decimal)((1 + (payObj.PayFee / 100d)));
 
             payNotifyObj = commonFunction.getPayNotify(strOrderNO);
             payObj = commonFunction.getPayment(payNotifyObj.PaymentID, "");
+            dePrice = strPrice.ToDecimal() / (decimal)((1 + (payObj.PayFee / 100d)));
             if (payNotifyObj.IsSuccess == false)
             {
                 string strNotify = "https://www.alipay.com/cooperate/gateway.do?";

@@ -120,9 +120,15 @@ namespace Shop.Tests
             Assert.Equal("Product2 " + u, Scalar("select productName from shop_products where productID=@p0", id));
             Assert.Equal("1", Scalar("select count(*) from shop_productsImg where productID=@p0", id));
             Assert.False(File.Exists(Path.Combine(site.SiteDir, oldRaw.Substring(2))));
+            string small2 = Scalar("select imageSmall from shop_products where productID=@p0", id);
 
             Assert.Equal("ok", Soap("productsMgr2", "createProductHTML", "strUserID", Admin, "strPwd", Pwd, "strProductID", id));
             Assert.Contains("Product2 " + u, File.ReadAllText(Path.Combine(site.SiteDir, "products", "h" + u + ".htm")));
+
+            // an update that sends no picture keeps the product's pictures
+            Assert.Equal("ok", UpProduct("productsMgr2", id, cate, new byte[0]));
+            Assert.Equal(small2, Scalar("select imageSmall from shop_products where productID=@p0", id));
+            Assert.Equal("1", Scalar("select count(*) from shop_productsImg where productID=@p0 and imageSmall=@p1", id, small2));
         }
 
         [Fact]
@@ -194,6 +200,15 @@ namespace Shop.Tests
             string list = Post("uploadProductMgr", "getProductList", "UserName", Admin, "PassWord", Pwd, "iCurPage", "1", "iPageSize", "1000");
             Assert.Contains("<productID>" + id + "</productID>", list);
             Assert.Contains("<productName>Product2 " + u + "</productName>", list);
+
+            // an update that sends no picture keeps the product's pictures
+            string small = Scalar("select imageSmall from shop_products where productID=@p0", id);
+            Assert.Equal("ok", UpProduct("uploadProductMgr", id, "001", new byte[0]));
+            Assert.Equal(small, Scalar("select imageSmall from shop_products where productID=@p0", id));
+            Assert.Equal("1", Scalar("select count(*) from shop_productsImg where productID=@p0 and imageSmall=@p1", id, small));
+            // one sent again under the same name the same day keeps its files
+            Assert.Equal("ok", UpProduct2("uploadProductMgr", id, "001", null));
+            Assert.True(File.Exists(Path.Combine(site.SiteDir, small.Substring(2))));
         }
 
         [Fact]

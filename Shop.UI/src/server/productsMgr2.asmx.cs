@@ -115,9 +115,12 @@ namespace Shop.UI.server
 
                     psBLL.Find(psModel, "productID=@productID", new System.Data.SqlClient.SqlParameter("@productID", strProductID));
                     //把图片的路径传过来，这样的话商品处理的代码一样不用去改
-                    psModel.ImageBig = pimgModel.ImageBig;
-                    psModel.ImageMiddle = pimgModel.ImageMiddle;
-                    psModel.ImageSmall = pimgModel.ImageSmall;
+                    if (data.Length > 0)
+                    {
+                        psModel.ImageBig = pimgModel.ImageBig;
+                        psModel.ImageMiddle = pimgModel.ImageMiddle;
+                        psModel.ImageSmall = pimgModel.ImageSmall;
+                    }
                     //两种同步接口方式兼容（先调用UpProduct先处理商品本身信息)
                     if (psModel.ProductID == null)
                     {
@@ -181,20 +184,23 @@ namespace Shop.UI.server
                     {
                         psBLL.Update(psModel);
                         //删除
-                        string delProductsImgSql = "delete from shop_productsImg where productID=@productID";
-                        DataTable dtDelImg = pimgBLL.FillDataTable("select * from shop_productsImg where productID=@productID", new System.Data.SqlClient.SqlParameter("@productID", psModel.ProductID));
-                        foreach (DataRow dr in dtDelImg.Rows)
+                        if (data.Length > 0)
                         {
-                            string delImgPath = dr["imageSmall"].ToString().Replace("./", "");
-                            delImg(delImgPath);
-                            delImgPath = dr["imageMiddle"].ToString().Replace("./", "");
-                            delImg(delImgPath);
-                            delImgPath = dr["imageBig"].ToString().Replace("./", "");
-                            delImg(delImgPath);
-                            delImgPath = dr["rawImg"].ToString().Replace("./", "");
-                            delImg(delImgPath);
+                            string delProductsImgSql = "delete from shop_productsImg where productID=@productID";
+                            DataTable dtDelImg = pimgBLL.FillDataTable("select * from shop_productsImg where productID=@productID", new System.Data.SqlClient.SqlParameter("@productID", psModel.ProductID));
+                            foreach (DataRow dr in dtDelImg.Rows)
+                            {
+                                string delImgPath = dr["imageSmall"].ToString().Replace("./", "");
+                                delImg(delImgPath);
+                                delImgPath = dr["imageMiddle"].ToString().Replace("./", "");
+                                delImg(delImgPath);
+                                delImgPath = dr["imageBig"].ToString().Replace("./", "");
+                                delImg(delImgPath);
+                                delImgPath = dr["rawImg"].ToString().Replace("./", "");
+                                delImg(delImgPath);
+                            }
+                            pimgBLL.ExecuteNonQuery(delProductsImgSql, new System.Data.SqlClient.SqlParameter("@productID", psModel.ProductID));
                         }
-                        pimgBLL.ExecuteNonQuery(delProductsImgSql, new System.Data.SqlClient.SqlParameter("@productID", psModel.ProductID));
                     }
 
                     //处理完商品再插入图片(因为有可能原来的商品图片没有被删除)
@@ -303,9 +309,12 @@ namespace Shop.UI.server
                     psModel.WebKeyWord = strWebKeyWord;
                     psModel.WebTitle = strWebTitle;
                     psModel.WholeSalePrice = wholeSalePrice;
-                    psModel.ImageBig = pimgModel.ImageBig;
-                    psModel.ImageMiddle = pimgModel.ImageMiddle;
-                    psModel.ImageSmall = pimgModel.ImageSmall;
+                    if (data.Length > 0)
+                    {
+                        psModel.ImageBig = pimgModel.ImageBig;
+                        psModel.ImageMiddle = pimgModel.ImageMiddle;
+                        psModel.ImageSmall = pimgModel.ImageSmall;
+                    }
                     psModel.HtmlID = strHtmlID;
                     //判断是否已经插入
                     if (psModel.ProductID == null)
@@ -319,20 +328,23 @@ namespace Shop.UI.server
                     {
                         psBLL.Update(psModel);
                         //删除
-                        string delProductsImgSql = "delete from shop_productsImg where productID=@productID";
-                        DataTable dtDelImg = pimgBLL.FillDataTable("select * from shop_productsImg where productID=@productID", new System.Data.SqlClient.SqlParameter("@productID", psModel.ProductID));
-                        foreach (DataRow dr in dtDelImg.Rows)
+                        if (data.Length > 0)
                         {
-                            string delImgPath = dr["imageSmall"].ToString().Replace("./", "");
-                            delImg(delImgPath);
-                            delImgPath = dr["imageMiddle"].ToString().Replace("./", "");
-                            delImg(delImgPath);
-                            delImgPath = dr["imageBig"].ToString().Replace("./", "");
-                            delImg(delImgPath);
-                            delImgPath = dr["rawImg"].ToString().Replace("./", "");
-                            delImg(delImgPath);
+                            string delProductsImgSql = "delete from shop_productsImg where productID=@productID";
+                            DataTable dtDelImg = pimgBLL.FillDataTable("select * from shop_productsImg where productID=@productID", new System.Data.SqlClient.SqlParameter("@productID", psModel.ProductID));
+                            foreach (DataRow dr in dtDelImg.Rows)
+                            {
+                                string delImgPath = dr["imageSmall"].ToString().Replace("./", "");
+                                delImg(delImgPath);
+                                delImgPath = dr["imageMiddle"].ToString().Replace("./", "");
+                                delImg(delImgPath);
+                                delImgPath = dr["imageBig"].ToString().Replace("./", "");
+                                delImg(delImgPath);
+                                delImgPath = dr["rawImg"].ToString().Replace("./", "");
+                                delImg(delImgPath);
+                            }
+                            pimgBLL.ExecuteNonQuery(delProductsImgSql, new System.Data.SqlClient.SqlParameter("@productID", psModel.ProductID));
                         }
-                        pimgBLL.ExecuteNonQuery(delProductsImgSql, new System.Data.SqlClient.SqlParameter("@productID", psModel.ProductID));
                     }
 
                     //处理完商品再插入图片(因为有可能原来的商品图片没有被删除)

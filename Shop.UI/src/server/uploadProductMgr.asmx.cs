@@ -120,8 +120,7 @@ namespace Shop.UI.server
                     ProductsImg cpimg = new ProductsImg();
                     Products products = new Products();
                     ProductsBLL productsBLL = new ProductsBLL();
-                    // Without picture bytes, cpimg keeps the values of a fresh ProductsImg, and
-                    // those values are what get copied onto the product's image fields below.
+                    // Without picture bytes, cpimg stays empty and the product keeps its pictures.
                     if (data.Length > 0)
                     {
                         //保存文件
@@ -174,9 +173,12 @@ namespace Shop.UI.server
                     // afterwards means the code is new, and the product is inserted below.
                     productsBLL.Find(products, "productID=@productID",
                         new SqlParameter("@productID", strProductID));
-                    products.ImageBig = cpimg.ImageBig;
-                    products.ImageMiddle = cpimg.ImageMiddle;
-                    products.ImageSmall = cpimg.ImageSmall;
+                    if (data.Length > 0)
+                    {
+                        products.ImageBig = cpimg.ImageBig;
+                        products.ImageMiddle = cpimg.ImageMiddle;
+                        products.ImageSmall = cpimg.ImageSmall;
+                    }
                     // A new product takes every unsent field from fixed defaults, and a single
                     // price is used for quote, sale, wholesale and cost. An existing product keeps
                     // its other columns and only has the sent fields replaced.
@@ -241,31 +243,37 @@ namespace Shop.UI.server
                     }
                     else
                     {
-                        // On update, every existing image row of the product is read, its four
-                        // files are removed, and then the rows are deleted. This happens even when
-                        // no new picture is sent, so an update without a picture leaves the
-                        // product with no image rows.
+                        // On an update that sends a picture, every existing image row of the
+                        // product is read, its four files are removed, and then the rows are
+                        // deleted. An update without a picture keeps them.
                         productsBLL.Update(products);
 
-                        string sql = "delete from shop_productsImg where productID=@productID";
-                        DataTable dt = productsImgBLL.FillDataTable("select * from shop_productsImg where productID=@productID",
-                            new SqlParameter("@productID", products.ProductID));
-
-                        foreach (DataRow dr in dt.Rows)
+                        if (data.Length > 0)
                         {
-                            // Stored paths begin with "./". Removing it leaves "upload/..." for
-                            // Server.MapPath to resolve.
-                            string delPath = dr["imageSmall"].ToString().Replace("./", "");
-                            delImg(delPath);
-                            delPath = dr["imageMiddle"].ToString().Replace("./", "");
-                            delImg(delPath);
-                            delPath = dr["imageBig"].ToString().Replace("./", "");
-                            delImg(delPath);
-                            delPath = dr["rawImg"].ToString().Replace("./", "");
-                            delImg(delPath);
+                            string sql = "delete from shop_productsImg where productID=@productID";
+                            DataTable dt = productsImgBLL.FillDataTable("select * from shop_productsImg where productID=@productID",
+                                new SqlParameter("@productID", products.ProductID));
+
+                            foreach (DataRow dr in dt.Rows)
+                            {
+                                // A picture sent again under the same name the same day has just
+                                // overwritten these files.
+                                if (dr["rawImg"].ToString() == cpimg.RawImg)
+                                    continue;
+                                // Stored paths begin with "./". Removing it leaves "upload/..." for
+                                // Server.MapPath to resolve.
+                                string delPath = dr["imageSmall"].ToString().Replace("./", "");
+                                delImg(delPath);
+                                delPath = dr["imageMiddle"].ToString().Replace("./", "");
+                                delImg(delPath);
+                                delPath = dr["imageBig"].ToString().Replace("./", "");
+                                delImg(delPath);
+                                delPath = dr["rawImg"].ToString().Replace("./", "");
+                                delImg(delPath);
+                            }
+                            productsImgBLL.ExecuteNonQuery(sql,
+                                new SqlParameter("@productID", products.ProductID));
                         }
-                        productsImgBLL.ExecuteNonQuery(sql,
-                            new SqlParameter("@productID", products.ProductID));
                     }
                     // The new image row is inserted only after the old rows are deleted. Inserting
                     // it earlier would let the delete above remove it as well.
@@ -441,11 +449,13 @@ namespace Shop.UI.server
                     products.WebKeyWord = strWebKeyWord;
                     products.WebTitle = strWebTitle;
                     products.WholeSalePrice = wholeSalePrice;
-                    // Without picture bytes, these fields come from a fresh ProductsImg, just as
-                    // in UpProduct.
-                    products.ImageBig = cpimg.ImageBig;
-                    products.ImageMiddle = cpimg.ImageMiddle;
-                    products.ImageSmall = cpimg.ImageSmall;
+                    // Without picture bytes, the product keeps its pictures, just as in UpProduct.
+                    if (data.Length > 0)
+                    {
+                        products.ImageBig = cpimg.ImageBig;
+                        products.ImageMiddle = cpimg.ImageMiddle;
+                        products.ImageSmall = cpimg.ImageSmall;
+                    }
                     // HtmlID and OrderIndex are assigned only when the product is new, so an
                     // update keeps its existing values.
                     if (products.ProductID == null)
@@ -458,25 +468,32 @@ namespace Shop.UI.server
                     else
                     {
                         productsBLL.Update(products);
-                        // On update, all earlier images and their files are removed before any new
-                        // image row is inserted, even when no picture is sent.
-                        string sql = "delete from shop_productsImg where productID=@productID";
-                        DataTable dt = productsImgBLL.FillDataTable("select * from shop_productsImg where productID=@productID",
-                            new SqlParameter("@productID", products.ProductID));
-
-                        foreach (DataRow dr in dt.Rows)
+                        // On an update that sends a picture, all earlier images and their files
+                        // are removed before the new image row is inserted.
+                        if (data.Length > 0)
                         {
-                            string delPath = dr["imageSmall"].ToString().Replace("./", "");
-                            delImg(delPath);
-                            delPath = dr["imageMiddle"].ToString().Replace("./", "");
-                            delImg(delPath);
-                            delPath = dr["imageBig"].ToString().Replace("./", "");
-                            delImg(delPath);
-                            delPath = dr["rawImg"].ToString().Replace("./", "");
-                            delImg(delPath);
+                            string sql = "delete from shop_productsImg where productID=@productID";
+                            DataTable dt = productsImgBLL.FillDataTable("select * from shop_productsImg where productID=@productID",
+                                new SqlParameter("@productID", products.ProductID));
+
+                            foreach (DataRow dr in dt.Rows)
+                            {
+                                // A picture sent again under the same name the same day has just
+                                // overwritten these files.
+                                if (dr["rawImg"].ToString() == cpimg.RawImg)
+                                    continue;
+                                string delPath = dr["imageSmall"].ToString().Replace("./", "");
+                                delImg(delPath);
+                                delPath = dr["imageMiddle"].ToString().Replace("./", "");
+                                delImg(delPath);
+                                delPath = dr["imageBig"].ToString().Replace("./", "");
+                                delImg(delPath);
+                                delPath = dr["rawImg"].ToString().Replace("./", "");
+                                delImg(delPath);
+                            }
+                            productsImgBLL.ExecuteNonQuery(sql,
+                                new SqlParameter("@productID", products.ProductID));
                         }
-                        productsImgBLL.ExecuteNonQuery(sql,
-                            new SqlParameter("@productID", products.ProductID));
                     }
                     if (data.Length > 0)
                     {

@@ -8,6 +8,7 @@
     <div class="memberCenter">
         <div class="memberLeft">
             <div class="memberName"><asp:Literal ID="Literal16" runat="server" Text="Welcome,"></asp:Literal> <asp:Literal ID="litName" runat="server"></asp:Literal></div>
+            <div><asp:Literal ID="litPoints" runat="server"></asp:Literal></div>
             <h3><asp:Literal ID="Literal1" runat="server" Text="My Account"></asp:Literal></h3>
             <ul>
                 <li><a href="./shopMember/memberIndex.aspx" target="memberFrame">Account summary</a></li>

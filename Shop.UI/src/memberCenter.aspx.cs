@@ -87,9 +87,9 @@ namespace Shop.UI
 
             string text = string.Empty;
             text = GetLocalResourceObject("points").ToString();
-            // The "++" placeholder in the resource text is replaced with the points balance; the
-            // result is not assigned to any control.
+            // The "++" placeholder in the resource text is replaced with the points balance.
             text = text.Replace("++", bll.ExecuteScalar(strWhere).ToString());
+            litPoints.Text = text;
         }
         #endregion
     }

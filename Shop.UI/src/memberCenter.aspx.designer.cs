@@ -4,6 +4,7 @@ namespace Shop.UI
     {
         protected global::System.Web.UI.WebControls.Literal Literal16;
         protected global::System.Web.UI.WebControls.Literal litName;
+        protected global::System.Web.UI.WebControls.Literal litPoints;
         protected global::System.Web.UI.WebControls.Literal Literal1;
         protected global::System.Web.UI.WebControls.Literal Literal3;
         protected global::System.Web.UI.HtmlControls.HtmlGenericControl myCoupon;

@@ -24,10 +24,12 @@ namespace Shop.Tests
             string memberID;
             Browser b = CheckoutTests.NewMember(site, out memberID);
             Db.Exec("insert into shop_account(memberID,occurTime,recharge,consume,balance,orderID,handler,remark) values(@p0,getdate(),12.5,0,12.5,'T1','sys','top up')", memberID);
+            Db.Exec("insert into shop_memberIntegral(memberID,bookDate,increase,changed,balance,remark) values(@p0,getdate(),30,5,25,'order')", memberID);
 
             b.Open("/memberCenter.aspx");
             Assert.Contains("Welcome, Ann.Lee", b.Html);
             Assert.Contains("Unread: 0", Regex.Replace(b.Html, "<[^>]+>", ""));
+            Assert.Contains("Points: 25", b.Html);
             b.Open("/shopMember/memberIndex.aspx");
             Assert.Contains("12.50", b.Html);
             b.Open("/shopMember/myAccount.aspx");

@@ -67,10 +67,11 @@ public sealed class createTemplate
         {
             string strFullName = strTempalte;
 
-            // For example, "Site.Tpl" and "Header" give the key and type name "Site.Tpl.Header".
+            // For example, "Site.Tpl" and "Header" give the type name "Site.Tpl.Header". Each call
+            // gets its own instance, as a control belongs to one page.
             string CacheKey = strFullName + "." + moduleName;
 
-            object obj = CreateObject(strFullName, CacheKey);
+            object obj = CreateObjectNoCache(strFullName, CacheKey);
 
             return (System.Web.UI.Control)obj;
         }

@@ -48,6 +48,16 @@ namespace Shop.Tests
             b.Open("/products/00000001.htm");
             Assert.Contains("setSpecSize(", b.Html);
             AssertScriptsDefined(b, b.Html);
+
+            // pages served at once each show the footer module
+            string[] pages = new string[24];
+            Parallel.For(0, pages.Length, new ParallelOptions { MaxDegreeOfParallelism = 8 }, i =>
+            {
+                Browser p = new Browser(site.BaseUrl);
+                p.Open("/signIn.aspx");
+                pages[i] = p.Html;
+            });
+            Assert.All(pages, page => Assert.Contains("<div id=\"footer\">", page));
         }
 
         [Fact]
